@@ -1,0 +1,296 @@
+using MahApps.Metro.Controls;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using AxViewOCXLib;
+using App.Holders;
+
+namespace WpfApplication1
+{
+    /// <summary>
+    /// Interaction logic for MainWindow.xaml
+    /// </summary>
+    public partial class MainWindow : MetroWindow
+    {
+        /// <summary>
+        /// Fills pageRows and channelNames for one of two layouts selected by layoutName, sizes the
+        /// panes, then builds the pages in viewMode. Returns a status code for each outcome.
+        /// </summary>
+        private int LoadDocument(string layoutName, int index, int viewMode)
+        {
+            // Labels and clickStep are reset before any argument check, so a rejected call still
+            // clears them.
+            ValueHolder022.c84388c5b6a6fa17a9a37c6153b8efcc9(titleLabel, "");
+            ValueHolder022.c84388c5b6a6fa17a9a37c6153b8efcc9(DetailLabel, "");
+            clickStep = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11020);
+            int ret;
+
+            if (layoutName == null)
+            {
+                // Same return code as an unrecognised layoutName below.
+                return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11320);
+            }
+
+            if (ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(layoutName, StringTable.c463920c61e45c4f995c5e7001b509038(6931)))
+            {
+                string[] info = SharedHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11024), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11028) != 0);
+                int channelCount = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11032)]);
+
+                // The first threshold the count exceeds picks the pane sizes and visibility.
+                // Reordering these branches changes which layout a given count gets.
+                if (channelCount > ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11036))
+                {
+                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11040)), new GridLength(ConstantTable.cb892446da02d2128b104ff729e9fec66(11044)));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11052));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11056));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11060));
+                }
+                else if (channelCount > ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11064))
+                {
+                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11068)), new GridLength(ConstantTable.cb892446da02d2128b104ff729e9fec66(11072)));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11080));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11084));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11088));
+                }
+                else
+                {
+                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11092)), new GridLength(ConstantTable.cb892446da02d2128b104ff729e9fec66(11096)));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11104));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11108));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11112));
+                }
+
+                // This branch stores index in activePage, while the other branch stores it in
+                // currentLayout.
+                activePage = index;
+                currentLayout = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11116);
+
+                // Returns after the panes, activePage and currentLayout are already updated but
+                // before pageRows is cleared, so rows from the previous load stay in place.
+                if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11120)]) == 0)
+                {
+                    return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11204);
+                }
+
+                // Clears every row before refilling, so no row from an earlier device or layout
+                // survives past the new count.
+                for (int row = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11124); row < pageRows.Length; row += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11128))
+                {
+                    pageRows[row] = null;
+                    channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                }
+
+                string[][] pages = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index);
+                // Each pass first checks the fetch from the previous pass, so a ready result exits
+                // at once. Otherwise it logs the try number, waits, and fetches again, for a
+                // bounded number of tries.
+                for (int attempt = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11132); attempt < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11156); attempt += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11152))
+                {
+                    if (pages != null && pages[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11136)] != null && pages[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11140)] != null)
+                    {
+                        break;
+                    }
+
+                    string prefix = StringTable.c463920c61e45c4f995c5e7001b509038(22727);
+                    int step = attempt + ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11144);
+                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(prefix, ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref step), StringTable.c463920c61e45c4f995c5e7001b509038(3310)));
+                    Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11148));
+
+                    pages = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, ValueHolder039.c4b4115dd4790e53f534b5dc9b0835ef0(index));
+                }
+
+                // Checked again after the loop because the last pass fetches once more after its
+                // wait without testing the result. Both entries must be non-null, as in the loop.
+                if (pages == null || pages[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11160)] == null || pages[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11164)] == null)
+                {
+                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.c463920c61e45c4f995c5e7001b509038(22867));
+                    DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.c463920c61e45c4f995c5e7001b509038(3200), StringTable.c463920c61e45c4f995c5e7001b509038(23069));
+                    return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11168);
+                }
+
+                // Bounded both by the count read from info and by a fixed cap, so a larger
+                // reported count fills rows only up to the cap. Rows past the bound stay null from
+                // the clearing loop.
+                for (int slot = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11172);
+                     slot < SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11196)]) && slot < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11200);
+                     slot += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11192))
+                {
+                    pageRows[slot] = new string[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11176)];
+                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11180)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11184)] = ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref index);
+                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11188)] = ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref slot);
+                    channelNames[slot] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                }
+            }
+            else if (ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(layoutName, StringTable.c463920c61e45c4f995c5e7001b509038(6939)))
+            {
+                Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11208)), new GridLength(ConstantTable.cb892446da02d2128b104ff729e9fec66(11212)));
+                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11220));
+                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11224));
+                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11228));
+
+                string[][] channels = SingletonHolder15.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index);
+                activePage = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11232);
+                currentLayout = index;
+
+                // Like the check in the first branch, this returns after the panes are resized and
+                // currentLayout is set, but before any row is cleared.
+                if (channels.Length <= ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11240))
+                {
+                    return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11316);
+                }
+
+                for (int row = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11244); row < pageRows.Length; row += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11248))
+                {
+                    pageRows[row] = null;
+                    channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                }
+
+                // Every row reads channels[row], so channels needs at least pageRows.Length
+                // entries. The check above only compares the length against a fixed value.
+                for (int row = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11252); row < pageRows.Length; row += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11312))
+                {
+                    pageRows[row] = new string[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11256)];
+                    pageRows[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11260)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+
+                    // An entry is filled only when both fields reach their minimum. Otherwise the
+                    // row gets blank fields and a blank name instead of being skipped.
+                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11264)]) < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11268)
+                        || SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11272)]) < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11276))
+                    {
+                        pageRows[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11280)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                        pageRows[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11284)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                        channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                    }
+                    else
+                    {
+                        // Both calls take deviceInfo for each valid row, and they run before that
+                        // row's fields are filled in.
+                        SingletonHolder03.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11288)]));
+                        ValueHolder046.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11292)]));
+                        pageRows[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11296)] = channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11300)];
+                        string[] pageRow = pageRows[row];
+                        int column = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11304);
+                        int channel = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11308)]);
+                        pageRow[column] = ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref channel);
+                        channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                    }
+                }
+            }
+            else
+            {
+                return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11320);
+            }
+
+            // pageIndex is set before the calls that can throw, so it keeps viewMode even when the
+            // load ends with the failure code.
+            try
+            {
+                pageIndex = viewMode;
+                InitializePages();
+                ApplyViewMode(pageIndex);
+                ret = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11324);
+            }
+            catch (Exception)
+            {
+                ret = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11328);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// The grids are switched whether or not a viewer exists. Only the viewer call is skipped
+        /// when m_view_ocx is null.
+        /// </summary>
+        private void ShowLoadedState()
+        {
+            SingletonHolder33.c4b4115dd4790e53f534b5dc9b0835ef0(this);
+            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(contentGrid, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11332));
+            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(ViewerGrid, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11336));
+            if (m_view_ocx != null)
+            {
+                InstanceHolder025.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
+            }
+        }
+
+        /// <summary>
+        /// Does nothing once isClosing is set. Otherwise it calls on the viewer only when one
+        /// exists, swaps the two grids, and runs GetDefaultValue last.
+        /// </summary>
+        private void ShowLoadingState()
+        {
+            if (isClosing)
+            {
+                return;
+            }
+            if (m_view_ocx != null)
+            {
+                SharedHolder096.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
+            }
+            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(contentGrid, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11340));
+            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(ViewerGrid, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11344));
+            GetDefaultValue();
+        }
+
+        /// <summary>
+        /// With release false, only the first call runs and the field is kept. With true, the three
+        /// event handlers are passed on, then the control is passed to ValueHolder143.
+        /// </summary>
+        private void AttachViewOcx(bool release = true)
+        {
+            if (m_view_ocx != null)
+            {
+                Talus.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
+                if (release)
+                {
+                    Thicket.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, new _DViewOCXEvents_ViewerStatusEventHandler(m_view_ocx_ViewerStatus));
+                    InstanceHolder064.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, new _DViewOCXEvents_PlayTimeEventHandler(OnPlayTime));
+                    InstanceHolder84.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, new _DViewOCXEvents_ViewerStringStatusEventHandler(OnViewerStringStatus));
+                    ValueHolder143.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
+                    // Clearing the field makes later calls skip the whole block.
+                    m_view_ocx = null;
+                }
+            }
+        }
+
+        private void ReleaseConfigOcx()
+        {
+            if (mConfigOcx != null)
+            {
+                ValueHolder143.c84388c5b6a6fa17a9a37c6153b8efcc9(mConfigOcx);
+                // Cleared after the call so a second call does nothing.
+                mConfigOcx = null;
+            }
+        }
+
+        private void ReleasePreviousViewOcx()
+        {
+            if (viewControl != null)
+            {
+                ValueHolder143.c84388c5b6a6fa17a9a37c6153b8efcc9(viewControl);
+                // Cleared after the call so a second call does nothing.
+                viewControl = null;
+            }
+        }
+
+        private void Tab_SelectChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void newTab_LostFocus(object sender, RoutedEventArgs e)
+        {
+            // Cleared first, so if a parse below throws, newTabData stays null rather than holding
+            // the previous tab's data.
+            newTabData = null;
+
+            // The sender must be a CloseableTabItem. Any other sender gives null here, and the
+            // next line throws.
+            var d1 = sender as CloseableTabItem;
+            var d2 = d1.tvItem;
+            int d3 = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(d1.DVid);
+            int d4 = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(d1.layout);
+
+            this.newTabData = new string[3] {d2,d3.ToString(),d4.ToString()};
+        }
+    }
+}
