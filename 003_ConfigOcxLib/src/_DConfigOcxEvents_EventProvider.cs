@@ -53,7 +53,6 @@ out tmpIConnectionPoint);
 
         public void Dispose()
         {
-            Finalize();
             // Prevent object from being added to finalize queue
             // when Dispose is called
             GC.SuppressFinalize(this);
