@@ -12,7 +12,6 @@ using System.Media;
 using System.Xaml;
 using System.Net.NetworkInformation;
 using MahApps.Metro.Controls;
-using Securityplay;
 
 namespace Singletons
 {

@@ -8,7 +8,7 @@ namespace WpfApplication1
     using System.Windows.Threading;
     using MahApps.Metro.Controls;
     using Singletons;
-    using CalendarDateChangedEventArgs = Microsoft.Windows.Controls.CalendarDateChangedEventArgs;
+    using CalendarDateChangedEventArgs = System.Windows.Controls.CalendarDateChangedEventArgs;
     using DataGrid = System.Windows.Controls.DataGrid;
     using MessageBox = System.Windows.MessageBox;
 

@@ -4,7 +4,7 @@ namespace WpfApplication1
     using System.Threading;
     using System.Windows;
     using MahApps.Metro.Controls;
-    using Microsoft.Windows.Controls;
+    using System.Windows.Controls;
 
     public partial class MainWindow : MetroWindow
     {

@@ -5,16 +5,9 @@ using System.Windows.Media;
 using System.Windows.Forms.Integration;
 using System.Windows.Threading;
 
-using TPCAR;
-using TPCSV;
-using Common;
 using AxViewOCXLib;
 using AxConfigOcxLib;
 using MahApps.Metro.Controls;
-using min;
-using Common.Alarm;
-using Common.SDK;
-using Common.TP;
 
 namespace WpfApplication1
 {

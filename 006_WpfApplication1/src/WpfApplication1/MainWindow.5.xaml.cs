@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using MahApps.Metro.Controls;
-using Settings = WpfApplication1.Properties.Settings;
 
 namespace WpfApplication1
 {

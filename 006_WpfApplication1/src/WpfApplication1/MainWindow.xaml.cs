@@ -14,7 +14,6 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
-using WpfApplication1.Properties;
 using Forms = System.Windows.Forms;
 using MahApps.Metro.Controls;
 
