@@ -14,7 +14,7 @@ namespace ViewOCXLib {
 	[Guid("21725714-40A3-442E-863D-C485D1C58B29")]
 	[TypeLibType(((short)(2)))]
 	[ComSourceInterfaces("ViewOCXLib._DViewOCXEvents\0\0")]
-	public class ViewOCXClass : _DViewOCX, ViewOCX, _DViewOCXEvents_Event {
+	public partial class ViewOCXClass : _DViewOCX, ViewOCX, _DViewOCXEvents_Event {
 		
 		// OpenStream 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -553,11 +553,9 @@ namespace ViewOCXLib {
 		}
 		
 		/// <summary>
-		/// Teardown runs first, and finalization is suppressed afterwards so that the finalizer
-		/// does not repeat it.
+		/// Only suppresses finalization; sinks stay advised until their handlers are removed.
 		/// </summary>
 		public void Dispose() {
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
