@@ -17,9 +17,9 @@ namespace MimeMex
             {
                 // A missing key or value surfaces as a NullReferenceException here and lands in
                 // the catch.
-                SettingsRecord profile = new SettingsRecord(key.GetValue(@"source_profile").ToString(), is_init, key.GetValue(@"device_name").ToString());
+                App.Holders.FeedLoader profile = new App.Holders.FeedLoader(key.GetValue(@"source_profile").ToString(), is_init, key.GetValue(@"device_name").ToString());
 
-                string[][] titles = profile.get_camera_infos();
+                string[][] titles = profile.GetAllRecords();
                 string[][] m_titles = new string[titles.Length][];
                 // Each source row needs at least three entries, or the catch runs.
                 for( int i = 0; i< titles.Length;i++)

@@ -98,7 +98,7 @@ namespace MimeMex
             }
             catch (Exception e)
             {
-                WriteLog(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(30923), SingletonHolder38.Call(e)));
+                StoreValue(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(30923), SingletonHolder38.Call(e)));
                 stats = NumberLiterals.Get(532);
             }
 
@@ -143,8 +143,8 @@ namespace MimeMex
                     
                     var init_used = Clock.Invoke();//timer
 
-                    WriteLog(ResourceNames.Get(31004), ResourceNames.Get(31013));
-                    SettingsRecord ed = new SettingsRecord(SingletonHolder42.Call(ValueReader.Call(rk, ResourceNames.Get(30985))), sub_init, SingletonHolder42.Call(ValueReader.Call(rk, ResourceNames.Get(31070))));
+                    StoreValue(ResourceNames.Get(31004), ResourceNames.Get(31013));
+                    App.Holders.FeedLoader ed = new App.Holders.FeedLoader(SingletonHolder42.Call(ValueReader.Call(rk, ResourceNames.Get(30985))), sub_init, SingletonHolder42.Call(ValueReader.Call(rk, ResourceNames.Get(31070))));
                     string cmd_tot = ResourceNames.Get(31004);
                     object[] parts = new object[NumberLiterals.Get(564)];
                     parts[NumberLiterals.Get(568)] = ResourceNames.Get(31085);
@@ -152,19 +152,19 @@ namespace MimeMex
                     parts[NumberLiterals.Get(576)] = ResourceNames.Get(31136);
                     parts[NumberLiterals.Get(580)] = SingletonHolder42.Call(ValueReader.Call(rk, ResourceNames.Get(30985)));
                     parts[NumberLiterals.Get(584)] = ResourceNames.Get(31151);
-                    // The elapsed time covers only building SettingsRecord and the log parts
+                    // The elapsed time covers only building FeedLoader and the log parts
                     // before it; Decode runs after the log line, so its cost is not in this
                     // figure.
                     int runtime = Clock.Invoke() - init_used;
                     parts[NumberLiterals.Get(588)] = IntToString.Invoke(ref runtime);
-                    WriteLog(cmd_tot, SingletonHolder05.Invoke(parts));//print the ammout of time it takes to do data decryption
-                    string[] cdata = ed.Decode();
+                    StoreValue(cmd_tot, SingletonHolder05.Invoke(parts));//print the ammout of time it takes to do data decryption
+                    string[] cdata = ed.GetFields();
 
                     // Decode results and a fresh Encode are written back before any field is read
                     // below, so the later reads of those values return the updated ones.
                     RegistryWriter.Call(rk, ResourceNames.Get(31190), cdata[NumberLiterals.Get(592)], (RegistryValueKind)NumberLiterals.Get(596));
                     RegistryWriter.Call(rk, ResourceNames.Get(31205), cdata[NumberLiterals.Get(600)], (RegistryValueKind)NumberLiterals.Get(604));
-                    RegistryWriter.Call(rk, ResourceNames.Get(31224), ed.Encode(), (RegistryValueKind)NumberLiterals.Get(608));
+                    RegistryWriter.Call(rk, ResourceNames.Get(31224), ed.GetFirstValue(), (RegistryValueKind)NumberLiterals.Get(608));
                     fname = cdata[NumberLiterals.Get(612)];
                 }
                 else
@@ -181,8 +181,8 @@ namespace MimeMex
                 // the array with that field left null.
                 if (all_data[NumberLiterals.Get(640)] == null)
                 {
-                    MessageBoxResult err_deg = SingletonHolder23.Invoke(CultureFormatter.Invoke(CultureSource.Invoke(), ResourceNames.Get(31267), FormatNumber(index - NumberLiterals.Get(644), NumberLiterals.Get(648), "", NumberLiterals.Get(652)), ResourceNames.Get(31272)));
-                    WriteLog(ResourceNames.Get(30912), SingletonHolder65.Invoke(ResourceNames.Get(31275), FormatNumber(index - NumberLiterals.Get(656), NumberLiterals.Get(660), "", NumberLiterals.Get(664)), ResourceNames.Get(31272)));
+                    MessageBoxResult err_deg = SingletonHolder23.Invoke(CultureFormatter.Invoke(CultureSource.Invoke(), ResourceNames.Get(31267), group_device_name_op(index - NumberLiterals.Get(644), NumberLiterals.Get(648), "", NumberLiterals.Get(652)), ResourceNames.Get(31272)));
+                    StoreValue(ResourceNames.Get(30912), SingletonHolder65.Invoke(ResourceNames.Get(31275), group_device_name_op(index - NumberLiterals.Get(656), NumberLiterals.Get(660), "", NumberLiterals.Get(664)), ResourceNames.Get(31272)));
                 }
                 all_data[NumberLiterals.Get(668)] = SingletonHolder42.Call(ValueReader.Call(rk, ResourceNames.Get(31224)));
                 all_data[NumberLiterals.Get(672)] = fname;
@@ -196,7 +196,7 @@ namespace MimeMex
             {
                 // On any failure the caller gets the absent-record marker plus two raw values read
                 // straight from the key, with no decode attempted.
-                WriteLog(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(31480), SingletonHolder38.Call(e)));
+                StoreValue(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(31480), SingletonHolder38.Call(e)));
                 string[] Sec_data = new string[NumberLiterals.Get(688)]; Sec_data[NumberLiterals.Get(692)] = ResourceNames.Get(30626); Sec_data[NumberLiterals.Get(696)] = SingletonHolder42.Call(ValueReader.Call(rk, ResourceNames.Get(31465))); Sec_data[NumberLiterals.Get(700)] = SingletonHolder42.Call(ValueReader.Call(rk, ResourceNames.Get(31205)));
                 return Sec_data;
             }

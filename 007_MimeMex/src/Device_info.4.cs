@@ -24,7 +24,7 @@ namespace MimeMex
 
         private int SaveDeviceRegistry(string[][] file_path)
         {
-            SettingsRecord record;
+            App.Holders.FeedLoader record;
             int startTick, newIndex, index, matchFlag, emptyCount;
             int updateState, scanIndex, scanMatch, scanEmpty;
             string[] values;
@@ -38,18 +38,18 @@ namespace MimeMex
             switch (mode)
             {
                 case 0:
-                    // The elapsed time logged below covers only the SettingsRecord construction,
+                    // The elapsed time logged below covers only the FeedLoader construction,
                     // not the registry scan or the writes.
                     startTick = Clock.Invoke();
-                    record = new SettingsRecord(file_path[NumberLiterals.Value(796)][NumberLiterals.Value(800)], is_init, file_path[NumberLiterals.Value(804)][NumberLiterals.Value(808)]);
+                    record = new App.Holders.FeedLoader(file_path[NumberLiterals.Value(796)][NumberLiterals.Value(800)], is_init, file_path[NumberLiterals.Value(804)][NumberLiterals.Value(808)]);
                     string logTitle = ResourceNames.Get(31004);
                     string logFormat = ResourceNames.Get(31732);
                     int elapsed = Clock.Invoke() - startTick;
-                    WriteLog(logTitle, MessageFormatter.Invoke(logFormat, IntToString.Invoke(ref elapsed)));
+                    StoreValue(logTitle, MessageFormatter.Invoke(logFormat, IntToString.Invoke(ref elapsed)));
 
                     // A record that fails Check returns early, before the registry is scanned or
                     // written.
-                    if (record.Check() == 0)
+                    if (record.GetStatusCode() == 0)
                     {
                         return NumberLiterals.Value(812);
                     }
@@ -98,9 +98,9 @@ namespace MimeMex
                     }
 
                     // Cleared entries are subtracted, so only slots that still hold data count
-                    // against maxDeviceCount. A full store refuses the new device before anything
+                    // against fallbackCount. A full store refuses the new device before anything
                     // is written.
-                    if (index - emptyCount - NumberLiterals.Value(868) >= maxDeviceCount)
+                    if (index - emptyCount - NumberLiterals.Value(868) >= fallbackCount)
                     {
                         return NumberLiterals.Value(872);
                     }
@@ -111,7 +111,7 @@ namespace MimeMex
                         {
                             rk = KeyOpener.Execute(softwareKey, BuildDeviceKeyName(index));
                             RegistryWriter.Execute(rk, ResourceNames.Get(31465), file_path[NumberLiterals.Value(880)][NumberLiterals.Value(884)], (RegistryValueKind)NumberLiterals.Value(888));
-                            RegistryWriter.Execute(rk, ResourceNames.Get(31785), CreateStamp(), (RegistryValueKind)NumberLiterals.Value(892));
+                            RegistryWriter.Execute(rk, ResourceNames.Get(31785), ComputeMachineKey(), (RegistryValueKind)NumberLiterals.Value(892));
                             RegistryWriter.Execute(rk, ResourceNames.Get(30985), file_path[NumberLiterals.Value(896)][NumberLiterals.Value(900)], (RegistryValueKind)NumberLiterals.Value(904));
                             RegistryWriter.Execute(rk, ResourceNames.Get(31070), file_path[NumberLiterals.Value(908)][NumberLiterals.Value(912)], (RegistryValueKind)NumberLiterals.Value(916));
                             RegistryWriter.Execute(rk, ResourceNames.Get(30778), file_path[NumberLiterals.Value(920)][NumberLiterals.Value(924)], (RegistryValueKind)NumberLiterals.Value(928));
@@ -131,7 +131,7 @@ namespace MimeMex
                         }
                         catch (Exception e)
                         {
-                            WriteLog(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(31992), SingletonHolder38.Execute(e)));
+                            StoreValue(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(31992), SingletonHolder38.Execute(e)));
                             result = NumberLiterals.Value(968);
                         }
                     }
@@ -143,7 +143,7 @@ namespace MimeMex
                             // key, and does not write the 31796 value.
                             rk = SingletonHolder24.Execute(softwareKey, BuildDeviceKeyName(newIndex), NumberLiterals.Value(972) != 0);
                             RegistryWriter.Execute(rk, ResourceNames.Get(31465), file_path[NumberLiterals.Value(976)][NumberLiterals.Value(980)], (RegistryValueKind)NumberLiterals.Value(984));
-                            RegistryWriter.Execute(rk, ResourceNames.Get(31785), CreateStamp(), (RegistryValueKind)NumberLiterals.Value(988));
+                            RegistryWriter.Execute(rk, ResourceNames.Get(31785), ComputeMachineKey(), (RegistryValueKind)NumberLiterals.Value(988));
                             RegistryWriter.Execute(rk, ResourceNames.Get(30985), file_path[NumberLiterals.Value(992)][NumberLiterals.Value(996)], (RegistryValueKind)NumberLiterals.Value(1000));
                             RegistryWriter.Execute(rk, ResourceNames.Get(31070), file_path[NumberLiterals.Value(1004)][NumberLiterals.Value(1008)], (RegistryValueKind)NumberLiterals.Value(1012));
                             RegistryWriter.Execute(rk, ResourceNames.Get(30778), file_path[NumberLiterals.Value(1016)][NumberLiterals.Value(1020)], (RegistryValueKind)NumberLiterals.Value(1024));
@@ -155,7 +155,7 @@ namespace MimeMex
                         }
                         catch (Exception e)
                         {
-                            WriteLog(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(32095), SingletonHolder38.Execute(e)));
+                            StoreValue(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(32095), SingletonHolder38.Execute(e)));
                             result = NumberLiterals.Value(1060);
                         }
                     }
@@ -208,7 +208,7 @@ namespace MimeMex
                                 break;
                             }
 
-                            record = new SettingsRecord(file_path[NumberLiterals.Value(1140)][NumberLiterals.Value(1144)], is_init, file_path[NumberLiterals.Value(1148)][NumberLiterals.Value(1152)]);
+                            record = new App.Holders.FeedLoader(file_path[NumberLiterals.Value(1140)][NumberLiterals.Value(1144)], is_init, file_path[NumberLiterals.Value(1148)][NumberLiterals.Value(1152)]);
                             // The scan loop above leaves rk null when it stops, so the target key
                             // has to be opened again before the values below are written.
                             rk = SingletonHolder24.Execute(softwareKey, BuildDeviceKeyName(SingletonHolder48.Invoke(file_path[NumberLiterals.Value(1156)][NumberLiterals.Value(1160)]) + NumberLiterals.Value(1164)), NumberLiterals.Value(1168) != 0);
@@ -216,14 +216,14 @@ namespace MimeMex
                             // This check happens after the key has been reopened but before any
                             // value is written. A failed check therefore leaves the slot
                             // unchanged.
-                            if (record.Check() == 0)
+                            if (record.GetStatusCode() == 0)
                             {
                                 result = NumberLiterals.Value(1172);
                                 break;
                             }
 
                             updateState = NumberLiterals.Value(1176);
-                            values = record.GetValues();
+                            values = record.GetFields();
                             // The 31205 and 31190 values and the stamp are rewritten only when at
                             // least one of them differs from the stored copy. updateState records
                             // whether that happened.
@@ -234,7 +234,7 @@ namespace MimeMex
                                 secondValue = values[NumberLiterals.Value(1192)];
                                 RegistryWriter.Execute(rk, ResourceNames.Get(31205), firstValue, (RegistryValueKind)NumberLiterals.Value(1196));
                                 RegistryWriter.Execute(rk, ResourceNames.Get(31190), secondValue, (RegistryValueKind)NumberLiterals.Value(1200));
-                                RegistryWriter.Execute(rk, ResourceNames.Get(31785), CreateStamp(), (RegistryValueKind)NumberLiterals.Value(1204));
+                                RegistryWriter.Execute(rk, ResourceNames.Get(31785), ComputeMachineKey(), (RegistryValueKind)NumberLiterals.Value(1204));
                                 updateState = NumberLiterals.Value(1208);
                             }
                         }
@@ -266,7 +266,7 @@ namespace MimeMex
                     }
                     catch (Exception e)
                     {
-                        WriteLog(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(32204), SingletonHolder38.Execute(e)));
+                        StoreValue(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(32204), SingletonHolder38.Execute(e)));
                         result = NumberLiterals.Value(1304);
                     }
                     break;
@@ -291,7 +291,7 @@ namespace MimeMex
                     }
                     catch (Exception e)
                     {
-                        WriteLog(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(32279), SingletonHolder38.Execute(e)));
+                        StoreValue(ResourceNames.Get(30912), MessageFormatter.Invoke(ResourceNames.Get(32279), SingletonHolder38.Execute(e)));
                         result = NumberLiterals.Value(1356);
                     }
                     break;

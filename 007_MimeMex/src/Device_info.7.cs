@@ -109,7 +109,7 @@ namespace MimeMex
             RegistryKey rk1 = softwareKey.OpenSubKey(ResourceNames.GetKey(33745));
             if (string.Compare(acc, rk1.GetValue(ResourceNames.GetKey(33760)).ToString()) == 0)
             {
-                if (string.Compare(passwd, key.enP(rk1.GetValue(ResourceNames.GetKey(31254)).ToString())) == 0)
+                if (string.Compare(passwd, key.decode(rk1.GetValue(ResourceNames.GetKey(31254)).ToString())) == 0)
                 {
                     return "ok";
                 }
@@ -121,7 +121,7 @@ namespace MimeMex
         {
             encrypt key = new encrypt();
             RegistryKey rk1 = softwareKey.OpenSubKey(ResourceNames.GetKey(33745));
-            if (string.Compare(key.enP(acc), key.enP(rk1.GetValue(ResourceNames.GetKey(31254)).ToString())) == 0)
+            if (string.Compare(key.decode(acc), key.decode(rk1.GetValue(ResourceNames.GetKey(31254)).ToString())) == 0)
             {
                 return "ok";
             }
@@ -233,7 +233,7 @@ namespace MimeMex
             RegistryKey rk1 = softwareKey.OpenSubKey(ResourceNames.GetKey(33745), true);
             if (mode == 0)
             {
-                if (string.Compare(passwd, key.enP(rk1.GetValue(ResourceNames.GetKey(31254)).ToString())) == 0)
+                if (string.Compare(passwd, key.decode(rk1.GetValue(ResourceNames.GetKey(31254)).ToString())) == 0)
                 {
                     return "ok";
                 }
@@ -245,8 +245,8 @@ namespace MimeMex
             else if(mode == 1) {
                 try
                 {
-                    rk1.SetValue(ResourceNames.GetKey(31254), key.P(passwd), RegistryValueKind.String);
-                    this.appkey = key.P(passwd);
+                    rk1.SetValue(ResourceNames.GetKey(31254), key.encode(passwd), RegistryValueKind.String);
+                    this.appkey = key.encode(passwd);
                     return "ok";
                 }
                 catch (Exception e)

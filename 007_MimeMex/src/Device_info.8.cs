@@ -85,7 +85,7 @@ namespace MimeMex
             string ddB;
             // Encryption runs before the try, so its exceptions reach the caller. Only a missing
             // key or a failed write gives false.
-            if (encrypt == 1) ddB = this.encryptor.Encrypt(value); //encrypt
+            if (encrypt == 1) ddB = this.encryptor.encode(value); //encrypt
             else ddB = value; //no encrypt
             try
             {
@@ -128,7 +128,7 @@ namespace MimeMex
             var dkE = this.softwareKey.OpenSubKey("gp" + gpID, true);
          
             string ddB;          
-            if (encrypt == 1) ddB = this.encryptor.Encrypt(value); //encrypt
+            if (encrypt == 1) ddB = this.encryptor.encode(value); //encrypt
             else ddB = value; //no encrypt
             try
             {

@@ -29,7 +29,7 @@ namespace MimeMex
             // false.
             if (encrypt)
             {
-                value = encryptor.Encrypt(value);
+                value = encryptor.encode(value);
             }
             try
             {
@@ -213,7 +213,7 @@ namespace MimeMex
                 // Only 1 decrypts. Any other value returns the stored text as is.
                 if (encrypt == 1)
                 {
-                    return encryptor.Decrypt(tmpA);
+                    return encryptor.decode(tmpA);
                 }
                 return tmpA;
             }
@@ -232,7 +232,7 @@ namespace MimeMex
             string setVal;
             if (encrypt == 1)
             {
-                setVal = encryptor.Encrypt(value);
+                setVal = encryptor.encode(value);
             }
             else
             {
@@ -307,8 +307,8 @@ namespace MimeMex
 
         private void StoreValue(string source, string message)
         {
-            ErrorLog errorLog = new ErrorLog();
-            errorLog.WriteLog(source, message);
+            App.Holders.FileLogger errorLog = new App.Holders.FileLogger();
+            errorLog.LogEvent(source, message);
             errorLog = null;
         }
 

@@ -8,11 +8,11 @@ namespace MimeMex {
         private RegistryKey currentUserKey;
         private RegistryKey softwareKey;
         private RegistryAccess registryAccess;
-        private SettingsRecord cryptoHelper;
+        private App.Holders.FeedLoader cryptoHelper;
         private encrypt encryptor;
         private int connectionMode = 1;
         public int is_init = 0;
-        private int loadState = 0;
+        private int loadState = 1;
         private string keyPath = "";
         private int deviceCount = 0;
         private int fallbackCount = 0;
@@ -40,7 +40,7 @@ namespace MimeMex {
             // loadState changes only when the selected check returns 0, so a failed load leaves it
             // as it was.
             if( ret == 0 ){
-                loadState = 1;
+                loadState = 0;
             }
 
             return ret;

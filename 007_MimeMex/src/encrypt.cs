@@ -67,7 +67,7 @@ namespace MimeMex
             string str = Convert.ToBase64String(Cr, Base64FormattingOptions.None).Replace("\r\n", "");
             return str;
         }
-        private string decrypt(string cipherText)
+        public string decrypt(string cipherText)
         {
 
             string s;
@@ -117,8 +117,8 @@ namespace MimeMex
         }
         private void eee(string e, string f)
         {
-            Singletons.ErrorLog curz = new Singletons.ErrorLog(); 
-            curz.logz2(e , f );
+            App.Holders.FileLogger curz = new App.Holders.FileLogger(); 
+            curz.LogEvent(e , f );
             curz = null; 
             return; 
         }

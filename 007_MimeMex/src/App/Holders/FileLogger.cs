@@ -8,7 +8,7 @@ namespace App.Holders
     /// Appends one timestamped line per event to a file per month under the user's AppData folder.
     /// Every exception is caught, so logging never throws to the caller.
     /// </summary>
-    class FileLogger
+    public class FileLogger
     {
         /// <summary>
         /// 로그 파일 이름
