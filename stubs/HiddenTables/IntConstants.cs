@@ -19,7 +19,7 @@ namespace Singletons
         public static int GetValue(int key) { throw Hidden(key); }
         public static int c27bcad131ed1a5903a8e922a8edce33e(int key) { throw Hidden(key); }
         public static double GetDouble(int key) { throw Hidden(key); }
-        public static WindowState GetState(int key) { throw Hidden(key); }
+        public static double GetState(int key) { throw Hidden(key); }
         public static int GetDelay(int key) { throw Hidden(key); }
     }
 }

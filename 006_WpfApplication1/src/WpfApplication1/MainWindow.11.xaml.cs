@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;
+using MimeMex;
 
 namespace WpfApplication1
 {

@@ -14,6 +14,7 @@ using MahApps.Metro.Controls;
 
 using System.Windows.Resources;
 using System.Runtime.InteropServices.ComTypes;
+using MimeMex;
 
 
 namespace WpfApplication1

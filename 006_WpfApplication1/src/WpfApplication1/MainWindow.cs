@@ -10,6 +10,7 @@ using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using Singletons;
 using MahApps.Metro.Controls;
+using MimeMex;
 
 namespace WpfApplication1
 {
