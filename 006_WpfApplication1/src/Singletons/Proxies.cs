@@ -49,10 +49,10 @@ namespace Singletons
 
     internal static class ArchiveReader
     {
-        public static string[] Apply(MimeMex.Device_info p0, object p1, object p2, bool p3) { throw HiddenTarget.Of("ArchiveReader"); }
-        public static string[] Execute(MimeMex.Device_info p0, object p1, object p2, bool p3) { throw HiddenTarget.Of("ArchiveReader"); }
-        public static string[] Invoke(MimeMex.Device_info p0, int p1, object p2, bool p3) { throw HiddenTarget.Of("ArchiveReader"); }
-        public static string[] Read(MimeMex.Device_info p0, int p1, object p2, bool p3) { throw HiddenTarget.Of("ArchiveReader"); }
+        public static string[] Apply(MimeMex.Device_info p0, object p1, object p2, bool p3) { return p0.get_device_info(Convert.ToInt32(p1), Convert.ToInt32(p2), p3); }
+        public static string[] Execute(MimeMex.Device_info p0, object p1, object p2, bool p3) { return p0.get_device_info(Convert.ToInt32(p1), Convert.ToInt32(p2), p3); }
+        public static string[] Invoke(MimeMex.Device_info p0, object p1, object p2, bool p3) { return p0.get_device_info(Convert.ToInt32(p1), Convert.ToInt32(p2), p3); }
+        public static string[] Read(MimeMex.Device_info p0, object p1, object p2, bool p3) { return p0.get_device_info(Convert.ToInt32(p1), Convert.ToInt32(p2), p3); }
     }
 
     internal static class Aspen
@@ -116,7 +116,7 @@ namespace Singletons
 
     internal static class ChannelPathSetter
     {
-        public static void Invoke(ChannelInfoContainer p0, object p1) { throw HiddenTarget.Of("ChannelPathSetter"); }
+        public static void Invoke(ChannelInfoContainer p0, object p1) { p0.ChPath = (List<ChannelPathInfo>)p1; }
     }
 
     internal static class ChannelStateSelector
@@ -162,12 +162,12 @@ namespace Singletons
 
     internal static class DeviceCounter
     {
-        public static int Invoke(MimeMex.Device_info p0) { throw HiddenTarget.Of("DeviceCounter"); }
+        public static int Invoke(MimeMex.Device_info p0) { return p0.getDeviceCountInReg(); }
     }
 
     internal static class DeviceInfoFactory
     {
-        public static MimeMex.Device_info Call(object p0) { throw HiddenTarget.Of("DeviceInfoFactory"); }
+        public static MimeMex.Device_info Call(object p0) { return new MimeMex.Device_info(Convert.ToInt32(p0)); }
     }
 
     internal static class DeviceLimitReader
@@ -426,7 +426,7 @@ namespace Singletons
 
     internal static class PathChannelIdSetter
     {
-        public static void Invoke(ChannelPathInfo p0, int p1) { throw HiddenTarget.Of("PathChannelIdSetter"); }
+        public static void Invoke(ChannelPathInfo p0, int p1) { p0.ChID = p1; }
     }
 
     internal static class PathIndexSetter
@@ -919,7 +919,7 @@ namespace Singletons
 
     internal static class SingletonHolder094
     {
-        public static string[][][] Invoke(MimeMex.Device_info p0) { throw HiddenTarget.Of("SingletonHolder094"); }
+        public static string[][][] Invoke(MimeMex.Device_info p0) { return p0.get_device_type_list(); }
     }
 
     internal static class SingletonHolder0942
@@ -1033,7 +1033,7 @@ namespace Singletons
 
     internal static class SingletonHolder1172
     {
-        public static string Invoke(ChannelInfoContainer p0, object p1, object p2) { throw HiddenTarget.Of("SingletonHolder1172"); }
+        public static string Invoke(ChannelInfoContainer p0, object p1, object p2) { return p0.GetRtspPath(Convert.ToInt32(p1), Convert.ToInt32(p2)); }
     }
 
     internal static class SingletonHolder118
@@ -1370,7 +1370,7 @@ namespace Singletons
 
     internal static class SingletonHolder92
     {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelInfoContainer p0, int p1, int p2) { throw HiddenTarget.Of("SingletonHolder92"); }
+        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelInfoContainer p0, int p1, int p2) { p0.SetMapPos(p1, p2); }
     }
 
     internal static class SingletonHolder96
