@@ -582,7 +582,7 @@ namespace Singletons
 
     internal static class SingletonHolder0132
     {
-        public static dynamic Call(MainWindow p0, object p1) { throw HiddenTarget.Of("SingletonHolder0132"); }
+        public static DeviceStatus Call(MainWindow p0, int p1) { return p0.DeviceStat_GetStat(p1); }
     }
 
     internal static class SingletonHolder0142
@@ -1105,7 +1105,7 @@ namespace Singletons
 
     internal static class SingletonHolder1293
     {
-        public static bool Invoke<T>(T p0) { throw HiddenTarget.Of("SingletonHolder1293"); }
+        public static bool Invoke(DeviceStatus p0) { return p0.IsConnection(); }
     }
 
     internal static class SingletonHolder131
