@@ -421,7 +421,7 @@ namespace Singletons
 
     internal static class ParaLoader
     {
-        public static string[] Invoke<T>(MainWindow p0, object p1, object p2, T p3) { throw HiddenTarget.Of("ParaLoader"); }
+        public static string[] Invoke(MainWindow p0, object p1, object p2, paraContainer p3) { throw HiddenTarget.Of("ParaLoader"); }
     }
 
     internal static class PathChannelIdSetter
@@ -451,12 +451,12 @@ namespace Singletons
 
     internal static class PineAnchor
     {
-        public static void Invoke<T>(T p0, int p1) { throw HiddenTarget.Of("PineAnchor"); }
+        public static void Invoke(paraContainer p0, int p1) { throw HiddenTarget.Of("PineAnchor"); }
     }
 
     internal static class PineBeacon
     {
-        public static dynamic Get() { throw HiddenTarget.Of("PineBeacon"); }
+        public static paraContainer Get() { return new paraContainer(); }
     }
 
     internal static class PineToken
@@ -1360,7 +1360,7 @@ namespace Singletons
 
     internal static class SingletonHolder85
     {
-        public static void Invoke<T>(T p0, string p1) { throw HiddenTarget.Of("SingletonHolder85"); }
+        public static void Invoke(paraContainer p0, string p1) { throw HiddenTarget.Of("SingletonHolder85"); }
     }
 
     internal static class SingletonHolder89
@@ -1380,7 +1380,7 @@ namespace Singletons
 
     internal static class SingletonHolder99
     {
-        public static void Invoke<T>(T p0, TreeViewItem p1) { throw HiddenTarget.Of("SingletonHolder99"); }
+        public static void Invoke(paraContainer p0, TreeViewItem p1) { p0.parent = p1; }
     }
 
     internal static class SizeReader
