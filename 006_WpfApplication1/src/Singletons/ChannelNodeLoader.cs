@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using WpfApplication1;
 using System.Windows;
 using System.Windows.Interop;
-using MimeMex;
 
 namespace Singletons
 {

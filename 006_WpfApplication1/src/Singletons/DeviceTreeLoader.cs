@@ -8,7 +8,6 @@ namespace Singletons
     using System.Windows.Input;
     using System.Windows.Threading;
     using WpfApplication1;
-    using MimeMex;
 
     /// <summary>
     /// Mirrors recorder devices into the tree under rootItem. Per-device state, address and name

@@ -82,20 +82,20 @@ namespace WpfApplication1
             List<ExpanderItem> expanderDetails = new List<ExpanderItem>();
             expanderDetails.Add(new ExpanderItem
             {
-                Name = ResourceLookup.GetString(869),
-                expan = SearchExpander,
+                Header = ResourceLookup.GetString(869),
+                Expander = SearchExpander,
             });
 
             expanderDetails.Add(new ExpanderItem
             {
-                Name = ResourceLookup.GetString(882),
-                expan = DetailsExpander,
+                Header = ResourceLookup.GetString(882),
+                Expander = DetailsExpander,
             });
 
             expanderDetails.Add(new ExpanderItem
             {
-                Name = ResourceLookup.GetString(891),
-                expan = FilterExpander,
+                Header = ResourceLookup.GetString(891),
+                Expander = FilterExpander,
             });
             // Replaces the whole list; its order is the order FilterSectionsByText walks.
             mainWindow.recordEntries = expanderDetails;
@@ -157,15 +157,15 @@ namespace WpfApplication1
                 // Exact, case-sensitive match against the headers set in BuildSectionLists; a
                 // caller's text must equal one of those strings. Every non-matching expander,
                 // including all of them when nothing matches, takes the else branch.
-                if (string.Compare(text, item.Name) == 0)
+                if (string.Compare(text, item.Header) == 0)
                 {
-                    item.expan.Visibility = (Visibility)IntConstants.Get(8180);
-                    SableSlot.Invoke(item.expan, IntConstants.Get(8184) != 0);
+                    item.Expander.Visibility = (Visibility)IntConstants.Get(8180);
+                    SableSlot.Invoke(item.Expander, IntConstants.Get(8184) != 0);
                 }
                 else
                 {
-                    item.expan.Visibility = (Visibility)IntConstants.Get(8188);
-                    SableSlot.Invoke(item.expan, IntConstants.Get(8192) != 0);
+                    item.Expander.Visibility = (Visibility)IntConstants.Get(8188);
+                    SableSlot.Invoke(item.Expander, IntConstants.Get(8192) != 0);
                 }
             }
             isConnected = IntConstants.Get(8196) != 0;

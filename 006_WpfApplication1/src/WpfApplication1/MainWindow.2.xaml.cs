@@ -14,7 +14,6 @@ using MahApps.Metro.Controls;
 
 using System.Windows.Resources;
 using System.Runtime.InteropServices.ComTypes;
-using MimeMex;
 
 
 namespace WpfApplication1

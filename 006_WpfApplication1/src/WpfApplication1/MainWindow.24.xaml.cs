@@ -243,7 +243,7 @@ namespace WpfApplication1 {
 
     public void tDvt_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
     {
-      DeviceStatus deviceStatus = DeviceStat_GetStat(int.Parse(SelectPart(lastSelectedItemUid, 0)));
+      DeviceStatus deviceStatus = CameraHandler.GetDeviceStatus(this, int.Parse(SelectPart(lastSelectedItemUid, 0)));
       if (deviceStatus == null || !deviceStatus.IsConnection())
       {
           return;

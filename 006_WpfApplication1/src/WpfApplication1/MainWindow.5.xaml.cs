@@ -114,7 +114,7 @@ namespace WpfApplication1
 
             foreach (ChannelInfoContainer jj1 in DeviceChannelInfo)
             {
-                if (jj1.DvID == DvID)
+                if (jj1.DevID == DvID)
                 {
                     cond = true;
                 }
@@ -137,7 +137,7 @@ namespace WpfApplication1
             ChannelInfoContainer chainfo= GetChannelInfo(cDeviceID);
             foreach (ChannelPathInfo kk in chainfo.ChPath)
             {
-                if (kk.ChID == cChannelNumber)
+                if (kk.ChannelNum == cChannelNumber)
                 {
                     cpInfo = kk;
                     break;
@@ -160,7 +160,7 @@ namespace WpfApplication1
 
             foreach (ChannelInfoContainer jj1 in DeviceChannelInfo)
             {
-                if (jj1.DvID == cDeviceID)
+                if (jj1.DevID == cDeviceID)
                 {
                     chInfo= jj1;
                 }
@@ -206,7 +206,7 @@ namespace WpfApplication1
 
             
             ChannelInfoContainer ch1 = new ChannelInfoContainer();
-            ch1.DvID = DeviceID;
+            ch1.DevID = DeviceID;
             ch1.ch_cs2 = RSManagerDB.GetDevComponentIDfromDeviceID(deviceInfo, DeviceID);
             ch1.Channel_Status = DeviceDetailString[RSManagerDB.config_Channel_Status];
             ch1.CH_strategy = DeviceDetailString[RSManagerDB.tb_Device_CH_stra];
@@ -223,8 +223,8 @@ namespace WpfApplication1
                 ChannelPathInfo chpath = new ChannelPathInfo();
                 // Channel numbers are row positions, so the fourth decoder row becomes channel 3.
                 // GetChannelPath looks channels up by this number.
-                chpath.ChID = ii11;
-                chpath.DvID = DeviceID;
+                chpath.ChannelNum = ii11;
+                chpath.DevID = DeviceID;
                 chpath.DevNum = DeviceDecArray[ii11][RSManagerDB.IPAddress];
                 chpath.RTSP = DeviceDecArray[ii11][RSManagerDB.IPAddress];
                 chpath.Dev_URL = DeviceDecArray[ii11][RSManagerDB.DecoderURL];

@@ -131,7 +131,7 @@ namespace WpfApplication1
             ViewSettings split_find = null;
             foreach (var split_one in ChannelList)
             {
-                if (split_one.zoomRatio == ChannelFlags[(int)WINMOD.SPLIT_MODE])
+                if (split_one.mode == ChannelFlags[(int)WINMOD.SPLIT_MODE])
                 {
                     split_find = split_one;
                     break;
@@ -141,9 +141,9 @@ namespace WpfApplication1
             if (split_find == null)
             {
                 split_find = new ViewSettings();
-                split_find.zoomRatio = ChannelFlags[(int)WINMOD.SPLIT_MODE];
-                split_find.playCH = (int)PREVIEW.PREVIEW_1_1;
-                split_find.checkZoom = (int)ZOOM.ZOOM_NONE;
+                split_find.mode = ChannelFlags[(int)WINMOD.SPLIT_MODE];
+                split_find.index = (int)PREVIEW.PREVIEW_1_1;
+                split_find.zoom = (int)ZOOM.ZOOM_NONE;
                 ChannelList.Add(split_find);
             }
             return split_find;
@@ -158,7 +158,7 @@ namespace WpfApplication1
             ViewSettings split_old = null;
             foreach (var split_one in ChannelList)
             {
-                if (split_one.zoomRatio == split_find.zoomRatio)
+                if (split_one.mode == split_find.mode)
                 {
                     split_old = split_one;
                     break;
@@ -186,7 +186,7 @@ namespace WpfApplication1
             }
             foreach (var split_one in ChannelList)
             {
-                ApplyChannel((int)PREVIEW.PREVIEW_1_1, split_one.zoomRatio);
+                ApplyChannel((int)PREVIEW.PREVIEW_1_1, split_one.mode);
             }
             ShowZoomImage((int)ZOOM.ZOOM_NONE);
             ChannelList.Clear();
@@ -207,7 +207,7 @@ namespace WpfApplication1
             // quadrant cycle. The first three steps add an offset to the stored value. The fourth
             // assigns ZOOM_LEFTTOP outright, so the cycle restarts from a fixed value instead of
             // accumulating.
-            channelOffset = split_find.checkZoom;
+            channelOffset = split_find.zoom;
             // With no split mode open the message is shown, but the entry FindOrAddItem just added
             // for mode 0 is still stored below.
             if (channelOffset == 0 && ChannelFlags[(int)WINMOD.SPLIT_MODE] == 0)
@@ -244,7 +244,7 @@ namespace WpfApplication1
             }
             // Writing zoom back and calling RemoveItem moves this entry to the end of ChannelList,
             // even when nothing changed.
-            split_find.checkZoom = channelOffset;
+            split_find.zoom = channelOffset;
             RemoveItem(split_find);
         }
 

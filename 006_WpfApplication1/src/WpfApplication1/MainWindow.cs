@@ -10,7 +10,6 @@ using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using Singletons;
 using MahApps.Metro.Controls;
-using MimeMex;
 
 namespace WpfApplication1
 {
@@ -157,7 +156,7 @@ namespace WpfApplication1
         static System.Threading.Mutex SingleInstanceMutex;
 
         public AxConfigOcxLib.AxConfigOcx mConfigOcx = null;
-        Device_info deviceInfo = new Device_info(0);
+        Device_info deviceInfo = new Device_info();
         /// <summary>
         /// Only the outer level is allocated, with five slots. Each slot stays null until an inner
         /// string[][] is assigned, so check a slot before indexing into it. DeviceNames beside it

@@ -16,7 +16,6 @@ using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using Forms = System.Windows.Forms;
 using MahApps.Metro.Controls;
-using MimeMex;
 
 
 namespace WpfApplication1
