@@ -36,23 +36,23 @@ namespace MimeMex
             for (x1 = 0; x1 < n * 3; x1 += 3)
                 Cr[x1] = Convert.ToByte(rnd.Next(0xa, 0x100));
 
-            for (x1 = 5; x1 < n; x1 += 6)
+            for (x1 = 0; x1 < n; x1++)
             {
                 rr = rnd.Next(0xf, n - 3);
                 if (ch[rr] != 0)
                 {
                     x2 = 0;
-                    for (n1 = rr; n1 < n && x2 == 0x0; n1 += 3) if (ch[n1] == 0) { x2 = 1; rr = n1; }
-                    if (x2 == 0) for (n1 = 0xf; n1 < rr && x2 == 0; n1 += 3) if (ch[n1] == 0) { x2 = 1; rr = n1; }
+                    for (n1 = rr; n1 < n && x2 == 0x0; n1++) if (ch[n1] == 0) { x2 = 1; rr = n1; }
+                    if (x2 == 0) for (n1 = 0xf; n1 < rr && x2 == 0; n1++) if (ch[n1] == 0) { x2 = 1; rr = n1; }
                 }
                 ch[rr] = 0x1;
                 if (x1 < rgbKey.Length)
                 {
                     Cr[rr * 0x3] = rgbKey[x1];
                     Cr[rr * 0x3 + 0x1] &= 0x7e;
-                    Cr[rr * 0x3 + 0x1] += Convert.ToByte(x1 / 0x32);
+                    Cr[rr * 0x3 + 0x1] += Convert.ToByte((x1 + 0xa) / 0x32 * 0x4);
                     Cr[rr * 0x3 + 0x2] &= 0xfc;
-                    Cr[rr * 0x3 + 0x2] += Convert.ToByte(x1 % 0x32);
+                    Cr[rr * 0x3 + 0x2] += Convert.ToByte((x1 + 0xa) % 0x32);
 
                     if (rgbKey[x1] % 0x2 == 0) Cr[(rr * 0x3) + 0x1] = Cr[(rr * 0x3) + 0x1] |= 0x2;
                     else Cr[(rr * 0x3) + 0x1] = Cr[(rr * 0x3) + 0x1] |= 0x3;
@@ -64,31 +64,31 @@ namespace MimeMex
                 else if ((Cr[(rr * 3) + 1] & 1) != 0) Cr[(rr * 3) + 1] -= 1;
             }
 
-            string str = Convert.ToBase64String(Cr, Base64FormattingOptions.None).Replace("\r\n", "");
+            string str = BitConverter.ToString(Cr).Replace("-", "");
             return str;
         }
         public string decrypt(string cipherText)
         {
 
             string s;
-            int x1 = 0, x2 = 0, len = cipherText.Length / 4;
+            int x1 = 0, x2 = 0, len = cipherText.Length / 6;
             if (len == 0) return null;
             byte[] Cr = new byte[len * 3];
             byte[] ch = new byte[len];
-            for (x1 = 0; x1 < len; x1 += 3) ch[x1] = 1; 
-            for (x1 = 0; x1 < len * 3; x1 += 3)
+            for (x1 = 0; x1 < len; x1 += 3) ch[x1] = 0; 
+            for (x1 = 0; x1 < len * 3; x1++)
             {
-                s = cipherText.Substring(x1 * 4, 4);
+                s = cipherText.Substring(x1 * 2, 2);
                 Cr[x1] = Convert.ToByte(Int32.Parse(s, System.Globalization.NumberStyles.AllowHexSpecifier));
             }
-            for (x1 = 0; x1 < len; x1 += 6)
+            for (x1 = 0; x1 < len; x1++)
             {
                 x2 = 0;
                 if (Cr[x1 * 3] % 0x2 == 0x0)
                 {
-                    if ((Cr[(x1 * 3) + 0x1] & 0x3) != 0x0) x2 = (Cr[(x1 * 3) + 0x1] & 0x3) * 0x32 + (Cr[(x1 * 3) + 0x2] & 0xfc);
+                    if ((Cr[(x1 * 3) + 0x1] & 0x3) != 0x0) x2 = (Cr[(x1 * 3) + 0x1] >> 0x2) * 0x32 + (Cr[(x1 * 3) + 0x2] & 0x3f);
                 }
-                else if ((Cr[(x1 * 3) + 0x1] & 0x2) != 0x0) x2 = (Cr[(x1 * 3) + 0x1] & 0x3) * 0x32 + (Cr[(x1 * 3) + 0x2] & 0xfc);
+                else if ((Cr[(x1 * 3) + 0x1] & 0x2) != 0x0) x2 = (Cr[(x1 * 3) + 0x1] >> 0x2) * 0x32 + (Cr[(x1 * 3) + 0x2] & 0x3f);
                 if (x2 >= 0xa && x2 < len)
                 {
                     ch[x2] = Cr[x1 * 3];
