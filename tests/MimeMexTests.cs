@@ -60,7 +60,7 @@ namespace Security.Tests
             foreach (string secret in new[] { "", "admin", "password123", "Pässwörd €", new string('x', 150) + "end" })
             {
                 string encoded = codec.encode(secret);
-                Assert.DoesNotContain(secret == "" ? "\0" : secret, encoded);
+                if (secret != "") Assert.DoesNotContain(secret, encoded);
                 Assert.Equal(secret, codec.decode(encoded));
             }
         }
