@@ -4,14 +4,16 @@ using MimeMex;
 namespace WpfApplication1
 {
     /// <summary>
-    /// Device-store lookups the live view makes in the proxy form (store, id, ...). Which store
-    /// member each reaches can't be read from the code, so each is a stand-in that throws.
+    /// Device-store calls the live view makes in proxy form (store, id, ...). GetDvRecord's
+    /// argument types (int, int, bool) -> string[] fit only Device_info.get_device_info. Three
+    /// store members take (int) -> string[][] (get_device_camera_info, get_device_camera_title,
+    /// get_group_info), so GetDvTotCh's target can't be read and it is a stand-in that throws.
     /// </summary>
     public static class DB_MGR
     {
-        public static string[] GetDvRecord(Device_info deviceInfo, int id, int mode, bool forceRenew)
+        public static string[] GetDvRecord(Device_info deviceInfo, int id, int getXML, bool forceRenew)
         {
-            throw new NotSupportedException("DB_MGR.GetDvRecord: target not readable");
+            return deviceInfo.get_device_info(id, getXML, forceRenew);
         }
 
         public static string[][] GetDvTotCh(Device_info deviceInfo, int id)
