@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Controls;
 using AxWinProLib;
 
@@ -17,9 +18,14 @@ namespace WpfApplication1
             public string rtsp_Url1;
         }
 
-        // The site's icon name; a plain string, since FrameworkElement.Name rejects names that are
-        // not identifiers.
-        public new string Name { get; set; }
+        // The site's icon name, shown by label1; a plain string, since FrameworkElement.Name
+        // rejects names that are not identifiers.
+        private string name;
+        public new string Name
+        {
+            get { return name; }
+            set { name = value; label1.Content = value; }
+        }
 
         // Device and channel.
         public int DeviceId;
@@ -52,7 +58,6 @@ namespace WpfApplication1
         public string iconName;
         public string ElementName;
         public string HashCode;
-        public string myIndex;
         public string emap_eve_name;
 
         // Layout on the map.
@@ -70,7 +75,7 @@ namespace WpfApplication1
         public int is_all_close;
         public bool isvisiblehavearound;
 
-        // Elements.
+        // Elements the window builds for the icon on the map.
         public Grid IconGrid;
         public Grid ViewerGrid;
         public StackPanel LabelPanel;
@@ -78,17 +83,35 @@ namespace WpfApplication1
         public Image IconImage;
         public Image OverlappedImage;
         public Image AlarmImage;
-        public Image icon_img;
-        public Image flagIconImage;
         public TextBlock NameText;
         public TextBlock TitleBlock;
-        public Label label1;
         public AxWinPro Viewer;
+
+        // The control's own parts: its flag (selection) image, its status image (hidden until an
+        // event shows it) and its name label.
+        public readonly Image flagIconImage = new Image();
+        public readonly Image icon_img = new Image { Visibility = Visibility.Hidden };
+        public readonly Label label1 = new Label();
 
         public ViewProperty ViewProperties = new ViewProperty();
 
         // The last channel state set_device_status gave this icon (0 worst .. 3 fine).
         public int device_stat = 3;
+
+        public EmapIconLiveControl()
+        {
+            StackPanel panel = new StackPanel();
+            panel.Children.Add(flagIconImage);
+            panel.Children.Add(icon_img);
+            panel.Children.Add(label1);
+            Content = panel;
+        }
+
+        /// <summary>The name HandleIconClose looks the icon up by.</summary>
+        public string myIndex
+        {
+            get { return Name; }
+        }
 
         /// <summary>The id of the attached viewer, which its click and wheel events report.</summary>
         public int Id
