@@ -83,13 +83,13 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void StatusIconBlinksTwicePerCountThenShowsAndStops()
+        public void StatusIconBlinksItsTypeThenShowsAndStops()
         {
             var calls = new List<bool>();
-            var icon = new eMap_statIcon_Control { ch_num = 4, lastStat = 0xb, twinkle_type = 2, interval_ms = 1 };
+            var icon = new eMap_statIcon_Control { ch_num = 4, lastStat = 0xb, twinkle_type = 2, blink_count = 2, interval_ms = 1 };
             icon.cIco = (type, ch, hide) =>
             {
-                Assert.Equal(0xb, type);
+                Assert.Equal(2, type);
                 Assert.Equal(4, ch);
                 lock (calls) calls.Add(hide);
             };

@@ -3,10 +3,11 @@ using System.Threading;
 namespace WpfApplication1
 {
     /// <summary>
-    /// Blinks one channel's e-map status icon. start_twinkle starts a background blinker that
-    /// calls cIco(lastStat, ch_num, hide) with hide alternating, twice per blink, twinkle_type
-    /// blinks in all, and ends with the icon shown. is_running is 1 while it blinks; a start while
-    /// it runs only sets the new blink count.
+    /// Blinks one channel's e-map status icon. twinkle_type is the kind of blink, the image the
+    /// window's changeIcon shows (1, 2, 4 or 8, see GetStatusImage); lastStat is the last event
+    /// seen. start_twinkle starts a background blinker that calls cIco(twinkle_type, ch_num, hide)
+    /// with hide alternating, blink_count times hidden and shown, and ends with the icon shown.
+    /// is_running is 1 while it blinks; a start while it runs changes nothing but the type.
     /// </summary>
     public class eMap_statIcon_Control
     {
@@ -17,6 +18,8 @@ namespace WpfApplication1
         public int lastStat;
         public int twinkle_type;
         public int is_running;
+        // How often and how fast it blinks can't be read from the code; both are assumed.
+        public int blink_count = 5;
         public int interval_ms = 500;
         private readonly object sync = new object();
 
@@ -37,22 +40,25 @@ namespace WpfApplication1
         {
             try
             {
-                for (int i = 0; i < twinkle_type * 2; i++)
+                for (int i = 0; i < blink_count * 2; i++)
                 {
-                    changeIcon call = cIco;
-                    if (call != null)
-                        call(lastStat, ch_num, i % 2 == 0);
+                    Show(i % 2 == 0);
                     Thread.Sleep(interval_ms);
                 }
-                changeIcon last = cIco;
-                if (last != null)
-                    last(lastStat, ch_num, false);
+                Show(false);
             }
             finally
             {
                 lock (sync)
                     is_running = 0;
             }
+        }
+
+        private void Show(bool hide)
+        {
+            changeIcon call = cIco;
+            if (call != null)
+                call(twinkle_type, ch_num, hide);
         }
     }
 }
