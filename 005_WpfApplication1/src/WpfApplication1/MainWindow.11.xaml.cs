@@ -70,7 +70,7 @@ namespace WpfApplication1
                         if (!int.TryParse(row[1], out deviceIndex))
                             continue;
 
-                        string[] info = deviceInfo.GetDeviceInfo(deviceIndex, 0, true);
+                        string[] info = deviceInfo.get_device_info(deviceIndex, 0, true);
                         // Rows whose lookup has an empty first field are skipped. Otherwise fields
                         // 1 to 4 become name, IP, port and group.
                         if (string.Compare(info[0], "") == 0)

@@ -302,7 +302,7 @@ namespace WpfApplication1
             // back unchanged.
             DualHolder062.Invoke(this, StringTable.Get(19923), StringTable.Get(19932));
             deviceInfo = Iris.Invoke(ConstantTable.Get(6336));
-            return deviceInfo.init();
+            return deviceInfo.load();
         }
 
         public System.Windows.Controls.TreeViewItem getTV()

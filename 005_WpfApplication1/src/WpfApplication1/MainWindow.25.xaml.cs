@@ -1,4 +1,5 @@
 using System;
+using MimeMex;
 using System.Linq;
 using System.Threading;
 using System.Windows;
@@ -74,11 +75,11 @@ namespace WpfApplication1
                 if (init_ret == 0)
                 {
                     LoadDeviceChannelInfo();
-                    deviceInfo.init();
+                    deviceInfo.load();
                     nLog.Write(this, Config.MODULE_FILE_NAME, StringTable.Get(20113));
                     nLog.Write(this, Config.MODULE_FILE_NAME, StringTable.Get(20160));
                     int start = Environment.TickCount;
-                    deviceRows = deviceInfo.getConfData();
+                    deviceRows = deviceInfo.get_device_type_list();
                     // This is elapsed milliseconds and is logged right after the "get_conf" text
                     // with no separator.
                     int wait = Environment.TickCount - start;
@@ -101,8 +102,8 @@ namespace WpfApplication1
 
                         for (n = 0; n < deviceRows[m][2].Length; n++)
                         {
-                            info[n] = Device_info.create(ConstantTable.Get(6580));
-                            int cond = info[n].decode();
+                            info[n] = new Device_info(ConstantTable.Get(6580));
+                            int cond = info[n].load();
                             // Each loader gets a cloned copy of its channel row and its own new
                             // TreeViewItem, so the loader threads do not share one row array.
                             ChannelLoader loader = new ChannelLoader(tKind, info[n], (string[])deviceRows[m][2][n].Clone(), m, this, new TreeViewItem());
@@ -155,8 +156,8 @@ namespace WpfApplication1
                     int grid_nu = SwitchTab(PreviousMode, CurrentMode);
                     pageIndexes[0] = 0;
                     statusLabel.Content = string.Concat(StringTable.Get(20560), Assembly.GetExecutingAssembly().GetName().Version.ToString());
-                    dateFormatCombo.SelectedIndex = deviceInfo.getSelectIndex(ConstantTable.Get(6632), dateFormatCombo.SelectedIndex);
-                    secondComboBox.SelectedIndex = deviceInfo.getSelectIndex(ConstantTable.Get(6636), secondComboBox.SelectedIndex);
+                    dateFormatCombo.SelectedIndex = deviceInfo.dateTimeFormatOP(ConstantTable.Get(6632), dateFormatCombo.SelectedIndex);
+                    secondComboBox.SelectedIndex = deviceInfo.dateTimeFormatOP(ConstantTable.Get(6636), secondComboBox.SelectedIndex);
                     ViewerGrid.IsVisibleChanged += new DependencyPropertyChangedEventHandler(ocx_grid_IsVisibleChanged);
                     nLog.Write(this, Config.MODULE_FILE_NAME, StringTable.Get(20567));
                     // This is set last, after the tree, labels and combo boxes are filled.

@@ -54,7 +54,7 @@ namespace WpfApplication1
                 // Sites whose icon name has no device entry are skipped. The entry holds the
                 // resource prefix at [0], the IP at [1], user at [2], password at [3], port at
                 // [4], type at [5] and the device id second from the end.
-                string[] availableProperty = this.deviceInfo.GetAvailableSelectItem(attribute);
+                string[] availableProperty = this.deviceInfo.getDvInfo_ByDvUid(attribute);
                 if (availableProperty != null)
                 {
                     item.IpAddress = availableProperty[1];

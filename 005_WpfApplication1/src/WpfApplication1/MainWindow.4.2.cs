@@ -147,7 +147,7 @@ namespace WpfApplication1
             bool reload = false;
             if (dvid != -1)
             {
-                string[] info = deviceInfo.GetDevice_Info(dvid, 0, false);
+                string[] info = deviceInfo.get_device_info(dvid, 0, false);
                 int channelCount = Convert.ToInt32(info[(int)Tag_Device.tag_table_ChNum]);
                 // The channel-count checks also fire when leaving a layout. For example, a
                 // 12-channel recorder going from layout 2 to 4 reloads, but an 8-channel one does

@@ -138,7 +138,7 @@ public partial class MainWindow : MetroWindow
 		}
 		if( selectedKey.CompareTo( "LOCAL" )==0 )
 		{
-			dragData[1] = deviceInfo.getCameraIpFromI_Playback(Convert.ToInt32(GetSelectionPart(basePath, 0)), 0, "", 0);
+			dragData[1] = deviceInfo.group_device_name_op(Convert.ToInt32(GetSelectionPart(basePath, 0)), 0, "", 0);
 			dragData[2] = oItem.Uid;
 		}
 

@@ -64,7 +64,7 @@ namespace WpfApplication1
                 string[] row = this.GetIconRow(item.CAM_number, item.control_index);
                 // Indexes 0 to 4 are read as type name, icon key, popup key, width and height, so
                 // the array must have at least five entries.
-                string[] textArray1 = this.deviceInfo.DevType(item.CAM_number, 0, true);
+                string[] textArray1 = this.deviceInfo.get_device_info(item.CAM_number, 0, true);
                 item.DevTypeName = textArray1[0];
                 item.DevIconKey = textArray1[1];
                 item.PopupIconKey = textArray1[2];
@@ -72,7 +72,7 @@ namespace WpfApplication1
                 item.IconHeight = Convert.ToInt32(textArray1[4]);
                 item.IP = row[0];
                 item.SerialNumber = row[1];
-                string str3 = this.deviceInfo.setSeachIconTitle(item.CAM_number);
+                string str3 = this.deviceInfo.getDvUidByDid(item.CAM_number);
                 // Returning here leaves the canvas and selection unchanged.
                 if (str3 == null)
                 {

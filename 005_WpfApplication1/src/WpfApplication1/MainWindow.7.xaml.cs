@@ -270,12 +270,12 @@ namespace WpfApplication1
 
         private string[][] GetIconTable(int ch_num)
         {
-            return deviceInfo.get_interest_devinfo(ch_num);
+            return deviceInfo.get_device_camera_info(ch_num);
         }
 
         private string[] GetIconRow(int ch_num, int select)
         {
-            string[][] dev_usr_info = deviceInfo.get_interest_devinfo(ch_num);
+            string[][] dev_usr_info = deviceInfo.get_device_camera_info(ch_num);
 
             // Stepping by 2 up to 20 gives 10 tries, 50 ms apart, so the caller can block for
             // about half a second.
@@ -288,7 +288,7 @@ namespace WpfApplication1
                 }
 
                 Thread.Sleep(50);
-                dev_usr_info = deviceInfo.get_interest_devinfo(ch_num);
+                dev_usr_info = deviceInfo.get_device_camera_info(ch_num);
             }
             
             if (dev_usr_info == null || dev_usr_info[0] == null || dev_usr_info[1] == null)

@@ -1,4 +1,5 @@
 using System;
+using MimeMex;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows;

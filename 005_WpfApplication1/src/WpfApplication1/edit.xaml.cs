@@ -1,4 +1,5 @@
 using System;
+using MimeMex;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -42,9 +43,9 @@ namespace WpfApplication1
                 return;
             }
 
-            // updateDevice always runs first. A false result is treated as a duplicate only when
+            // check_dv_gp_name always runs first. A name in use is treated as a duplicate only when
             // the name differs from oName, so resaving the unchanged name still closes.
-            if (!dv.updateDevice("DeviceName", new_name) && String.Compare(oName, new_name) != 0)
+            if (dv.check_dv_gp_name(1, new_name) && String.Compare(oName, new_name) != 0)
             {
                 errorState = 5;
                 MessageBoxResult result = MessageBox.Show(this, "名稱重複，請編輯其他名稱");

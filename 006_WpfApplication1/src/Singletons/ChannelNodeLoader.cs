@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using MimeMex;
 using WpfApplication1;
 using System.Windows;
 using System.Windows.Interop;
@@ -59,7 +60,7 @@ namespace Singletons
             details[IntConstants.Value(17580)] = "dvrId";
             details[IntConstants.Value(17584)] = dvrId;
             details[IntConstants.Value(17588)] = "dvrName";
-            details[IntConstants.Value(17592)] = deviceInfo.dvrName;
+            details[IntConstants.Value(17592)] = deviceInfo.get_device_info(dvrId)[1];
             Vortex.Invoke(owner, title, SingletonHolder041.Get(details));
             para = PineBeacon.Get();
             SingletonHolder99.Invoke(para, mainWindow.tRoot);
@@ -117,7 +118,7 @@ namespace Singletons
             closingDetails[IntConstants.Value(17664)] = "dvrChId";
             closingDetails[IntConstants.Value(17668)] = dvrId;
             closingDetails[IntConstants.Value(17672)] = "dvrName";
-            closingDetails[IntConstants.Value(17676)] = deviceInfo.dvrName;
+            closingDetails[IntConstants.Value(17676)] = deviceInfo.get_device_info(dvrId)[1];
             Vortex.Invoke(closingOwner, closingTitle, SingletonHolder041.Get(closingDetails));
         }
 

@@ -1,6 +1,7 @@
 namespace Singletons
 {
     using System;
+    using MimeMex;
     using System.Collections;
     using System.ComponentModel;
     using System.Threading;

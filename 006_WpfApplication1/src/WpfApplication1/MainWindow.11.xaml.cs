@@ -1,4 +1,5 @@
 using System;
+using MimeMex;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows;
@@ -79,11 +80,11 @@ namespace WpfApplication1
 
             this.BuildSectionLists();
             RefreshBarIcon();
-            int iTreeCnt = deviceInfo.GetArea();
+            int iTreeCnt = deviceInfo.load();
 
             // All three per-device arrays share this length, so every device index taken from the
             // settings tree must be below MAX_DEVICE or indexing throws.
-            MAX_DEVICE = deviceInfo.GetNumSchema();
+            MAX_DEVICE = deviceInfo.getDeviceCountInReg();
             deviceStat = new int[MAX_DEVICE];
 
             deviceNameStat = new String[MAX_DEVICE];
@@ -120,7 +121,7 @@ namespace WpfApplication1
                 this.LoadChannelInfo();
                 this.SetupControls();
                 this.InitializeCalendar();
-                this.deviceSettingsTree = deviceInfo.GetPath();
+                this.deviceSettingsTree = deviceInfo.get_device_type_list();
                 TreeViewItem _child;              // TreeView에 공간(TreeViewItem) 생성
 
                 WpfApplication1.util.RehabControl.SetAreaProperty(this, tRoot, String.Empty, 1, true);
@@ -144,7 +145,7 @@ namespace WpfApplication1
                     for (int j = 0; j < this.deviceSettingsTree[i][7].Length; j++)
                     {
                         channels[j] = new Device_info(0);
-                        int area = channels[j].GetArea();
+                        int area = channels[j].load();
 
                         Singletons.ChannelNodeLoader loader = new Singletons.ChannelNodeLoader(
                             _child,
@@ -161,7 +162,7 @@ namespace WpfApplication1
                         this.ShowMessageAsync("Notice", String.Format("Channel {0} loaded", j));
 
                         int count = Int32.Parse(this.deviceSettingsTree[i][7][j]);
-                        string[] str = deviceInfo.GetIp(count, 0, false);
+                        string[] str = deviceInfo.get_device_info(count, 0, false);
                         // A name is recorded only when field 3 is nonzero; other entries keep
                         // null.
                         if (Int32.Parse(str[3]) != 0)
@@ -207,7 +208,7 @@ namespace WpfApplication1
             for (int d = 0; d < this.deviceIpStat.Length; d++)
             {
 
-                string[] jj = deviceInfo.GetIp(d, 0, false);
+                string[] jj = deviceInfo.get_device_info(d, 0, false);
                 if (String.Compare(jj[2], "") == 0)
                 {
                     this.deviceIpStat[d] = jj[0];

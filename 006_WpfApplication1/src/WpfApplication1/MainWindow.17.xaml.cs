@@ -95,7 +95,7 @@ namespace WpfApplication1
             string  host, userId, pwd;
             int port;
 
-            string[] mdsInfo = this.deviceInfo.getMdsInfo(int.Parse(SelectPart(lastSelectedItemUid, 1)), 0, true);
+            string[] mdsInfo = this.deviceInfo.get_device_info(int.Parse(SelectPart(lastSelectedItemUid, 1)), 0, true);
 
             host = mdsInfo[0];
             port = Int32.Parse(mdsInfo[1]);
@@ -200,7 +200,7 @@ namespace WpfApplication1
             string host, userId, pwd;
             int port;
 
-            string[] mdsInfo = this.deviceInfo.getMdsInfo(int.Parse(SelectPart(lastSelectedItemUid, 1)), 0, true);
+            string[] mdsInfo = this.deviceInfo.get_device_info(int.Parse(SelectPart(lastSelectedItemUid, 1)), 0, true);
 
             host = mdsInfo[0];
             port = Int32.Parse(mdsInfo[1]);

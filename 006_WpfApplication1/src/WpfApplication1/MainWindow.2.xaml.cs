@@ -1,4 +1,5 @@
 using System;
+using MimeMex;
 
 using System.Windows;
 using System.Windows.Controls;

@@ -93,7 +93,7 @@ namespace WpfApplication1 {
         // Runs InitializeWindow synchronously on the window's dispatcher thread.
         Dispatcher.Invoke(new Action(InitializeWindow), new object[0]);
 
-        string[] record = deviceInfo.ReadRecord(int.Parse(SelectPart(lastSelectedItemUid, 0)), 0, false);
+        string[] record = deviceInfo.get_device_info(int.Parse(SelectPart(lastSelectedItemUid, 0)), 0, false);
         string first = record[0];
         string second = record[1];
         string third = record[2];
@@ -230,7 +230,7 @@ namespace WpfApplication1 {
         System.Windows.Forms.Application.DoEvents();
         VideoWidth = 0;
 
-        string[] record = deviceInfo.ReadRecord(int.Parse(SelectPart(lastSelectedItemUid, 0)), 0, false);
+        string[] record = deviceInfo.get_device_info(int.Parse(SelectPart(lastSelectedItemUid, 0)), 0, false);
         // Record fields: [0] display name, [1] and [2] path segments, [3] channel count.
         this.SourceUrl = string.Concat(new string[] { RecordPath, record[1], "/", record[2], "/", SnapshotPath });
         ApplySearchFilter(record[0]);

@@ -37,7 +37,7 @@ namespace WpfApplication1
             }
             // The row's second field selects the record, and the record's first field must be an
             // integer id.
-            string[] record = deviceInfo.GetRecord(int.Parse(pageRows[channel][1]), 0, false);
+            string[] record = deviceInfo.get_device_info(int.Parse(pageRows[channel][1]), 0, false);
             int recordId = int.Parse(record[0]);
             int ret = m_view_ocx.PlayChannel(channel, ProgressLevel, 0, recordId);
         }
@@ -51,7 +51,7 @@ namespace WpfApplication1
             int mode = 0;
             // If parsing fails, mode stays 0, so a missing or unreadable value selects display
             // mode 0.
-            bool parsed = int.TryParse(deviceInfo.GetValue("device_mode", 0), out mode);
+            bool parsed = int.TryParse(deviceInfo.get_RegSettings("device_mode", 0), out mode);
             if (mode == 0)
             {
                 int bok = m_view_ocx.SetDisplayMode(0);

@@ -1,4 +1,5 @@
 using System;
+using MimeMex;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -156,7 +157,7 @@ namespace WpfApplication1
         static System.Threading.Mutex SingleInstanceMutex;
 
         public AxConfigOcxLib.AxConfigOcx mConfigOcx = null;
-        Device_info deviceInfo = new Device_info();
+        Device_info deviceInfo = new Device_info(1);
         /// <summary>
         /// Only the outer level is allocated, with five slots. Each slot stays null until an inner
         /// string[][] is assigned, so check a slot before indexing into it. DeviceNames beside it

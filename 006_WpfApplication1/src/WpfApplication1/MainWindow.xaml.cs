@@ -1,4 +1,5 @@
 using Singletons;
+using MimeMex;
 using System;
 using System.Collections.Generic;
 using System.Data;

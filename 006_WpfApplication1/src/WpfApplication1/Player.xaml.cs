@@ -22,7 +22,7 @@ namespace WpfApplication1
         /// <summary>
         /// Checks the install and licence values under HKLM\Software, then applies the interface
         /// language. Returns 0 once the culture is set, 1 when both values are missing and 2 when
-        /// keyCheck returns non-zero. On 1 and 2 the culture is left as it was.
+        /// chk_appkey does not return "ok". On 1 and 2 the culture is left as it was.
         /// </summary>
         private int ChkProgram_All()
         {
@@ -38,7 +38,7 @@ namespace WpfApplication1
             {
                 return 1;
             }
-            else if (Convert.ToInt32(deviceInfo.keyCheck(keyValue)) != 0)
+            else if (deviceInfo.chk_appkey(keyValue) != "ok")
             {
                 return 2;
             }

@@ -40,8 +40,8 @@ namespace WpfApplication1
 
             gridRows = new String[userCount / 2][];
 
-            int controltype = deviceInfo.CallMethod(0, 0);
-            int controlid = deviceInfo.CallMethod(1, 0);
+            int controltype = deviceInfo.dateTimeFormatOP(0, 0);
+            int controlid = deviceInfo.dateTimeFormatOP(2, 0);
             InitializeViewer();
 
             m_view_ocx.GetDeviceType(controltype, controlid);

@@ -1,6 +1,7 @@
 namespace App.Holders
 {
   using System.Drawing.Printing;
+  using MimeMex;
   using System.Resources;
   using System.Runtime.CompilerServices;
   using System.Security.Cryptography;
