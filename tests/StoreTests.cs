@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using MimeMex;
+using Xunit;
+
+namespace Security.Tests
+{
+    public class StoreTests
+    {
+        [Fact]
+        public void SnapshotRowsAndCameraModeComeFromTheStoreSettings()
+        {
+            // Mode 0 keeps the store in the INI file "<machine name>talritor\1" (a relative path).
+            string folder = Path.Combine(Path.GetTempPath(), "store-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string old = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = folder;
+                File.WriteAllText(Path.Combine(folder, Environment.MachineName + "talritor\\1"),
+                    "[SOFTWARE\\talritor\\1\\taldaren]\ncid=C-17\nOPERATOR=anna\nCamera0=1\n");
+                var info = new Device_info(0);
+                int mode = 9;
+                Assert.Equal("SESSION: -", info.getData(Device_info.Element.SESSION, "-", 50));
+                Assert.False(info.GetCamera("Camera", 0).GetCameraMode(ref mode));
+                Assert.Equal(9, mode);
+
+                Assert.Equal(0, info.load());
+                Assert.Equal("OPERATOR: anna", info.getData(Device_info.Element.OPERATOR, " ", 255));
+                Assert.Equal("SESSION:  ", info.getData(Device_info.Element.SESSION, " ", 276));
+                Assert.Equal("TIME: 12/1", info.getData(Device_info.Element.TIME, "12/14/2026", 10));
+                Assert.True(info.GetCamera("Camera", 0).GetCameraMode(ref mode));
+                Assert.Equal(1, mode);
+                Assert.False(info.GetCamera("Camera", 1).GetCameraMode(ref mode));
+                Assert.Equal(1, mode);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = old;
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
