@@ -12,7 +12,7 @@ namespace TALDARENPro
     public partial class MainWindow : MahApps.Metro.Controls.MetroWindow
     {
 
-        public string TALDAREN_Live_fName = "Security_h.exe";
+        public string TALDAREN_Live_fName = "Security Play.exe";
         MimeMex.Device_info di = new MimeMex.Device_info("TALDAREN_Pro Security Center");
         /// <summary>
         /// Named system-wide mutex, so every process that opens "Security_h" shares it. Only the
@@ -35,7 +35,7 @@ namespace TALDARENPro
                 this.Close();
             }
             InitializeComponent();
-            int ev = di.checkInvalidAppendChars();
+            string ev = di.invalid_group_ch_check();
         } 
         /// <summary>
         /// 1 selects dialog mode, which is set only by the MainWindow(int) constructor.
@@ -53,7 +53,7 @@ namespace TALDARENPro
         public MainWindow(int initM)
         {
             InitializeComponent();
-            int ev = di.checkInvalidAppendChars();
+            string ev = di.invalid_group_ch_check();
             initMode = initM;
             if (initM == 1)
             {
@@ -159,7 +159,7 @@ namespace TALDARENPro
                     // The UI culture drives resource lookups made after this point. Texts already
                     // assigned are not refreshed here.
                     Thread.CurrentThread.CurrentUICulture = culture;
-                    int ev = di.checkEmailInfo(0, Convert.ToInt32(item.Value));
+                    int ev = di.langIDop(0, Convert.ToInt32(item.Value));
                 }
             }
         }
@@ -412,9 +412,8 @@ namespace TALDARENPro
             cb_canDeactive = true;
             if (this.initMode == 1)
             {
-                // The result of checkAuth is converted to int before the comparison, so every
-                // other role is rejected.
-                if (Convert.ToInt32(di.checkAuth(userNameTextBox.Text, passwordBox.Password)) == (int)Authority._Admin)
+                // Only the administrator's answer passes, so every other answer is rejected.
+                if (di.chk_taldaren_user_passwd(userNameTextBox.Text, passwordBox.Password) == Authority._Admin)
                 {
                     this.isAccPassOK = 1;
                     // In dialog mode success is reported only through isAccPassOK. No process is
@@ -428,7 +427,7 @@ namespace TALDARENPro
             }
             else
             {
-                if (Convert.ToInt32(di.checkAuth(userNameTextBox.Text, passwordBox.Password)) == (int)Authority._Admin)
+                if (di.chk_taldaren_user_passwd(userNameTextBox.Text, passwordBox.Password) == Authority._Admin)
                 {
                     String taldarenPath = Security_QC.Properties.Settings.Default.TALDAREN_Path;
                     String taldarenID = Security_QC.Properties.Settings.Default.TALDAREN_ID;
@@ -446,7 +445,7 @@ namespace TALDARENPro
                     MimeMex.encrypt csharpEncrypt = new MimeMex.encrypt();
 
                     // The password is passed on only in encrypted form, never as plain text.
-                    string encrypted = csharpEncrypt.EncryptString(passwordBox.Password);
+                    string encrypted = csharpEncrypt.encode(passwordBox.Password);
 
 
                     // Precondition: an item is selected. The arguments are "<Value> <encrypted>",
@@ -488,7 +487,7 @@ namespace TALDARENPro
                 string strCode = null;
                 switch (strKind)
                 {
-                    case "MahApps.Metro.Controls.HamburgerMenu":
+                    case "System.Windows.Controls.TextBox":
                         strCode = (sender as TextBox).Text;
                         break;
                     case "System.Windows.Controls.PasswordBox":
@@ -501,7 +500,7 @@ namespace TALDARENPro
                     case "":
                         System.Windows.IInputElement fe = Keyboard.Focus(this.passwordBox);
                         break;
-                    case "202005":
+                    default:
                         if (!cb_canDeactive)
                         {
                             this.button_Click(null, null);

@@ -18,7 +18,7 @@ namespace WpfApplication1
 		{
             if (e.Args != null)
             {
-                if (e.Args.Count() >= 3)
+                if (e.Args.Count() >= 2)
                 {
                     this.Properties[ResourceLookup.GetString(10132)] = e.Args[0];
                     this.Properties[ResourceLookup.GetString(10165)] = e.Args[1];
