@@ -1,5 +1,5 @@
 namespace WpfApplication1 {
-    using App.Holders;
+    using global::App.Holders;
     
     
     /// <summary>

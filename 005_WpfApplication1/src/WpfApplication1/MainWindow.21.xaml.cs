@@ -1,6 +1,6 @@
 namespace WpfApplication1
 {
-    using App.Holders;
+    using global::App.Holders;
     using MahApps.Metro.Controls;
     using System.Windows;
     using System.Windows.Controls;

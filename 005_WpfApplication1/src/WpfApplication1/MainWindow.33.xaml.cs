@@ -6,7 +6,7 @@ namespace WpfApplication1
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using App.Holders;
+    using global::App.Holders;
 
     /// <summary>
     /// Interaction logic for MainWindow.xaml

@@ -187,6 +187,22 @@ namespace WpfApplication1
         internal System.Windows.Controls.StackPanel lockPanel;
         internal System.Windows.Controls.StackPanel LoadingPanel;
 
+        private bool _contentLoaded;
+
+        /// <summary>
+        /// Loads the compiled MainWindow.xaml; its loader calls Connect below for each element.
+        /// </summary>
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/SecurityProgram;component/src/wpfapplication1/mainwindow.xaml", System.UriKind.Relative);
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+        }
+
         /// <summary>
         /// WPF's generated loading code calls this once for each element in MainWindow.xaml that
         /// has a name or an event handler, passing the element and its connection id. The ids

@@ -3,7 +3,7 @@ namespace WpfApplication1 {
     using System.Windows;
     using System.Windows.Controls;
     using MahApps.Metro.Controls;
-    using App.Holders;
+    using global::App.Holders;
     
     
     public partial class MainWindow : MahApps.Metro.Controls.MetroWindow {

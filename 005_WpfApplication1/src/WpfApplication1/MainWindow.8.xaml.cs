@@ -14,7 +14,7 @@ namespace WpfApplication1
     using System.Xml.Linq;
     using WindowsFormsControlLibrary1;
     using System.Windows.Forms;
-    using App.Holders;
+    using global::App.Holders;
     public partial class MainWindow : MetroWindow
     {
         #region 地图的拖动、缩放功能

@@ -38,7 +38,7 @@ namespace WpfApplication1
         {
             // Kept in a static field so the named mutex stays referenced for as long as this
             // process runs.
-            instanceMutex = new Mutex(true, "Security Live");
+            m_objPrevInstMutex = new Mutex(true, "Security Live");
         }
 
         public MainWindow()
@@ -104,9 +104,9 @@ namespace WpfApplication1
             // release below then drops only that extra count, and the initial ownership stays held
             // for the process lifetime. When another process holds the mutex, the wait fails at
             // once.
-            if (instanceMutex.WaitOne(TimeSpan.Zero, true))
+            if (m_objPrevInstMutex.WaitOne(TimeSpan.Zero, true))
             {
-                instanceMutex.ReleaseMutex();
+                m_objPrevInstMutex.ReleaseMutex();
             }
             else
             {
