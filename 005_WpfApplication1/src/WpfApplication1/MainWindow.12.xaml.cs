@@ -7,14 +7,11 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using MahApps.Metro.Controls;
-using WpfApplication1.GlobalVariable;
 using System.Windows.Forms.Integration;
 using System.Threading;
-using WpfApplication1.Lib;
 using Microsoft.Win32;
 using System.IO;
 using System.Windows.Threading;
-using WpfApplication1.MessageBox;
 using System.Windows.Forms;
 
 namespace WpfApplication1

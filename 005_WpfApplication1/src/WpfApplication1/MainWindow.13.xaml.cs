@@ -8,7 +8,6 @@ using System.Windows.Media.Animation;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;
 using System.Windows.Interop;
-using Security_Live_module;
 using UsbLibrary;
 using App.Holders;
 namespace WpfApplication1

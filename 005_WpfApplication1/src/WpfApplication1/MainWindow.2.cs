@@ -1,7 +1,6 @@
 using App.Holders;
 using MahApps.Metro;
 using MahApps.Metro.Controls;
-using CALBETOR;
 using System;
 using System.Collections.Generic;
 using System.IO;

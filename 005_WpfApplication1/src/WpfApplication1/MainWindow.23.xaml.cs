@@ -7,8 +7,6 @@ using System.Threading;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using Config;
-using RealModel;
 using System.Windows.Controls.Primitives;
 using MahApps.Metro.Controls;
 using App.Holders;

@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using System.Windows.Threading;
 using MahApps.Metro.Controls;
 using System.Threading;
-using WpfApplication1.mybean;
 
 namespace WpfApplication1
 {

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
-using APP;
 
 using MahApps.Metro.Controls;
 using DispatcherTimer = System.Windows.Threading.DispatcherTimer;

@@ -6,12 +6,10 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Xml;
-using CustomControlLibrary;
 using ViewOCXLib;
 using System.Timers;
 using System.Threading;
 using System.Media;
-using CZKEM_Demo;
 using WpfApplication1;
 
 

@@ -6,9 +6,7 @@ using System.Windows.Input;
 using AxViewOCXLib;
 using MahApps.Metro.Controls;
 using Microsoft.Win32;
-using View_Revised_Modified;
 using System.Windows.Controls.Primitives;
-using Device_Manager_Revised;
 
 namespace WpfApplication1
 {

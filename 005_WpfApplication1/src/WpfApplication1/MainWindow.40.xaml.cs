@@ -6,15 +6,11 @@ using System.Timers;
 using System.Windows.Threading;
 using System.Xml.XPath;
 using System.Net.Sockets;
-using AxWINPROLib;
-using AxVIEWOCXLib;
 
 using System.Drawing;
 using System.Windows.Forms;
-using AxCONFIGOCXLib;
 using UsbLibrary;
 using MahApps.Metro.Controls;
-using WpfApplication1.Properties;
 
 namespace WpfApplication1
 {

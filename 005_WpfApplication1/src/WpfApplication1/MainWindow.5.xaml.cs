@@ -1,10 +1,6 @@
 namespace WpfApplication1
 {
     using AxConfigOcxLib;
-    using AxVIEWOCXLib;
-    using CameraProtocol;
-    using CommomLib.Commom;
-    using DefineECMLib;
     using MahApps.Metro.Controls;
     using Microsoft.Win32;
     using System;
@@ -20,7 +16,6 @@ namespace WpfApplication1
     using System.Windows.Media;
     using System.Windows.Media.Imaging;
     using UsbLibrary;
-    using WindowsFormsApplication1;
 
     public partial class MainWindow : MetroWindow, IComponentConnector
     {

@@ -8,11 +8,7 @@ namespace WpfApplication1
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
     using System.Windows.Threading;
-    using VIEWOCXLib;
-    using AXWinProLib;
-    using SnCharCtrl = AXWinProLib._DWinProEvents_SnCharEventHandler;
     using System.Xml.Linq;
-    using WindowsFormsControlLibrary1;
     using System.Windows.Forms;
     using global::App.Holders;
     public partial class MainWindow : MetroWindow

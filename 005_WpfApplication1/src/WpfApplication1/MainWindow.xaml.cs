@@ -16,7 +16,6 @@ using MahApps.Metro.Controls;
 using System.Runtime.InteropServices;// <-- Namespace for DllImport
 using System.ComponentModel;
 
-using CPOP_Primitives;
 
 using UsbLibrary;
 
