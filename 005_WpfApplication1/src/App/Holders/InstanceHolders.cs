@@ -1,0 +1,460 @@
+using System;
+using static App.Holders.HolderErrors;
+
+namespace App.Holders
+{
+    // Call proxies of the live client, one function each under the member names the code calls
+    // it by. A proxy whose name or argument types do not make its one target clear stands in here
+    // and throws NotSupportedException naming it.
+    internal static class InstanceHolder002
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder002.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder3
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder3.Invoke"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder3.Call"); }
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("InstanceHolder3.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder7
+    {
+        public static dynamic Call(object a0) { throw Hidden("InstanceHolder7.Call"); }
+    }
+
+    internal static class InstanceHolder008
+    {
+        public static dynamic Invoke(ref System.Windows.Point a0) { throw Hidden("InstanceHolder008.Invoke"); }
+    }
+
+    internal static class InstanceHolder010
+    {
+        public static dynamic InvokeStatic(object a0) { throw Hidden("InstanceHolder010.InvokeStatic"); }
+    }
+
+    internal static class InstanceHolder16
+    {
+        public static dynamic Invoke() { throw Hidden("InstanceHolder16.Invoke"); }
+    }
+
+    internal static class InstanceHolder025
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder025.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder26
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder26.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder35
+    {
+        public static dynamic Invoke(object a0, object a1, object a2, object a3, object a4, object a5, object a6) { throw Hidden("InstanceHolder35.Invoke"); }
+    }
+
+    internal static class InstanceHolder036
+    {
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder036.Invoke"); }
+        public static dynamic Call(object a0, object a1, object a2) { throw Hidden("InstanceHolder036.Call"); }
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Run(object a0, object a1, object a2) { throw Hidden("InstanceHolder036.Run"); }
+    }
+
+    internal static class InstanceHolder36
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder36.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder038
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder038.Invoke"); }
+    }
+
+    internal static class InstanceHolder42
+    {
+        public static dynamic Call(object a0, object a1, object a2) { throw Hidden("InstanceHolder42.Call"); }
+    }
+
+    internal static class InstanceHolder043
+    {
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder043.Invoke"); }
+    }
+
+    internal static class InstanceHolder46
+    {
+        public static dynamic Invoke(ref System.Windows.Point a0, object a1) { throw Hidden("InstanceHolder46.Invoke"); }
+    }
+
+    internal static class InstanceHolder47
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder47.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder048
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder048.Invoke"); }
+    }
+
+    internal static class InstanceHolder51
+    {
+        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder51.Call"); }
+    }
+
+    internal static class InstanceHolder053
+    {
+        public static dynamic Call(object a0, object a1, object a2) { throw Hidden("InstanceHolder053.Call"); }
+    }
+
+    internal static class InstanceHolder54
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder54.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder056
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder056.Invoke"); }
+    }
+
+    internal static class InstanceHolder57
+    {
+        public static dynamic Invoke() { throw Hidden("InstanceHolder57.Invoke"); }
+    }
+
+    internal static class InstanceHolder58
+    {
+        public static dynamic Call() { throw Hidden("InstanceHolder58.Call"); }
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder58.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke() { throw Hidden("InstanceHolder58.Invoke"); }
+    }
+
+    internal static class InstanceHolder060
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder060.Invoke"); }
+    }
+
+    internal static class InstanceHolder063
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder063.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder064
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder064.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder065
+    {
+        public static dynamic Invoke() { throw Hidden("InstanceHolder065.Invoke"); }
+    }
+
+    internal static class InstanceHolder067
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder071
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder071.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder071.Invoke"); }
+    }
+
+    internal static class InstanceHolder074
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder074.Invoke"); }
+    }
+
+    internal static class InstanceHolder077
+    {
+        public static dynamic Call() { throw Hidden("InstanceHolder077.Call"); }
+        public static dynamic Invoke() { throw Hidden("InstanceHolder077.Invoke"); }
+    }
+
+    internal static class InstanceHolder79
+    {
+        public static dynamic Call(object a0, object a1, object a2) { throw Hidden("InstanceHolder79.Call"); }
+    }
+
+    internal static class InstanceHolder81
+    {
+        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder81.Call"); }
+    }
+
+    internal static class InstanceHolder084
+    {
+        public static dynamic Get(object a0) { throw Hidden("InstanceHolder084.Get"); }
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("InstanceHolder084.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder84
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder84.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder88
+    {
+        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, EventHandler a1) { a0.OnSpecifiedDeviceArrived += a1; }
+    }
+
+    internal static class InstanceHolder89
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder89.Invoke"); }
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder89.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder090
+    {
+        public static dynamic InvokeStatic() { throw Hidden("InstanceHolder090.InvokeStatic"); }
+    }
+
+    internal static class InstanceHolder90
+    {
+        public static dynamic Call(object a0, object a1, object a2, object a3) { throw Hidden("InstanceHolder90.Call"); }
+        public static dynamic Invoke(object a0, object a1, object a2, object a3) { throw Hidden("InstanceHolder90.Invoke"); }
+    }
+
+    internal static class InstanceHolder92
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder92.Invoke"); }
+    }
+
+    internal static class InstanceHolder093
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder093.Invoke"); }
+    }
+
+    internal static class InstanceHolder094
+    {
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder094.Invoke"); }
+    }
+
+    internal static class InstanceHolder96
+    {
+        public static dynamic Apply(object a0) { throw Hidden("InstanceHolder96.Apply"); }
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder96.Invoke"); }
+    }
+
+    internal static class InstanceHolder97
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder97.Invoke"); }
+        public static dynamic Apply(object a0, object a1) { throw Hidden("InstanceHolder97.Apply"); }
+    }
+
+    internal static class InstanceHolder099
+    {
+        public static dynamic Call() { throw Hidden("InstanceHolder099.Call"); }
+    }
+
+    internal static class InstanceHolder100
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder100.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder101
+    {
+        public static dynamic Invoke() { throw Hidden("InstanceHolder101.Invoke"); }
+    }
+
+    internal static class InstanceHolder102
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder102.Invoke"); }
+    }
+
+    internal static class InstanceHolder103
+    {
+        public static dynamic Invoke() { throw Hidden("InstanceHolder103.Invoke"); }
+    }
+
+    internal static class InstanceHolder110
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder110.Invoke"); }
+    }
+
+    internal static class InstanceHolder112
+    {
+        public static dynamic Invoke(ref System.DateTime a0) { throw Hidden("InstanceHolder112.Invoke"); }
+    }
+
+    internal static class InstanceHolder116
+    {
+        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, EventHandler a1) { a0.OnDeviceRemoved += a1; }
+    }
+
+    internal static class InstanceHolder125
+    {
+        public static dynamic Invoke(object a0, object a1, object a2, object a3, object a4, object a5, object a6) { throw Hidden("InstanceHolder125.Invoke"); }
+    }
+
+    internal static class InstanceHolder131
+    {
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder131.Invoke"); }
+    }
+
+    internal static class InstanceHolder133
+    {
+        public static dynamic Invoke() { throw Hidden("InstanceHolder133.Invoke"); }
+    }
+
+    internal static class InstanceHolder136
+    {
+        public static dynamic Invoke(ref System.DateTime a0) { throw Hidden("InstanceHolder136.Invoke"); }
+    }
+
+    internal static class InstanceHolder137
+    {
+        public static dynamic Call(object a0, object a1, object a2, object a3) { throw Hidden("InstanceHolder137.Call"); }
+    }
+
+    internal static class InstanceHolder143
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder143.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder144
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder144.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder0242
+    {
+        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder0242.Call"); }
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder0242.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder0262
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder0262.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder0272
+    {
+        public static dynamic Run(object a0, object a1, object a2) { throw Hidden("InstanceHolder0272.Run"); }
+    }
+
+    internal static class InstanceHolder0442
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder0442.Invoke"); }
+    }
+
+    internal static class InstanceHolder0472
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder0472.Invoke"); }
+    }
+
+    internal static class InstanceHolder0672
+    {
+        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder0672.Call"); }
+    }
+
+    internal static class InstanceHolder0762
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder0762.Invoke"); }
+    }
+
+    internal static class InstanceHolder0862
+    {
+        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, UsbLibrary.DataRecievedEventHandler a1) { a0.OnDataRecieved += a1; }
+    }
+
+    internal static class InstanceHolder0912
+    {
+        public static dynamic Call(object a0, object a1, object a2, object a3) { throw Hidden("InstanceHolder0912.Call"); }
+    }
+
+    internal static class InstanceHolder1113
+    {
+        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder1113.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+    }
+
+    internal static class InstanceHolder1122
+    {
+        public static dynamic Invoke(object a0, object a1, object a2, object a3) { throw Hidden("InstanceHolder1122.Invoke"); }
+    }
+
+    internal static class InstanceHolder1252
+    {
+        public static dynamic Call() { throw Hidden("InstanceHolder1252.Call"); }
+        public static dynamic InvokeStatic() { throw Hidden("InstanceHolder1252.InvokeStatic"); }
+    }
+
+    internal static class InstanceHolder1262
+    {
+        public static dynamic Invoke(object a0, object a1, object a2, object a3, object a4) { throw Hidden("InstanceHolder1262.Invoke"); }
+        public static dynamic Apply(object a0, object a1, object a2, object a3, object a4) { throw Hidden("InstanceHolder1262.Apply"); }
+    }
+
+    internal static class InstanceHolder1263
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder1263.Invoke"); }
+    }
+
+    internal static class InstanceHolder1272
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder1272.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder1282
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder1282.Invoke"); }
+        public static dynamic Apply(object a0, object a1) { throw Hidden("InstanceHolder1282.Apply"); }
+    }
+
+    internal static class InstanceHolder1283
+    {
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder1283.Invoke"); }
+    }
+
+    internal static class InstanceHolder1292
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder1292.Invoke"); }
+    }
+
+    internal static class InstanceHolder1313
+    {
+        public static dynamic Call(object a0, object a1, object a2) { throw Hidden("InstanceHolder1313.Call"); }
+    }
+
+    internal static class InstanceHolder1332
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder1332.Invoke"); }
+    }
+
+    internal static class InstanceHolder1333
+    {
+        public static dynamic Call(object a0, object a1, object a2, object a3, object a4) { throw Hidden("InstanceHolder1333.Call"); }
+        public static dynamic Apply(object a0, object a1, object a2, object a3, object a4) { throw Hidden("InstanceHolder1333.Apply"); }
+    }
+
+    internal static class InstanceHolder1342
+    {
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder1342.Invoke"); }
+        public static dynamic Run(object a0, object a1, object a2) { throw Hidden("InstanceHolder1342.Run"); }
+    }
+
+    internal static class InstanceHolder1362
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder1362.Invoke"); }
+    }
+
+    internal static class InstanceHolder1392
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder1392.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder1402
+    {
+        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("InstanceHolder1402.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+    }
+
+    internal static class InstanceHolder1423
+    {
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder1423.Invoke"); }
+    }
+
+    internal static class InstanceHolder1463
+    {
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder1463.Invoke"); }
+    }
+}
