@@ -14,6 +14,7 @@ using System.Reflection;
 using System.Windows.Threading;
 using MahApps.Metro.Controls;
 using App.Holders;
+using MimeMex;
 namespace WpfApplication1
 {
     /// <summary>

@@ -20,6 +20,7 @@ using System.ComponentModel;
 using UsbLibrary;
 
 using App.Holders;
+using MimeMex;
 
 namespace WpfApplication1
     {

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using MahApps.Metro.Controls;
 using System.Text.RegularExpressions;
+using MimeMex;
 
 namespace WpfApplication1
 {

@@ -21,7 +21,7 @@ namespace App.Holders
 		public bool IsStopRequested = false;
 
 		private TreeViewItem rootItem;
-		private WpfApplication1.Device_info deviceInfo;
+		private MimeMex.Device_info deviceInfo;
 		private WpfApplication1.MainWindow mainWindow;
 
 		private bool running = (global::App.Holders.ConstantTable.Get(15656) != 0);
@@ -36,7 +36,7 @@ namespace App.Holders
 
 		private List<Thread> workerThreads = new List<Thread>();
 
-		public CameraScanner(TreeViewItem rootItem, WpfApplication1.Device_info deviceInfo, int deviceCount, WpfApplication1.MainWindow mainWindow, int pollInterval = 30000)
+		public CameraScanner(TreeViewItem rootItem, MimeMex.Device_info deviceInfo, int deviceCount, WpfApplication1.MainWindow mainWindow, int pollInterval = 30000)
 		{
 			this.rootItem = rootItem;
 			this.deviceInfo = deviceInfo;

@@ -11,6 +11,7 @@ namespace App.Holders
   using System.Xml.Serialization;
   using UsbLibrary;
   using WpfApplication1;
+  using MimeMex;
 
   /// <summary>
   /// Loads one device's channel details and logs a start entry and a finish entry around the work.
