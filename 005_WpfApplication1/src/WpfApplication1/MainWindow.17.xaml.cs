@@ -135,7 +135,7 @@ namespace WpfApplication1
             // empty list gives false.
             foreach (ChannelInfoContainer channelInfoContainer in this.DeviceChannelInfo)
             {
-                if (channelInfoContainer.DeviceNo == DvID)
+                if (channelInfoContainer.DvID == DvID)
                 {
                     result = true;
                 }
@@ -145,9 +145,9 @@ namespace WpfApplication1
 
         private void LoadDeviceChannelInfo()
         {
-            // Starts with an empty array, not null, so the foreach loops run zero times. Until
+            // Starts with an empty list, not null, so the foreach loops run zero times. Until
             // entries are added, CheckDeviceExist returns false and FindChannelInfo throws.
-            this.DeviceChannelInfo = new ChannelInfoContainer[0];
+            this.DeviceChannelInfo = new System.Collections.Generic.List<ChannelInfoContainer>();
         }
 
         private ChannelPathInfo FindChannelPath(int DvID, int ChPathNo)
@@ -156,14 +156,14 @@ namespace WpfApplication1
             // Throws before any path is searched if DvID is not in DeviceChannelInfo, so callers
             // get one of two exceptions depending on which number is out of range.
             ChannelInfoContainer channelInfoContainer = this.FindChannelInfo(DvID);
-            ChannelPathInfo[] chPath = channelInfoContainer.ChPath;
+            ChannelPathInfo[] chPath = channelInfoContainer.ChPath.ToArray();
             int i = 0;
             // Stops at the first path whose ChNo matches. Later paths with the same ChNo are never
             // reached.
             while (i < chPath.Length)
             {
                 ChannelPathInfo channelPathInfo = chPath[i];
-                if (channelPathInfo.ChNo == ChPathNo)
+                if (channelPathInfo.ChID == ChPathNo)
                 {
                     result = channelPathInfo;
                     break;
@@ -186,7 +186,7 @@ namespace WpfApplication1
             // is returned. FindChannelPath returns the first match instead.
             foreach (ChannelInfoContainer channelInfoContainer in this.DeviceChannelInfo)
             {
-                if (channelInfoContainer.DeviceNo == DvID)
+                if (channelInfoContainer.DvID == DvID)
                 {
                     result = channelInfoContainer;
                 }
