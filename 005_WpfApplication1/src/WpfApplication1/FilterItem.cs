@@ -2,7 +2,9 @@ using System.Windows.Controls;
 
 namespace WpfApplication1
 {
-    /// <summary>A menu name and the expander it shows in the filter panel.</summary>
+    /// <summary>
+    /// One side-panel expander of the search filter, under the name the filter matches.
+    /// </summary>
     public class FilterItem
     {
         public string Name { get; set; }

@@ -3,6 +3,7 @@ using MimeMex;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using MimeMex;
 
 namespace WpfApplication1
 {
