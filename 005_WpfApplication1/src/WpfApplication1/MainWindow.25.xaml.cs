@@ -103,9 +103,9 @@ namespace WpfApplication1
                         {
                             info[n] = Device_info.create(ConstantTable.Get(6580));
                             int cond = info[n].decode();
-                            // Each loader gets a cloned copy of its channel row and its own new
-                            // TreeViewItem, so the loader threads do not share one row array.
-                            ChannelLoader loader = new ChannelLoader(tKind, info[n], (string[])deviceRows[m][2][n].Clone(), m, this, new TreeViewItem());
+                            // Each loader gets the device id of its row and its own new
+                            // TreeViewItem to dispatch through.
+                            ChannelLoader loader = new ChannelLoader(tKind, info[n], Int32.Parse(deviceRows[m][2][n]), m, this, new TreeViewItem());
                             loader.ChannelAdded = new ChannelLoader.ChannelAddedHandler(AddDeviceNodes);
                             loader.DeviceStatusChanged = new ChannelLoader.DeviceStatusHandler(setDeviceStat);
                             nLog.Write(this, Config.MODULE_FILE_NAME, string.Concat(StringTable.Get(20266), (object)n));

@@ -77,7 +77,7 @@ namespace App.Holders
       {
         DualHolder062.Invoke(this.mainWindow, StringTable.Get(3200), StringTable.Get(25994));
       }
-      else if (ValueHolder134.Invoke(this.deviceInfo, this.deviceId, ConstantTable.Get(16272), ConstantTable.Get(16276)) == ConstantTable.Get(16280))
+      else if (ReportStatus(ValueHolder134.Invoke(this.deviceInfo, this.deviceId, ConstantTable.Get(16272), ConstantTable.Get(16276))) == ConstantTable.Get(16280))
       {
         string[] details = SharedHolder052.Invoke(this.deviceInfo, this.deviceId, ConstantTable.Get(16284), ConstantTable.Get(16288) != 0);
         if (ValueHolder054.InvokeStatic(details[ConstantTable.Get(16292)], StringTable.Get(6944)) == 0)
@@ -113,6 +113,7 @@ namespace App.Holders
             // there are none.
             Jasmine.Invoke(channelInfo, paths.Length, null);
             Dewdrop.Invoke(this.mainWindow.DeviceChannelInfo, channelInfo);
+            this.ChannelAdded?.Invoke(this.treeItem, this.deviceId, this.itemIndex, this.dispatchItem);
           }
           InstanceHolder125.Invoke(this.mainWindow, details[ConstantTable.Get(16344)], details[ConstantTable.Get(16348)], details[ConstantTable.Get(16352)], details[ConstantTable.Get(16356)], details[ConstantTable.Get(16360)], this.deviceId);
         }
@@ -124,6 +125,13 @@ namespace App.Holders
       finishParts[ConstantTable.Get(16376)] = StringTable.Get(25977);
       finishParts[ConstantTable.Get(16380)] = InstanceHolder090.InvokeStatic();
       DualHolder062.Invoke(this.mainWindow, StringTable.Get(19923), InstanceHolder010.InvokeStatic(finishParts));
+    }
+
+    /// <summary>Hands the device status just read to DeviceStatusChanged and returns it.</summary>
+    private int ReportStatus(int stat)
+    {
+      this.DeviceStatusChanged?.Invoke(this.deviceId, stat);
+      return stat;
     }
   }
 }
