@@ -80,6 +80,10 @@ namespace WpfApplication1
 
         public int totalCh;
 
+        // Read by the playback client (006 RefreshDevice); no other name holds them.
+        public string ch_cs2, Channel_Status, CH_strategy, CH_profile, CH_ptzrights, URL;
+        public int DevIndex, ch_recordingsource;
+
         /// <summary>
         /// With no mapping, channel i maps to position i: totalch 4 gives 0→0, 1→1, 2→2, 3→3. A
         /// non-null mapping only sets totalCh and leaves the map untouched. Calling twice with null

@@ -38,6 +38,9 @@ namespace WpfApplication1
             set { _mainPath = value; }
         }
 
+        // The playback client's decoder row fields (006 RefreshDevice); no other name holds them.
+        public string DevNum, Dev_URL;
+
         private string _subPath;
         public string SubPath
         {

@@ -13,6 +13,7 @@ namespace WpfApplication1
         public string DVid;
         public string tvName;
         public string layout;
+        public bool disableCache;
         static CloseableTabItem()
         {
             CloseTabEvent = EventManager.RegisterRoutedEvent("CloseTab", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(CloseableTabItem));

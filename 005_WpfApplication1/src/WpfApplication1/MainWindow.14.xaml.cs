@@ -187,8 +187,8 @@ namespace WpfApplication1
             int[] MyTmpRtspPort;
             int[] MyPermiRtspPort;
             bool isFound = false;
-            MyTmpRtspPort=e.Port;
-            MyPermiRtspPort = e.DetPort;
+            MyTmpRtspPort=e.newRtspPort;
+            MyPermiRtspPort = e.dvID;
             int num3;
             // The search runs only while pageIndexes[0] is 0. Setting it to 1 below makes later
             // events skip it, so the viewer is rebuilt at most once.

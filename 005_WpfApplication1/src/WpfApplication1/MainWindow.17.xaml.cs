@@ -131,11 +131,11 @@ namespace WpfApplication1
         public bool DeviceChannelInfo_CheckDeviceExist(int DvID)
         {
             bool result = false;
-            // Keeps scanning after a match and returns true if any container has this DeviceNo. An
+            // Keeps scanning after a match and returns true if any container has this DvID. An
             // empty list gives false.
             foreach (ChannelInfoContainer channelInfoContainer in this.DeviceChannelInfo)
             {
-                if (channelInfoContainer.DeviceNo == DvID)
+                if (channelInfoContainer.DvID == DvID)
                 {
                     result = true;
                 }
@@ -145,9 +145,9 @@ namespace WpfApplication1
 
         private void LoadDeviceChannelInfo()
         {
-            // Starts with an empty array, not null, so the foreach loops run zero times. Until
+            // Starts with an empty list, not null, so the foreach loops run zero times. Until
             // entries are added, CheckDeviceExist returns false and FindChannelInfo throws.
-            this.DeviceChannelInfo = new ChannelInfoContainer[0];
+            this.DeviceChannelInfo = new System.Collections.Generic.List<ChannelInfoContainer>();
         }
 
         private ChannelPathInfo FindChannelPath(int DvID, int ChPathNo)
@@ -156,21 +156,21 @@ namespace WpfApplication1
             // Throws before any path is searched if DvID is not in DeviceChannelInfo, so callers
             // get one of two exceptions depending on which number is out of range.
             ChannelInfoContainer channelInfoContainer = this.FindChannelInfo(DvID);
-            ChannelPathInfo[] chPath = channelInfoContainer.ChPath;
+            ChannelPathInfo[] chPath = channelInfoContainer.ChPath.ToArray();
             int i = 0;
-            // Stops at the first path whose ChNo matches. Later paths with the same ChNo are never
+            // Stops at the first path whose ChID matches. Later paths with the same ChID are never
             // reached.
             while (i < chPath.Length)
             {
                 ChannelPathInfo channelPathInfo = chPath[i];
-                if (channelPathInfo.ChNo == ChPathNo)
+                if (channelPathInfo.ChID == ChPathNo)
                 {
                     result = channelPathInfo;
                     break;
                 }
                 i++;
             }
-            // A missing ChNo, including an empty ChPath array, ends here rather than returning
+            // A missing ChID, including an empty ChPath, ends here rather than returning
             // null. Both numbers go into the message.
             if (result == null)
             {
@@ -182,11 +182,11 @@ namespace WpfApplication1
         private ChannelInfoContainer FindChannelInfo(int DvID)
         {
             ChannelInfoContainer result = null;
-            // No break here, so if several containers share a DeviceNo, the last one in the array
+            // No break here, so if several containers share a DvID, the last one in the list
             // is returned. FindChannelPath returns the first match instead.
             foreach (ChannelInfoContainer channelInfoContainer in this.DeviceChannelInfo)
             {
-                if (channelInfoContainer.DeviceNo == DvID)
+                if (channelInfoContainer.DvID == DvID)
                 {
                     result = channelInfoContainer;
                 }

@@ -109,7 +109,7 @@ namespace WpfApplication1
                                 // The tab title follows the new name only when a tab is returned.
                                 if (CTB != null)
                                 {
-                                    CTB.Title = (string)paraC;
+                                    CTB.Header = (string)paraC;
                                 }
                             }
                         }

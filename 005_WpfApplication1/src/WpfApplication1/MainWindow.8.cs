@@ -200,7 +200,7 @@ namespace WpfApplication1
                     {
                         try
                         {
-                            int iReturn = ViewOCX.DoHide(m_view_ocx, temp.GetChId((idx)));
+                            int iReturn = ViewOCX.DoHide(m_view_ocx, temp.GetMapPos((idx)));
                         }
                         catch
                         {
@@ -219,11 +219,11 @@ namespace WpfApplication1
                         {
                             if (Cnv_Dvch(regDV) == (int)DV_TYPE.DVR)
                             {
-                                strChIDName = temp.GetNvrDeviceName();
-                                strDvIp = temp.GetNvrCameraName(temp.GetChId(idx), (int)NVR_INFO.NAME);
-                                iT1 = Convert.ToInt32(temp.getNvrIp());
-                                strPort = temp.getNvrHttpPort();
-                                strID = temp.getNvrId();
+                                strChIDName = temp.CustName;
+                                strDvIp = FindChannelPath(regDV, temp.GetMapPos(idx)).Title;
+                                iT1 = Convert.ToInt32(temp.ServerIP);
+                                strPort = temp.ServerWebPort;
+                                strID = temp.User;
                                 // Every branch sets the master window to idx, so DoView below
                                 // always targets the slot being filled.
                                 a_iMasterCh = idx;
@@ -247,8 +247,8 @@ namespace WpfApplication1
                             strID = "";
                             a_iMasterCh = idx;
                         }
-                        int iReturn = ViewOCX.SetView(m_view_ocx, temp.GetChId(idx), temp.GetChId(idx), strChIDName, strDvIp, iT1, strPort, strID);
-                        int iReturn1 = ViewOCX.DoView(m_view_ocx, a_iMasterCh, temp.GetChId(idx));
+                        int iReturn = ViewOCX.SetView(m_view_ocx, temp.GetMapPos(idx), temp.GetMapPos(idx), strChIDName, strDvIp, iT1, strPort, strID);
+                        int iReturn1 = ViewOCX.DoView(m_view_ocx, a_iMasterCh, temp.GetMapPos(idx));
 
                     }
                 }

@@ -13,7 +13,7 @@ namespace Singletons
 		{
 		}
 		
-		public int zoomRatio
+		public int mode
 		{
 			get
 			{
@@ -25,7 +25,7 @@ namespace Singletons
 			}
 		}
 		
-		public int playCH
+		public int index
 		{
 			get
 			{
@@ -37,7 +37,7 @@ namespace Singletons
 			}
 		}
 		
-		public int checkZoom
+		public int zoom
 		{
 			get
 			{

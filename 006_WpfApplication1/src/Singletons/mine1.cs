@@ -54,7 +54,7 @@ namespace Singletons
         {
         }
 
-        public string Name
+        public string Header
         {
             get
             {
@@ -66,7 +66,7 @@ namespace Singletons
             }
         }
 
-        public System.Windows.Controls.Expander expan
+        public System.Windows.Controls.Expander Expander
         {
             get
             {

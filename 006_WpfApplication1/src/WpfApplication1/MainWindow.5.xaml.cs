@@ -115,7 +115,7 @@ namespace WpfApplication1
 
             foreach (ChannelInfoContainer jj1 in DeviceChannelInfo)
             {
-                if (jj1.DevID == DvID)
+                if (jj1.DvID == DvID)
                 {
                     cond = true;
                 }
@@ -138,7 +138,7 @@ namespace WpfApplication1
             ChannelInfoContainer chainfo= GetChannelInfo(cDeviceID);
             foreach (ChannelPathInfo kk in chainfo.ChPath)
             {
-                if (kk.ChannelNum == cChannelNumber)
+                if (kk.ChID == cChannelNumber)
                 {
                     cpInfo = kk;
                     break;
@@ -161,7 +161,7 @@ namespace WpfApplication1
 
             foreach (ChannelInfoContainer jj1 in DeviceChannelInfo)
             {
-                if (jj1.DevID == cDeviceID)
+                if (jj1.DvID == cDeviceID)
                 {
                     chInfo= jj1;
                 }
@@ -177,7 +177,7 @@ namespace WpfApplication1
         
         /// <summary>
         /// An empty role or device id 0 skips the lookup and returns the index unchanged. A failing
-        /// GetChannelNumber also falls back to the index. An unknown device still throws, since
+        /// GetMapPos also falls back to the index. An unknown device still throws, since
         /// GetChannelInfo sits outside the try.
         /// </summary>
         private int ReadChannelSetting(int cDeviceID, int cChIndex, string role)
@@ -188,7 +188,7 @@ namespace WpfApplication1
             ChannelInfoContainer jj2 = GetChannelInfo(cDeviceID);
             try
             {
-                return jj2.GetChannelNumber(cChIndex);
+                return jj2.GetMapPos(cChIndex);
             }
             catch (System.Exception)
             {
@@ -207,13 +207,13 @@ namespace WpfApplication1
 
             
             ChannelInfoContainer ch1 = new ChannelInfoContainer();
-            ch1.DevID = DeviceID;
+            ch1.DvID = DeviceID;
             ch1.ch_cs2 = RSManagerDB.GetDevComponentIDfromDeviceID(deviceInfo, DeviceID);
             ch1.Channel_Status = DeviceDetailString[RSManagerDB.config_Channel_Status];
             ch1.CH_strategy = DeviceDetailString[RSManagerDB.tb_Device_CH_stra];
             ch1.CH_profile = DeviceDetailString[RSManagerDB.tb_Device_CH_prof];
             ch1.CH_ptzrights = DeviceDetailString[RSManagerDB.tb_Device_CH_ptzrights];
-            ch1.DevName = DeviceDetailString[RSManagerDB.global_Dev_Name];
+            ch1.CustName = DeviceDetailString[RSManagerDB.global_Dev_Name];
             ch1.DevIndex = int.Parse(DeviceDetailString[RSManagerDB.DevIndex]);
             ch1.ch_recordingsource = int.Parse(DeviceDetailString[RSManagerDB.cm2_source]);
 
@@ -224,15 +224,15 @@ namespace WpfApplication1
                 ChannelPathInfo chpath = new ChannelPathInfo();
                 // Channel numbers are row positions, so the fourth decoder row becomes channel 3.
                 // GetChannelPath looks channels up by this number.
-                chpath.ChannelNum = ii11;
-                chpath.DevID = DeviceID;
+                chpath.ChID = ii11;
+                chpath.DvID = DeviceID;
                 chpath.DevNum = DeviceDecArray[ii11][RSManagerDB.IPAddress];
-                chpath.RTSP = DeviceDecArray[ii11][RSManagerDB.IPAddress];
+                chpath.MainPath = DeviceDecArray[ii11][RSManagerDB.IPAddress];
                 chpath.Dev_URL = DeviceDecArray[ii11][RSManagerDB.DecoderURL];
                 ch1.ChPath.Add(chpath);
             }
             // Sized from the same decoder row count as ChPath.
-            ch1.Portarray_FormatInit(DeviceDecArray.Length);
+            ch1.Init_ChannelMap(DeviceDecArray.Length);
             
             
             
