@@ -81,6 +81,8 @@ namespace WpfApplication1
                         ob.ToolTip = "双击打开";
                         ob.MouseDoubleClick += new System.Windows.Input.MouseButtonEventHandler(tDvCamera_MouseDoubleClick);
                         int add = i.Items.Add(ob);
+                        // Each camera in the tree is one more icon the e-map can take (imgMap_Drop).
+                        iconCount++;
                     }
                     // The device node joins the tree only after all its channels are attached.
                     int add_ = parent.Items.Add(i);

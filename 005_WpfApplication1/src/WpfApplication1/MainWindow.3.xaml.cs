@@ -28,11 +28,12 @@ namespace WpfApplication1
             double mapHeight = 1.0;
             string xml = this.QueryIconXml(this.PageIndex);
             XmlDocument xmlDocument = new XmlDocument();
-            // A site list that fails to parse clears the panels, shows the empty map and returns
-            // before any icon state changes; mapZoomLevel has already been reset to 0 by then.
+            // A layout file (as SaveDeviceLayout writes it) that is missing or fails to parse clears
+            // the panels, shows the empty map and returns before any icon state changes;
+            // mapZoomLevel has already been reset to 0 by then.
             try
             {
-                xmlDocument.LoadXml(xml);
+                xmlDocument.Load(xml);
             }
             catch (Exception)
             {
@@ -40,16 +41,16 @@ namespace WpfApplication1
                 this.ShowEmptyMap();
                 return;
             }
-            this.ItemName = xmlDocument.SelectSingleNode("//Buildings/bid").InnerText;
+            this.ItemName = xmlDocument.SelectSingleNode("//VideoInfo/Main/Title").InnerText;
             if (!this.TryShowPage(this.ItemName))
             {
                 return;
             }
             EmapIconLiveControl lastIcon = null;
             StackPanel lastPanel = null;
-            foreach (XmlNode node in xmlDocument.SelectNodes("//Buildings/Sites/Site"))
+            foreach (XmlNode node in xmlDocument.SelectNodes("//VideoInfo/Video"))
             {
-                string attribute = (node.SelectSingleNode("IconName") as XmlElement).GetAttribute("Name");
+                string attribute = node.SelectSingleNode("Name").InnerText;
                 EmapIconLiveControl item = new EmapIconLiveControl();
                 // Sites whose icon name has no device entry are skipped. The entry holds the
                 // resource prefix at [0], the IP at [1], user at [2], password at [3], port at
@@ -60,8 +61,8 @@ namespace WpfApplication1
                     item.IpAddress = availableProperty[1];
                     item.Name = attribute;
                     item.DeviceId = int.Parse(availableProperty[availableProperty.Length - 2]);
-                    item.DevicePosition = (node.SelectSingleNode("DeviceArea") as XmlElement).InnerText;
-                    item.ChannelNumber = int.Parse((node.SelectSingleNode("DeviceIp") as XmlElement).GetAttribute("Channel"));
+                    item.DevicePosition = (node.SelectSingleNode("Name") as XmlElement).GetAttribute("DeviceArea");
+                    item.ChannelNumber = int.Parse((node.SelectSingleNode("Name") as XmlElement).GetAttribute("Channel"));
                     // The channel in the XML is zero-based but the resource code is one-based, so
                     // prefix P with channel 0 gives "P#CAM$1".
                     item.ResourceCode = string.Concat(availableProperty[0], "#CAM$", string.Format("{0}", (object)(item.ChannelNumber + 1)));
@@ -78,20 +79,20 @@ namespace WpfApplication1
                         item.NvrDeviceType = arrayData[1];
                         item.SlotIndex = this.AllocateChannelSlot(0, 16);
                         Grid grid = new Grid();
-                        grid.Width = Convert.ToDouble((node.SelectSingleNode("IconSize") as XmlElement).GetAttribute("Width"));
-                        grid.Height = Convert.ToDouble((node.SelectSingleNode("IconSize") as XmlElement).GetAttribute("Height"));
+                        grid.Width = Convert.ToDouble((node.SelectSingleNode("Grid") as XmlElement).GetAttribute("gridWidth"));
+                        grid.Height = Convert.ToDouble((node.SelectSingleNode("Grid") as XmlElement).GetAttribute("gridHeight"));
                         grid.Visibility = Visibility.Collapsed;
                         item.ViewerGrid = grid;
-                        item.IconIndex = int.Parse((node.SelectSingleNode("IconPosition") as XmlElement).GetAttribute("IconIndex"));
+                        item.IconIndex = int.Parse(node.SelectSingleNode("ttype").InnerText);
                         // Each drawn site overwrites the map size, so the rescale uses the last
                         // drawn site's values, or 1.0 when none was drawn.
-                        mapWidth = Convert.ToDouble((node.SelectSingleNode("IconPosition") as XmlElement).GetAttribute("MapWidth"));
-                        mapHeight = Convert.ToDouble((node.SelectSingleNode("IconPosition") as XmlElement).GetAttribute("MapHeight"));
+                        mapWidth = Convert.ToDouble((node.SelectSingleNode("Location") as XmlElement).GetAttribute("ActualWidth"));
+                        mapHeight = Convert.ToDouble((node.SelectSingleNode("Location") as XmlElement).GetAttribute("ActualHeight"));
                         StackPanel element = this.CreateIconPanel(item, grid);
                         point = new Point(
-                            Convert.ToDouble((node.SelectSingleNode("IconPosition") as XmlElement).GetAttribute("XIcon")),
-                            Convert.ToDouble((node.SelectSingleNode("IconPosition") as XmlElement).GetAttribute("YIcon")));
-                        // XIcon and YIcon are multiplied by the base size, so 0.25 with BaseWidth
+                            Convert.ToDouble((node.SelectSingleNode("Location") as XmlElement).GetAttribute("CanvasLeft")),
+                            Convert.ToDouble((node.SelectSingleNode("Location") as XmlElement).GetAttribute("CanvasTop")));
+                        // CanvasLeft and CanvasTop are multiplied by the base size, so 0.25 with BaseWidth
                         // 800 places the panel 200 from the left.
                         Canvas.SetLeft(element, point.X * this.BaseWidth);
                         Canvas.SetTop(element, point.Y * this.BaseHeight);

@@ -128,6 +128,9 @@ namespace WpfApplication1
 
                         pNodeTType.InnerText = Convert.ToString(pIconControl.IconIndex);
                         pNodeName.InnerText = pIconControl.GetTitle();
+                        // LoadIconsFromXml reads the icon's channel and area back from the Name node.
+                        ((XmlElement)pNodeName).SetAttribute("Channel", Convert.ToString(pIconControl.ChannelNumber));
+                        ((XmlElement)pNodeName).SetAttribute("DeviceArea", pIconControl.DevicePosition);
 
                         XmlAttribute canvasLeft = xmldoc.CreateAttribute("CanvasLeft");
                         XmlAttribute canvasTop = xmldoc.CreateAttribute("CanvasTop");
