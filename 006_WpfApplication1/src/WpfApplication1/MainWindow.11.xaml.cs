@@ -197,7 +197,7 @@ namespace WpfApplication1
                 equipawareness.EquipAwareness equipAwareness = new equipawareness.EquipAwareness(this);
             }
 
-            Singletons.DeviceTreeLoader treeLoader = new Singletons.DeviceTreeLoader(this, deviceInfo, tRoot, 9);
+            Singletons.DeviceTreeLoader treeLoader = new Singletons.DeviceTreeLoader(this, deviceInfo, tRoot);
             this.loaderThread = new Thread(new ThreadStart(treeLoader.PollDevices));                        // 실시간 처리를 위하여 Thread를 선언
             // Background, so this thread does not keep the process alive after the window closes.
             this.loaderThread.IsBackground = true;
