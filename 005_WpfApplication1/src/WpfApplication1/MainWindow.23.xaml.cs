@@ -7,8 +7,6 @@ using System.Threading;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using Config;
-using RealModel;
 using System.Windows.Controls.Primitives;
 using MahApps.Metro.Controls;
 using App.Holders;
@@ -302,7 +300,7 @@ namespace WpfApplication1
             // back unchanged.
             DualHolder062.Invoke(this, StringTable.Get(19923), StringTable.Get(19932));
             deviceInfo = Iris.Invoke(ConstantTable.Get(6336));
-            return deviceInfo.init();
+            return deviceInfo.load();
         }
 
         public System.Windows.Controls.TreeViewItem getTV()

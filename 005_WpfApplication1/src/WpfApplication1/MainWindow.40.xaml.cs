@@ -6,15 +6,11 @@ using System.Timers;
 using System.Windows.Threading;
 using System.Xml.XPath;
 using System.Net.Sockets;
-using AxWINPROLib;
-using AxVIEWOCXLib;
 
 using System.Drawing;
 using System.Windows.Forms;
-using AxCONFIGOCXLib;
 using UsbLibrary;
 using MahApps.Metro.Controls;
-using WpfApplication1.Properties;
 
 namespace WpfApplication1
 {
@@ -186,6 +182,22 @@ namespace WpfApplication1
         internal System.Windows.Controls.Image snapshotImage;
         internal System.Windows.Controls.StackPanel lockPanel;
         internal System.Windows.Controls.StackPanel LoadingPanel;
+
+        private bool _contentLoaded;
+
+        /// <summary>
+        /// Loads the compiled MainWindow.xaml; its loader calls Connect below for each element.
+        /// </summary>
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/SecurityProgram;component/src/wpfapplication1/mainwindow.xaml", System.UriKind.Relative);
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+        }
 
         /// <summary>
         /// WPF's generated loading code calls this once for each element in MainWindow.xaml that

@@ -8,11 +8,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using App.Holders;
-using CCTVExtension;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;
-using Ports;
-using Util;
 using Button = System.Windows.Controls.Button;
 using Clipboard = System.Windows.Clipboard;
 using ComboBox = System.Windows.Controls.ComboBox;
@@ -38,7 +35,7 @@ namespace WpfApplication1
         {
             // Kept in a static field so the named mutex stays referenced for as long as this
             // process runs.
-            instanceMutex = new Mutex(true, "Security Live");
+            m_objPrevInstMutex = new Mutex(true, "Security Live");
         }
 
         public MainWindow()
@@ -104,9 +101,9 @@ namespace WpfApplication1
             // release below then drops only that extra count, and the initial ownership stays held
             // for the process lifetime. When another process holds the mutex, the wait fails at
             // once.
-            if (instanceMutex.WaitOne(TimeSpan.Zero, true))
+            if (m_objPrevInstMutex.WaitOne(TimeSpan.Zero, true))
             {
-                instanceMutex.ReleaseMutex();
+                m_objPrevInstMutex.ReleaseMutex();
             }
             else
             {

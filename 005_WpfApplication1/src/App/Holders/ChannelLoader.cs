@@ -1,6 +1,7 @@
 namespace App.Holders
 {
   using System.Drawing.Printing;
+  using MimeMex;
   using System.Resources;
   using System.Runtime.CompilerServices;
   using System.Security.Cryptography;
@@ -11,6 +12,7 @@ namespace App.Holders
   using System.Xml.Serialization;
   using UsbLibrary;
   using WpfApplication1;
+  using MimeMex;
 
   /// <summary>
   /// Loads one device's channel details and logs a start entry and a finish entry around the work.
