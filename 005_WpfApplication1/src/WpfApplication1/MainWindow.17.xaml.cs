@@ -131,7 +131,7 @@ namespace WpfApplication1
         public bool DeviceChannelInfo_CheckDeviceExist(int DvID)
         {
             bool result = false;
-            // Keeps scanning after a match and returns true if any container has this DeviceNo. An
+            // Keeps scanning after a match and returns true if any container has this DvID. An
             // empty list gives false.
             foreach (ChannelInfoContainer channelInfoContainer in this.DeviceChannelInfo)
             {
@@ -158,7 +158,7 @@ namespace WpfApplication1
             ChannelInfoContainer channelInfoContainer = this.FindChannelInfo(DvID);
             ChannelPathInfo[] chPath = channelInfoContainer.ChPath.ToArray();
             int i = 0;
-            // Stops at the first path whose ChNo matches. Later paths with the same ChNo are never
+            // Stops at the first path whose ChID matches. Later paths with the same ChID are never
             // reached.
             while (i < chPath.Length)
             {
@@ -170,7 +170,7 @@ namespace WpfApplication1
                 }
                 i++;
             }
-            // A missing ChNo, including an empty ChPath array, ends here rather than returning
+            // A missing ChID, including an empty ChPath, ends here rather than returning
             // null. Both numbers go into the message.
             if (result == null)
             {
@@ -182,7 +182,7 @@ namespace WpfApplication1
         private ChannelInfoContainer FindChannelInfo(int DvID)
         {
             ChannelInfoContainer result = null;
-            // No break here, so if several containers share a DeviceNo, the last one in the array
+            // No break here, so if several containers share a DvID, the last one in the list
             // is returned. FindChannelPath returns the first match instead.
             foreach (ChannelInfoContainer channelInfoContainer in this.DeviceChannelInfo)
             {
