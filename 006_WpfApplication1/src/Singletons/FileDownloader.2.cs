@@ -1,27 +1,25 @@
-using Microsoft.Win32;
+using System.IO;
 
 namespace Singletons
 {
     /// <summary>
-    /// The other part of FileDownloader: where the archive is saved.
+    /// The other part of FileDownloader: the local name of the archive.
     /// </summary>
     partial class FileDownloader
     {
         /// <summary>
-        /// Asks where to save the archive, proposing the name taken from the URL. The chosen path
-        /// is returned; when the dialog is cancelled, "Download" is returned, which StartDownload
-        /// reads as "start nothing". (The dialog is inferred from that sentinel: a name worked out
-        /// of the URL alone would have no cancelled case to report.)
+        /// The archive is saved in the current directory under the name its URL gives
+        /// (StartDownload passes the last path segment up to its first '.'). When that gives no
+        /// usable file name (empty, or holding characters a file name cannot hold), "Download" is
+        /// returned, which StartDownload reads as "start nothing".
         /// </summary>
-        private string GetFileName(string defaultName)
+        private static string GetFileName(string name)
         {
-            SaveFileDialog dialog = new SaveFileDialog();
-            dialog.FileName = defaultName;
-            if (dialog.ShowDialog() == true)
+            if (string.IsNullOrEmpty(name) || name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
             {
-                return dialog.FileName;
+                return "Download";
             }
-            return "Download";
+            return name;
         }
     }
 }
