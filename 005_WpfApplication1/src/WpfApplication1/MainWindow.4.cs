@@ -6,9 +6,7 @@ using System.Windows.Input;
 using AxViewOCXLib;
 using MahApps.Metro.Controls;
 using Microsoft.Win32;
-using View_Revised_Modified;
 using System.Windows.Controls.Primitives;
-using Device_Manager_Revised;
 
 namespace WpfApplication1
 {
@@ -138,7 +136,7 @@ public partial class MainWindow : MetroWindow
 		}
 		if( selectedKey.CompareTo( "LOCAL" )==0 )
 		{
-			dragData[1] = deviceInfo.getCameraIpFromI_Playback(Convert.ToInt32(GetSelectionPart(basePath, 0)), 0, "", 0);
+			dragData[1] = deviceInfo.group_device_name_op(Convert.ToInt32(GetSelectionPart(basePath, 0)), 0, "", 0);
 			dragData[2] = oItem.Uid;
 		}
 

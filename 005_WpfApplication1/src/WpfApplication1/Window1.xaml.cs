@@ -1,9 +1,11 @@
 using System;
+using MimeMex;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using MahApps.Metro.Controls;
 using System.Text.RegularExpressions;
+using MimeMex;
 
 namespace WpfApplication1
 {

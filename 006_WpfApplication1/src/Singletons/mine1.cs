@@ -53,7 +53,7 @@ namespace Singletons
         {
         }
 
-        public string Name
+        public string Header
         {
             get
             {
@@ -65,7 +65,7 @@ namespace Singletons
             }
         }
 
-        public System.Windows.Controls.Expander expan
+        public System.Windows.Controls.Expander Expander
         {
             get
             {
