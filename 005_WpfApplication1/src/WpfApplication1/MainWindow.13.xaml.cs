@@ -30,14 +30,14 @@ namespace WpfApplication1
             // pageCount keeps whatever it held before.
             if (PreviousMode == 0)
                 return ConstantTable.GetInt(2700);
-            // panelWidth and panelHeight keep the raw measurement of layoutPanel, which the
+            // panelWidth and panelHeight keep the raw measurement of ViewportGrid, which the
             // layouts from case 6 on divide. Cases 1 to 5 divide the scaled pair below instead.
-            int panelWidth = SingletonHolder28.Invoke(SingletonHolder682.Call(layoutPanel));
-            int panelHeight = SingletonHolder28.Invoke(Frost.Call(layoutPanel));
+            int panelWidth = SingletonHolder28.Invoke(SingletonHolder682.Call(ViewportGrid));
+            int panelHeight = SingletonHolder28.Invoke(Frost.Call(ViewportGrid));
             // The division by ScaleX happens before the cast to int, and the cast truncates toward
             // zero. For example, 1001 with ScaleX 1.5 gives 667.33, which is stored as 667.
-            int scaledWidth = (int)(SingletonHolder402.Invoke(SingletonHolder682.Call(layoutPanel)) / ScaleX);
-            int scaledHeight = (int)(SingletonHolder402.Invoke(Frost.Call(layoutPanel)) / ScaleY);
+            int scaledWidth = (int)(SingletonHolder402.Invoke(SingletonHolder682.Call(ViewportGrid)) / ScaleX);
+            int scaledHeight = (int)(SingletonHolder402.Invoke(Frost.Call(ViewportGrid)) / ScaleY);
             Point origin = default(Point);
             SingletonHolder212.Invoke(ref origin, ConstantTable.GetDouble(2704), ConstantTable.GetDouble(2712));
             Point position = ValueHolder135.Call(ViewportGrid, origin);
@@ -343,10 +343,7 @@ namespace WpfApplication1
                         int columnSpan = cellIndex % ConstantTable.GetInt(3592);
                         double y = PointYGetter.Invoke(ref position);
                         int row = cellIndex / ConstantTable.GetInt(3596);
-                        // The height slot here comes from the tableSlot member and not from a
-                        // fixed table slot, so this read follows whatever tableSlot holds when the
-                        // method runs.
-                        int height = firstCells[ConstantTable.GetInt(tableSlot)];
+                        int height = firstCells[ConstantTable.GetInt(3600)];
                         int rowSpan = cellIndex / ConstantTable.GetInt(3604);
                     }
                     for (cell = ConstantTable.GetInt(3616); cell < pageCount; cell += ConstantTable.GetInt(3648))

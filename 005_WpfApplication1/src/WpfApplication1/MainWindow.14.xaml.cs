@@ -230,9 +230,9 @@ namespace WpfApplication1
             
             // Paths are relative, so they resolve against the converter's base location.
             barIcon1 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/0_on.png");
-            barIcon2 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/0_off.png");
-            barIcon3 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/1_on.png");
-            barIcon4 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/1_off.png");
+            ptzIcon2 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/0_off.png");
+            ptzIcon3 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/1_on.png");
+            ptzIcon4 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/1_off.png");
             barIcon5 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/2_on.png");
             barIcon6 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/2_off.png");
             barIcon7 = (ImageSource)this.imageConverter.ConvertFromInvariantString("ico/3_on.png");

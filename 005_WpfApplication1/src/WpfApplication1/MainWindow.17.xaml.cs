@@ -55,14 +55,14 @@ namespace WpfApplication1
                 case "Zoom":
                     if (Focus)
                     {
-                        // Focused bars use barIcon1/barIcon5 and unfocused ones barIcon4/barIcon8.
+                        // Focused bars use barIcon1/barIcon5 and unfocused ones ptzIcon4/barIcon8.
                         // Zoom, Focus and Iris share these pairs, so changing one pair affects all
                         // three.
                         this.imgZdn.Source = this.barIcon1;
                         this.imgZup.Source = this.barIcon5;
                         return;
                     }
-                    this.imgZdn.Source = this.barIcon4;
+                    this.imgZdn.Source = this.ptzIcon4;
                     this.imgZup.Source = this.barIcon8;
                     return;
                 case "Focus":
@@ -74,7 +74,7 @@ namespace WpfApplication1
                         this.EasyAfBrush.ImageSource = (System.Windows.Media.ImageSource)this.imageConverter.ConvertFromString("/images/FocusButton-On.png");
                         return;
                     }
-                    this.imgFdn.Source = this.barIcon4;
+                    this.imgFdn.Source = this.ptzIcon4;
                     this.FupImage.Source = this.barIcon8;
                     this.OnePushAfBrush.ImageSource = (System.Windows.Media.ImageSource)this.imageConverter.ConvertFromString("/images/FocusButton.png");
                     this.EasyAfBrush.ImageSource = (System.Windows.Media.ImageSource)this.imageConverter.ConvertFromString("/images/FocusButton.png");
@@ -86,7 +86,7 @@ namespace WpfApplication1
                         this.IupImage.Source = this.barIcon5;
                         return;
                     }
-                    this.IdnImage.Source = this.barIcon4;
+                    this.IdnImage.Source = this.ptzIcon4;
                     this.IupImage.Source = this.barIcon8;
                     return;
                 case "Preset":
@@ -107,16 +107,16 @@ namespace WpfApplication1
                             this.PresetSetBrush.ImageSource = (System.Windows.Media.ImageSource)this.imageConverter.ConvertFromString("/images/PresetButton.png");
                             Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(byte.MaxValue, 224, 224, 224));
                         }
-                        this.presetButton1.Background = Background;
-                        this.presetButton2.Background = Background;
-                        this.presetButton3.Background = Background;
-                        this.presetButton4.Background = Background;
-                        this.presetButton5.Background = Background;
-                        this.presetButton6.Background = Background;
-                        this.presetButton7.Background = Background;
-                        this.presetButton8.Background = Background;
-                        this.presetButton9.Background = Background;
-                        this.presetButton10.Background = Background;
+                        this.quickPreset1Panel.Background = Background;
+                        this.quickPreset2Panel.Background = Background;
+                        this.quickPreset3Panel.Background = Background;
+                        this.quickPreset4Panel.Background = Background;
+                        this.quickPreset5Panel.Background = Background;
+                        this.quickPreset6Panel.Background = Background;
+                        this.quickPreset7Panel.Background = Background;
+                        this.quickPreset8Panel.Background = Background;
+                        this.quickPreset9Panel.Background = Background;
+                        this.quickPreset10Panel.Background = Background;
                         return;
                     }
                 // Aux has no icons to switch yet. Any unknown name also falls through silently, so

@@ -198,11 +198,11 @@ namespace WpfApplication1
                     comboitem.Content = dock;
                     comboitem.Uid = i.ToString();
 
-                    var b = emapListCBox.Items.Add(comboitem);
+                    var b = emapConfigComboBox.Items.Add(comboitem);
                     // Only the first pass selects an item, so the list starts on the first device.
                     if (i == 0)
                     {
-                        emapListCBox.SelectedIndex = 0;
+                        emapConfigComboBox.SelectedIndex = 0;
                     }
                 }
             }      
@@ -234,7 +234,7 @@ namespace WpfApplication1
                     selectedBarSource = "R";
                     ResetBarIcon();
 
-                    barIcon.Source = LoadBarIcon(barIcon.Name, ConstantTable.GetInt32(520));
+                    barIcoSource.Source = LoadBarIcon(barIcoSource.Name, ConstantTable.GetInt32(520));
                 }
                 /// <summary>
                 /// 연동 정보 초기화
@@ -289,7 +289,7 @@ namespace WpfApplication1
                         }
                     }
                     // Reselecting the page that is already loaded at this level does nothing.
-                    if (emapListCBox.SelectedIndex == PageIndex && mapZoomLevel == ConstantTable.GetInt32(544))
+                    if (emapConfigComboBox.SelectedIndex == PageIndex && mapZoomLevel == ConstantTable.GetInt32(544))
                     {
                         return;
                     }
@@ -314,7 +314,7 @@ namespace WpfApplication1
 
                     // The page is recorded before its icons load, so a later selection of it is
                     // seen as already loaded.
-                    PageIndex = emapListCBox.SelectedIndex;
+                    PageIndex = emapConfigComboBox.SelectedIndex;
 
                     LoadIconsFromXml();
                     StartWorkerThreads();
@@ -327,7 +327,7 @@ namespace WpfApplication1
                     {
                         // The index is captured once so that every step below acts on the same
                         // entry.
-                        int tIndex = emapListCBox.SelectedIndex;
+                        int tIndex = emapConfigComboBox.SelectedIndex;
 
                         if (mapZoomLevel == ConstantTable.GetInt32(572))
                         {
@@ -354,7 +354,7 @@ namespace WpfApplication1
                 }
                 private void UpdateConfigImages(string key, ImageSource source)
                 {
-                    foreach (ComboBoxItem comboitem in emapListCBox.Items)
+                    foreach (ComboBoxItem comboitem in emapConfigComboBox.Items)
                     {
                         if (String.Compare(comboitem.Uid, key) == 0)
                         {

@@ -86,31 +86,31 @@ namespace WpfApplication1
         private void img4ch_p0_MouseLeave(object sender, MouseEventArgs e)
         {
             leaveIndex = 0;
-            ImageLeftMouseLeave(this, sender, e);
+            img4ch_MouseLeave(sender, e);
         }
 
         private void img4ch_p1_MouseLeave(object sender, MouseEventArgs e)
         {
             leaveIndex = 1;
-            ImageLeftMouseLeave(this, sender, e);
+            img4ch_MouseLeave(sender, e);
         }
 
         private void img4ch_p2_MouseLeave(object sender, MouseEventArgs e)
         {
             leaveIndex = 2;
-            ImageLeftMouseLeave(this, sender, e);
+            img4ch_MouseLeave(sender, e);
         }
 
         private void img4ch_p3_MouseLeave(object sender, MouseEventArgs e)
         {
             leaveIndex = 3;
-            ImageLeftMouseLeave(this, sender, e);
+            img4ch_MouseLeave(sender, e);
         }
 
         private void img4ch_p4_MouseLeave(object sender, MouseEventArgs e)
         {
             leaveIndex = 4;
-            ImageLeftMouseLeave(this, sender, e);
+            img4ch_MouseLeave(sender, e);
         }
 
 
@@ -143,35 +143,35 @@ namespace WpfApplication1
         {
             clickStep = 0;
 
-            MouseLeftDownChannel(this, sender, e);
+            img4ch_MouseDown(sender, e);
         }
 
         private void img4ch_p1_MouseDown(object sender, MouseButtonEventArgs e)
         {
             clickStep = 1;
 
-            MouseLeftDownChannel(this, sender, e);
+            img4ch_MouseDown(sender, e);
         }
 
         private void img4ch_p2_MouseDown(object sender, MouseButtonEventArgs e)
         {
             clickStep = 2;
 
-            MouseLeftDownChannel(this, sender, e);
+            img4ch_MouseDown(sender, e);
         }
 
         private void img4ch_p3_MouseDown(object sender, MouseButtonEventArgs e)
         {
             clickStep = 3;
 
-            MouseLeftDownChannel(this, sender, e);
+            img4ch_MouseDown(sender, e);
         }
 
         private void img4ch_p4_MouseDown(object sender, MouseButtonEventArgs e)
         {
             clickStep = 4;
 
-            MouseLeftDownChannel(this, sender, e);
+            img4ch_MouseDown(sender, e);
         }
 
 

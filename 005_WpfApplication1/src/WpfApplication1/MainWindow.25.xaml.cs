@@ -179,7 +179,7 @@ namespace WpfApplication1
             }
             BuildDeviceGrid();
             layoutState = new CameraScanner(tRoot, deviceInfo, ret, this, ConstantTable.Get(6644));
-            layoutState.RegisterHandler = new CameraScanner.DeviceRegisterHandler(CCTV_stat_thread);
+            layoutState.RegisterHandler = new CameraScanner.DeviceRegisterHandler(deviceInfo.deviceStatOp);
             workerThread = new Thread(new ThreadStart(layoutState.ScanDevices));
             // Being a background thread, the scan loop does not keep the process running after the
             // window closes.

@@ -125,8 +125,8 @@ namespace WpfApplication1
 
                 RefreshView();
 
-                TitleLabel.Text = "";
-                titleLabel.Text = "";
+                TitleLabel.Content = "";
+                titleLabel.Content = "";
 
                 // Casting an int to Visibility is only valid for 0 to 2. WPF rejects other values
                 // when the property is set.
@@ -147,9 +147,9 @@ namespace WpfApplication1
             {
                 if (pageIndexes[ConstantTable.GetInt(6720)] == ConstantTable.GetInt(6724))
                 {
-                    myMainImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(20809));
-                    imgArrowBack.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(20924));
-                    Main_Menu.Height = ConstantTable.GetDouble(6728);
+                    mainIconImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(20809));
+                    arrowImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(20924));
+                    sliderGrid.Height = ConstantTable.GetDouble(6728);
                 }
 
                 pageIndexes[ConstantTable.GetInt(6736)] = ConstantTable.GetInt(6740);
@@ -162,9 +162,9 @@ namespace WpfApplication1
             {
                 if (pageIndexes[ConstantTable.GetInt(6744)] == 0)
                 {
-                    myMainImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(21019));
-                    imgArrowBack.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(21126));
-                    Main_Menu.Height = ConstantTable.GetDouble(6748);
+                    mainIconImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(21019));
+                    arrowImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(21126));
+                    sliderGrid.Height = ConstantTable.GetDouble(6748);
                 }
                 pageIndexes[ConstantTable.GetInt(6756)] = ConstantTable.GetInt(6760);
             }
@@ -177,12 +177,12 @@ namespace WpfApplication1
             if (pageIndexes[ConstantTable.GetInt(6764)] == 0)
             {
                 ImageSource myImg = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(20924));
-                imgArrowBack.Source = myImg;
+                arrowImage.Source = myImg;
             }
             else
             {
                 ImageSource myImg2 = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(21126));
-                imgArrowBack.Source = myImg2;
+                arrowImage.Source = myImg2;
             }
 
         }
@@ -192,12 +192,12 @@ namespace WpfApplication1
             if (pageIndexes[ConstantTable.GetInt(6768)] == 0)
             {
                 ImageSource myImg = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(9489));
-                imgArrowBack.Source = myImg;
+                arrowImage.Source = myImg;
             }
             else
             {
                 ImageSource myImg2 = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(9568));
-                imgArrowBack.Source = myImg2;
+                arrowImage.Source = myImg2;
             }
         }
 
@@ -206,12 +206,12 @@ namespace WpfApplication1
             if (pageIndexes[ConstantTable.GetInt(6772)] == 0)
             {
                 ImageSource myImg = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(21219));
-                imgArrowBack.Source = myImg;
+                arrowImage.Source = myImg;
             }
             else
             {
                 ImageSource myImg2 = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(21318));
-                imgArrowBack.Source = myImg2;
+                arrowImage.Source = myImg2;
             }
         }
 
@@ -308,7 +308,7 @@ namespace WpfApplication1
             // isFilterActive is true.
             deviceTree.MaxHeight = deviceTree.ActualHeight - ConstantTable.GetDouble(6876);
 
-            ownerOfEmap.Width = ownerOfEmap.ActualWidth - ConstantTable.GetDouble(6884);
+            targetExpander.Width = targetExpander.ActualWidth - ConstantTable.GetDouble(6884);
             ToggleSectionVisibility(ConstantTable.GetInt(6892) != 0);
             isClosing = ConstantTable.GetInt(6896) != 0;
             isInitialized2 = ConstantTable.GetInt(6900) != 0;
@@ -347,7 +347,7 @@ namespace WpfApplication1
             {
                 deviceTree.MaxHeight = deviceTree.ActualHeight + ConstantTable.GetDouble(6924);
 
-                ownerOfEmap.Width = ownerOfEmap.ActualWidth + ConstantTable.GetDouble(6932);
+                targetExpander.Width = targetExpander.ActualWidth + ConstantTable.GetDouble(6932);
             }
         }
 

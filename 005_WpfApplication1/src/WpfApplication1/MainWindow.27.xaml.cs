@@ -17,14 +17,14 @@ namespace WpfApplication1
 		private void Menu_SettingDevice_Click(object sender, RoutedEventArgs e)
 		{
 			Window1 wCreateMode = new Window1(deviceInfo);
-			wCreateMode.ofm = new Window1.ocxFromMain(HandleSettingsCallback);
+			wCreateMode.ofm = new Window1.ocxFromMain(HandleOcxFromWindow);
 
 			wCreateMode.Owner = this;
 			// When ReadPageCount() returns 2304 nothing is shown and no settings are read or
 			// saved.
 			if (ReadPageCount() != 2304)
 			{
-				PrepareDeviceSetting();
+				PrepareDeviceDialog();
 				string[] tMess = CMD.GetNewJabberID(deviceInfo, ReadPageCount(), 4, true);
 				// The dialog opens only when tMess[1] converts to a nonzero value. tMess must then
 				// hold at least eight entries, because indexes 3 to 7 fill the fields.
@@ -66,19 +66,19 @@ namespace WpfApplication1
 						{
 							paraContainer p2 = new paraContainer();
 							p2.para = wCreateMode.nameTextBox.Text;
-							string[] upFlag = rd_alert(item, UpdateNodeNumber.dragUpdate, p2);
+							string[] upFlag = tvOP_update(item, UpdateNodeNumber.dragUpdate, p2);
 							if (String.Compare(upFlag[1], d_o_u.str_11002) == 0)
 							{
 								ShowStatusMessage(d_o_u.str_20697, d_o_u.str_21769);
 							}
 
 							if (ret >= 2304)
-								rd_acc(null, null);
+								HandleRefresh();
 
 							if (ret == 2305)
 							{
 								string[] tInfo = CMD.GetNewJabberID(deviceInfo, RK.ZSToInt(inPara[0][4]), 4, true);
-								string[] uMess1 = rd_chk(item, UpdateNodeNumber.dragUpdate, null);
+								string[] uMess1 = tvOP_create(item, UpdateNodeNumber.dragUpdate, null);
 								if (String.Compare(uMess1[1], d_o_u.str_0) == 0)
 								{
 									// A matching id reloads the node's children in place.
@@ -87,7 +87,7 @@ namespace WpfApplication1
 									if (String.Compare(tInfo[2], uMess1[2]) == 0)
 									{
 										item.Items.Clear();
-										string[] uMess = rd_chk(item, UpdateNodeNumber.dragUpdate, p1);
+										string[] uMess = tvOP_create(item, UpdateNodeNumber.dragUpdate, p1);
 										if (String.Compare(uMess[1], d_o_u.str_0) != 0)
 										{
 											System.Windows.MessageBox.Show(this, MessageFailed);
@@ -96,17 +96,17 @@ namespace WpfApplication1
 									else
 									{
 										TreeViewItem item1 = item.Parent as TreeViewItem;
-										string[] uMess2 = rd_chk(item, UpdateNodeNumber.dragUpdate, null);
+										string[] uMess2 = tvOP_create(item, UpdateNodeNumber.dragUpdate, null);
 										if (String.Compare(uMess2[1], d_o_u.str_0) == 0)
 										{
-											string[] uMessa = rd_chk(item1, UpdateNodeNumber.dragUpdate, null);
+											string[] uMessa = tvOP_create(item1, UpdateNodeNumber.dragUpdate, null);
 											if (String.Compare(uMessa[1], d_o_u.str_11002) == 0)
 											{
 												ShowStatusMessage(d_o_u.str_20697, d_o_u.str_21662);
 											}
 
 											p1.para = tInfo[2];
-											string[] uMess3 = rd_chk(item, UpdateNodeNumber.dragUpdate, p1);
+											string[] uMess3 = tvOP_create(item, UpdateNodeNumber.dragUpdate, p1);
 											if (String.Compare(uMess3[1], d_o_u.str_0) != 0)
 											{
 												System.Windows.MessageBox.Show(this, MessageFailed);

@@ -37,7 +37,7 @@ namespace WpfApplication1 {
             // Still incomplete after the retries: log it and leave every slot untouched.
             if (src == null || src[1] == null || src[6] == null)
             {
-                WriteLog(this, "Login", "登录失败或者服务未正常启动。");
+                nLog.Write(this, "Login", "登录失败或者服务未正常启动。");
                 return;
             }
 
@@ -172,7 +172,7 @@ namespace WpfApplication1 {
             if (Convert.ToInt32(id_ip[0]) == 200 && i2 == 26)
             {
                 int oldCount = Environment.TickCount;
-                SubmitConfiguration(sender, i1);
+                ConfigureView(i1);
                 int newCount = Environment.TickCount;
             }
         }
@@ -186,16 +186,16 @@ namespace WpfApplication1 {
                 // A failed kill is only logged, so shutdown carries on.
                 try {
                     appProcess.Kill();
-                    WriteLog(this, "QYS", "QYS close");
+                    nLog.Write(this, "QYS", "QYS close");
                 }
                 catch (Exception ex) {
-                    WriteLog(this, "CGS", "Kill: " + ex.Message);
+                    nLog.Write(this, "CGS", "Kill: " + ex.Message);
                 }
             }
             workerThread.Abort();
             ResetState2();
             ReleasePreviousViewOcx();
-            WriteLog(this, "QYS", "QYS close1");
+            nLog.Write(this, "QYS", "QYS close1");
             // Ends the process even if other foreground threads are still running.
             System.Environment.Exit(0);
         }

@@ -25,7 +25,7 @@ namespace WpfApplication1
                 string password = "";
                 string channelName = "";
                 int port = ConstantTable.Get(8308);
-                if (GetChannelKind(SingletonHolder40.Invoke(pageRows[channelIndex][ConstantTable.Get(8312)])) == ConstantTable.Get(8316))
+                if (GetChannelState(SingletonHolder40.Invoke(pageRows[channelIndex][ConstantTable.Get(8312)])) == ConstantTable.Get(8316))
                 {
                     string[] deviceRecord = SharedHolder052.Call(deviceInfo, SingletonHolder40.Invoke(pageRows[channelIndex][ConstantTable.Get(8320)]), ConstantTable.Get(8324), ConstantTable.Get(8328) != 0);
                     // When this device field is zero, the connection still goes ahead, but with

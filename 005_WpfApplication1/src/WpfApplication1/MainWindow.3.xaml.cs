@@ -200,7 +200,7 @@ namespace WpfApplication1
                     this.ShowStatusImage();
                 }
                 this.ToggleSectionVisibility(true);
-                this.ReleaseViewers();
+                this.CloseAllViews();
                 this.channelSlots = null;
                 this.viewControl.Dispose();
                 this.viewControl = null;

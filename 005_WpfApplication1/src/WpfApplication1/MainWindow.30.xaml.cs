@@ -139,7 +139,7 @@ namespace WpfApplication1
                         pageRows[currentIndex] = new string[3];
                         pageRows[currentIndex][GlobalVariable.CL_XML_Cameras_Name] = GlobalVariable.c_strChannelLabel;
                         pageRows[currentIndex][GlobalVariable.CL_XML_Cameras_Num] = DVID.ToString();
-                        int channel = channels[currentIndex];
+                        int channel = channels.GetMapPos(currentIndex);
                         pageRows[currentIndex][GlobalVariable.CL_XML_EncodeInfo] = channel.ToString();
                     }
                 }

@@ -276,7 +276,7 @@ namespace WpfApplication1
             pageRows[gridnumber] = new string[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9464)];
             channelNames[gridnumber] = null;
 
-            string[] checkImageState = is_image();
+            string[] checkImageState = Get_Device_Info();
             // The device status is checked only when the image state's field matches the expected
             // value.
             if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(checkImageState[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9468)]) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9472))
@@ -313,7 +313,7 @@ namespace WpfApplication1
                     IP = empty;
                     cam_type = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9492);
                 }
-                else if (Countofavailable(SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9496)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9500)])) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9504))
+                else if (GetChannelState(SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9496)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9500)])) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9504))
                 {
                     // The device state for the slot's channel is read first. A zero in its flag
                     // field means the device is unavailable, and the values are left empty.

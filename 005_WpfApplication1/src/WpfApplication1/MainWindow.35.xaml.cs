@@ -255,7 +255,7 @@ namespace WpfApplication1
             }
             edit edittt = new edit(deviceInfo);
             edittt.Owner = this;
-            string oldName = CreateChildTag(deviceInfo, devicetype, 8, "", 2);
+            string oldName = deviceInfo.group_device_name_op(devicetype, 8, "", 2);
 
             Point p = this.PointToScreen(Mouse.GetPosition(this));
             edittt.pathTextBox.Text = oldName;
@@ -271,7 +271,7 @@ namespace WpfApplication1
             if (edittt.is_edit == 1)
             {
                 string groupKey = GetSelectionPart(basePath, 0);
-                string nameStr = CreateChildTag(deviceInfo, devicetype, 17, edittt.pathTextBox.Text, 2);
+                string nameStr = deviceInfo.group_device_name_op(devicetype, 17, edittt.pathTextBox.Text, 2);
                 // A result of 0 means the rename was accepted. A non-numeric result throws
                 // FormatException here.
                 if (Convert.ToInt32(nameStr) == 0)

@@ -106,7 +106,7 @@ namespace WpfApplication1
 
             }
 
-            IniHex();
+            PrepareDeviceDialog();
 
             // If ResolveStatus returns anything but this value, the page request goes to the
             // camera controller and the local command switch below never runs.
@@ -168,7 +168,7 @@ namespace WpfApplication1
                     SingletonHolder127.Apply(mdl, strModel[i]);
                     ItemKeySetter.Apply(mdl, StringTable.Get(6939));
                     ValueHolder060.Apply(mdl, ConstantTable.Get(12192) != 0);
-                    Kelp.Apply(mdl, new DragEventHandler(gp_Drop));
+                    Kelp.Apply(mdl, new DragEventHandler(Child_Window_Drop));
                     Zinnia.Apply(mdl, SingletonHolder40.Invoke(strModel[i]));
                     SingletonHolder512.Apply(mdl, new MouseButtonEventHandler(gp_MouseDoubleClick));
 

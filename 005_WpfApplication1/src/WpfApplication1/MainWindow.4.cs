@@ -64,12 +64,12 @@ public partial class MainWindow : MetroWindow
 	{
 		switch( nLayoutID )
 		{
-			case 0 : Layout__DoClick( null, null );  break;
-			case 1 : Layout_4_DoClick( null, null ); break;
-			case 2 : Layout_6_DoClick( null, null ); break;
-			case 3 : Layout_8_DoClick( null, null ); break;
-			case 4 : Layout_13_DoClick( null, null );break;
-			case 5 : Layout_34_DoClick( null, null );break;
+			case 0 : img1ch_MouseDown( null, null );  break;
+			case 1 : img4ch_MouseDown( null, null ); break;
+			case 2 : img9ch_MouseDown( null, null ); break;
+			case 3 : img16ch_MouseDown( null, null ); break;
+			case 4 : img25ch_MouseDown( null, null );break;
+			case 5 : img36ch_MouseDown( null, null );break;
 		}
 	}
 

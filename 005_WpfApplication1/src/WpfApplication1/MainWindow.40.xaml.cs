@@ -332,7 +332,7 @@ namespace WpfApplication1
                     emptyContextMenu = (System.Windows.Controls.ContextMenu)target;
                     return;
                 case 26:
-                    ((System.Windows.Controls.MenuItem)target).Click += MenuAddGroup_rClick;
+                    ((System.Windows.Controls.MenuItem)target).Click += Menu_AddDevice_Click;
                     return;
                 case 27:
                     pageMenuRect = (System.Windows.Shapes.Rectangle)target;
@@ -341,16 +341,16 @@ namespace WpfApplication1
                     pageContextMenu = (System.Windows.Controls.ContextMenu)target;
                     return;
                 case 29:
-                    ((System.Windows.Controls.MenuItem)target).Click += MenuEditGroupContent_rClick;
+                    ((System.Windows.Controls.MenuItem)target).Click += Menu_SettingDevice_Click;
                     return;
                 case 30:
                     ((System.Windows.Controls.MenuItem)target).Click += MenuOpenGroupStream_rClick;
                     return;
                 case 31:
-                    ((System.Windows.Controls.MenuItem)target).Click += MenuEditGroupName_rClick;
+                    ((System.Windows.Controls.MenuItem)target).Click += Menu_EditDeviceName_Click;
                     return;
                 case 32:
-                    ((System.Windows.Controls.MenuItem)target).Click += MenuDeleteGroup_rClick;
+                    ((System.Windows.Controls.MenuItem)target).Click += MenuDeleteDeviceClick;
                     return;
                 case 33:
                     rootMenuRect = (System.Windows.Shapes.Rectangle)target;
@@ -359,7 +359,7 @@ namespace WpfApplication1
                     rootMenu = (System.Windows.Controls.ContextMenu)target;
                     return;
                 case 35:
-                    ((System.Windows.Controls.MenuItem)target).Click += MenuDeleteGroupCh_rClick;
+                    ((System.Windows.Controls.MenuItem)target).Click += video_right_menu_remove_ch;
                     return;
                 case 36:
                     tabMenuRect = (System.Windows.Shapes.Rectangle)target;

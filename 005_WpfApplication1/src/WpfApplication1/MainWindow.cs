@@ -62,8 +62,8 @@ namespace WpfApplication1
             // These arrays hold one slot per device index, from 0 to Values.maxDevice - 1.
             channelNames = new string[Values.maxDevice];
             pageRows = new string[Values.maxDevice][];
-            eMapCanvases = new Canvas[Values.maxDevice];
-            eMapHWND = new System.Windows.Interop.WindowInteropHelper[Values.maxDevice];
+            channelCanvases = new Canvas[Values.maxDevice];
+            interopHelpers = new System.Windows.Interop.WindowInteropHelper[Values.maxDevice];
             previousMode = 0;
             ScaleX = 1.0;
             ScaleY = 1.0;
@@ -80,12 +80,12 @@ namespace WpfApplication1
             fallbackIndex = 0;
             primaryChannel = 0;
             pages = new List<DeviceSnapshot>();
-            currentMapName = "";
+            ItemName = "";
             selectedKey = "";
             MAX_DEVICE = Values.maxDevice;
             dragData = new string[Values.maxDevice];
             activePage = 0;
-            folderPath = "";
+            basePath = "";
             pageIndexes = new int[Values.maxDevice];
             lastCommand = 0;
             hoverState = 0;
@@ -128,33 +128,33 @@ namespace WpfApplication1
         /// </summary>
         private void imgFolder_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            imgFolder.Source = (ImageSource)imageConverter.ConvertFromString("btn_folder_new_mouse_over.png");
+            folderImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_folder_new_mouse_over.png");
         }
 
         private void imgFolder_MouseUp(object sender, MouseButtonEventArgs e)
         {
-            imgFolder.Source = (ImageSource)imageConverter.ConvertFromString("btn_folder_new_mouse_up.png");
+            folderImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_folder_new_mouse_up.png");
             CreateNewFolder();
         }
 
         private void imgFolder_MouseLeave(object sender, MouseEventArgs e)
         {
-            imgFolder.Source = (ImageSource)imageConverter.ConvertFromString("btn_folder_new.png");
+            folderImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_folder_new.png");
         }
 
         private void imgFolder_MouseMove(object sender, MouseEventArgs e)
         {
-            imgFolder.Source = (ImageSource)imageConverter.ConvertFromString("btn_folder_new_mouse_up.png");
+            folderImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_folder_new_mouse_up.png");
         }
 
         private void imgDelete_one_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            imgDelete_one.Source = (ImageSource)imageConverter.ConvertFromString("btn_delete_mouse_over.png");
+            deleteOneImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_delete_mouse_over.png");
         }
 
         private void imgDelete_one_MouseUp(object sender, MouseButtonEventArgs e)
         {
-            imgDelete_one.Source = (ImageSource)imageConverter.ConvertFromString("btn_delete_mouse_up.png");
+            deleteOneImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_delete_mouse_up.png");
             // Removal needs a loaded map and at least one icon panel on the canvas; otherwise the
             // click does nothing.
             List<StackPanel> panels = IconCanvas.Children.OfType<StackPanel>().ToList();
@@ -188,22 +188,22 @@ namespace WpfApplication1
 
         private void imgDelete_one_MouseLeave(object sender, MouseEventArgs e)
         {
-            imgDelete_one.Source = (ImageSource)imageConverter.ConvertFromString("btn_delete.png");
+            deleteOneImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_delete.png");
         }
 
         private void imgDelete_one_MouseMove(object sender, MouseEventArgs e)
         {
-            imgDelete_one.Source = (ImageSource)imageConverter.ConvertFromString("btn_delete_mouse_up.png");
+            deleteOneImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_delete_mouse_up.png");
         }
 
         private void imgDelete_all_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            imgDelete_all.Source = (ImageSource)imageConverter.ConvertFromString("btn_deleteAll_mouse_over.png");
+            deleteAllImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_deleteAll_mouse_over.png");
         }
 
         private void imgDelete_all_MouseUp(object sender, MouseButtonEventArgs e)
         {
-            imgDelete_all.Source = (ImageSource)imageConverter.ConvertFromString("btn_deleteAll_mouse_up.png");
+            deleteAllImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_deleteAll_mouse_up.png");
             // The confirmation is asked before checking for a map or icons, so it can appear even
             // when nothing gets removed.
             if (MessageBox.Show(this, InstanceHolder133.Invoke(), InstanceHolder103.Invoke(), MessageBoxButton.YesNo) == MessageBoxResult.Yes)
@@ -227,22 +227,22 @@ namespace WpfApplication1
 
         private void imgDelete_all_MouseLeave(object sender, MouseEventArgs e)
         {
-            imgDelete_all.Source = (ImageSource)imageConverter.ConvertFromString("btn_deleteAll.png");
+            deleteAllImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_deleteAll.png");
         }
 
         private void imgDelete_all_MouseMove(object sender, MouseEventArgs e)
         {
-            imgDelete_all.Source = (ImageSource)imageConverter.ConvertFromString("btn_deleteAll_mouse_up.png");
+            deleteAllImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_deleteAll_mouse_up.png");
         }
 
         private void imgVopen_all_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            imgVopen_all.Source = (ImageSource)imageConverter.ConvertFromString("btn_viewOpenAll_mouse_over.png");
+            openAllImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_viewOpenAll_mouse_over.png");
         }
 
         private void imgVopen_all_MouseUp(object sender, MouseButtonEventArgs e)
         {
-            imgVopen_all.Source = (ImageSource)imageConverter.ConvertFromString("btn_viewOpenAll_mouse_up.png");
+            openAllImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_viewOpenAll_mouse_up.png");
             // HandleIconSelection toggles a view, so only icons whose state is not 1 go through it
             // here. Already-open views are not flipped shut.
             foreach (EmapIconLiveControl icon in liveIcons)
@@ -256,12 +256,12 @@ namespace WpfApplication1
 
         private void imgVopen_all_MouseLeave(object sender, MouseEventArgs e)
         {
-            imgVopen_all.Source = (ImageSource)imageConverter.ConvertFromString("btn_viewOpenAll.png");
+            openAllImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_viewOpenAll.png");
         }
 
         private void imgVopen_all_MouseMove(object sender, MouseEventArgs e)
         {
-            imgVopen_all.Source = (ImageSource)imageConverter.ConvertFromString("btn_viewOpenAll_mouse_up.png");
+            openAllImage.Source = (ImageSource)imageConverter.ConvertFromString("btn_viewOpenAll_mouse_up.png");
         }
 
         private void imgVclose_all_MouseDown(object sender, MouseButtonEventArgs e)

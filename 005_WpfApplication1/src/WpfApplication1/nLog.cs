@@ -1,32 +1,16 @@
-using System;
-using System.IO;
+using App.Holders;
 
 namespace WpfApplication1
 {
     /// <summary>
-    /// The live window's log: each Write appends "time, module, message" as one line to
-    /// SecurityProgram.log beside the program. A log that can't be written is skipped.
+    /// The live window's log. Each Write goes through the project's logger, FileLogger, as one
+    /// "module, message" event.
     /// </summary>
     public static class nLog
     {
-        private static readonly object sync = new object();
-        public static string LogPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SecurityProgram.log");
-
         public static void Write(MainWindow owner, string module, string message)
         {
-            lock (sync)
-            {
-                try
-                {
-                    File.AppendAllText(LogPath, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + module + "\t" + message + Environment.NewLine);
-                }
-                catch (IOException)
-                {
-                }
-                catch (UnauthorizedAccessException)
-                {
-                }
-            }
+            new FileLogger().LogEvent(module, message);
         }
 
         /// <summary>Marks the start of the window's loading in the log.</summary>

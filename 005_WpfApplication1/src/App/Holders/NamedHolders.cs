@@ -27,6 +27,11 @@ namespace App.Holders
         public static dynamic Invoke() { throw Hidden("ConfirmTitleProvider.Invoke"); }
     }
 
+    internal static class MouseArgsHelper
+    {
+        public static dynamic Call(object a0) { throw Hidden("MouseArgsHelper.Call"); }
+    }
+
     internal static class Cove
     {
         public static dynamic Invoke(object a0) { throw Hidden("Cove.Invoke"); }
