@@ -1,5 +1,4 @@
-// Left out until SecurityProgram builds: these test 005's own classes (WpfApplication1), and the
-// test project can reference 005 only once it compiles (see <Compile Remove> in Security.Tests.csproj).
+// 005's own classes (WpfApplication1) that run without WPF.
 using System;
 using System.Collections.Generic;
 using System.IO;
