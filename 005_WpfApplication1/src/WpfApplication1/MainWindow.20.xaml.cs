@@ -136,7 +136,7 @@ namespace WpfApplication1
         }
 
         /// <summary>
-        /// clickStep records the chosen position (0 to 4) before MouseLeftDownChannel runs.
+        /// clickStep records the chosen position (0 to 4) before img4ch_MouseDown runs.
         /// img4ch_MouseLeave compares it with leaveIndex.
         /// </summary>
         private void img4ch_p0_MouseDown(object sender, MouseButtonEventArgs e)

@@ -60,7 +60,7 @@ namespace WpfApplication1
 						p1.containerCaption = tRoot;
 
 						int ret = CMD.CmdExcuteDo(deviceInfo, inPara);
-						// Any ret of 2048 or more counts as saved. From 2304 up, rd_acc also runs.
+						// Any ret of 2048 or more counts as saved. From 2304 up, HandleRefresh also runs.
 						// Only 2305 reconciles the tree node below.
 						if (ret >= 2048)
 						{

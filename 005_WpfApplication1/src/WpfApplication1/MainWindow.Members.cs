@@ -107,8 +107,6 @@ namespace WpfApplication1
             header.Children.Add(new TextBlock { Text = name, VerticalAlignment = VerticalAlignment.Center });
             tv.Header = header;
             tv.IsExpanded = expanded;
-            if (tRoot != null && tv.Parent == null)
-                tRoot.Items.Add(tv);
         }
 
         /// <summary>Stores the status a ChannelLoader read for its device.</summary>
