@@ -16,20 +16,21 @@ namespace WpfApplication1
         /// <summary>Reads url + passKey + password, signed in as user.</summary>
         public RecursiveDictionary ReadConfig(string url, string passKey, string user, string password)
         {
-            return Parse(Download(url + passKey + Uri.EscapeDataString(password ?? ""), user, password));
+            return Parse(Download(url + passKey + Uri.EscapeDataString(password ?? ""), user, password, TimeoutMs));
         }
 
         /// <summary>Reads the page at path on the device at location (address and port).</summary>
         public RecursiveDictionary get_config(string location, string path, string user, string password)
         {
             string url = location.StartsWith("http", StringComparison.OrdinalIgnoreCase) ? location : "http://" + location;
-            return Parse(Download(url + path, user, password));
+            return Parse(Download(url + path, user, password, TimeoutMs));
         }
 
-        private string Download(string url, string user, string password)
+        /// <summary>Reads the text of an HTTP page, signing in when a user is given.</summary>
+        internal static string Download(string url, string user, string password, int timeoutMs)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-            request.Timeout = TimeoutMs;
+            request.Timeout = timeoutMs;
             if (!string.IsNullOrEmpty(user))
                 request.Credentials = new NetworkCredential(user, password ?? "");
             using (WebResponse response = request.GetResponse())

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Net;
 using AxConfigOcxLib;
 
@@ -43,13 +42,7 @@ namespace WpfApplication1
                 url += "?" + query;
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                request.Timeout = TimeoutMs;
-                if (!string.IsNullOrEmpty(user))
-                    request.Credentials = new NetworkCredential(user, password ?? "");
-                using (WebResponse response = request.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
-                    return reader.ReadToEnd();
+                return ConfigReader.Download(url, user, password, TimeoutMs);
             }
             catch (WebException)
             {
