@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 
@@ -7,7 +8,9 @@ namespace WpfApplication1
     /// <summary>
     /// Uploads one snapshot file (srcpath) to the FTP server of the device's settings: server,
     /// port (21 when empty), directory, user and password. do_upload runs on its own thread; a
-    /// failed upload ends quietly, as the window starts it and moves on.
+    /// failed upload ends quietly, as the window starts it and moves on. The playback client
+    /// (006) adds info rows (add_info_string_row): do_upload writes them, one a line, to a text
+    /// file beside the snapshot (same name, .txt) before the upload.
     /// </summary>
     public class snapshotToFTP
     {
@@ -18,6 +21,12 @@ namespace WpfApplication1
         public string ftpName;
         public string ftpPWD;
         public string srcpath;
+        private List<string> infoRows = new List<string>();
+
+        public void add_info_string_row(string row)
+        {
+            infoRows.Add(row);
+        }
 
         /// <summary>The ftp:// address the file goes to.</summary>
         public string TargetUri()
@@ -34,6 +43,8 @@ namespace WpfApplication1
         {
             try
             {
+                if (infoRows.Count > 0)
+                    File.WriteAllLines(Path.ChangeExtension(srcpath, ".txt"), infoRows);
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(TargetUri());
                 request.Method = WebRequestMethods.Ftp.UploadFile;
                 request.Credentials = new NetworkCredential(ftpName ?? "", ftpPWD ?? "");

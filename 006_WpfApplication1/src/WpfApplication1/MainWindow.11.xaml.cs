@@ -96,7 +96,7 @@ namespace WpfApplication1
             tRoot = new System.Windows.Controls.TreeViewItem(); // TreeView Root 생성
             System.Windows.Controls.TreeViewItem m_child = new System.Windows.Controls.TreeViewItem();
 
-            int iOpMode = getOperation_mode();
+            int iOpMode = Properties.Settings.Default.limited_mode;
             if (iOpMode != 1)
             {
                 this.StatusGrid.Visibility = System.Windows.Visibility.Visible;

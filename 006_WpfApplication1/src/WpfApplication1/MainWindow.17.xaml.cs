@@ -102,7 +102,7 @@ namespace WpfApplication1
             userId = mdsInfo[2];
             pwd = mdsInfo[3];
 
-            if (checkSessionAlive(CountMatches(host, port, userId, pwd)) == 0)
+            if (ConfirmLogin(CountMatches(host, port, userId, pwd)) == 0)
             {
                 return -1;
             }
@@ -206,7 +206,7 @@ namespace WpfApplication1
             userId = mdsInfo[2];
             pwd = mdsInfo[3];
 
-            if (checkSessionAlive(CountMatches(host, port, userId, pwd)) == 0)
+            if (ConfirmLogin(CountMatches(host, port, userId, pwd)) == 0)
             {
                 return -1;
             }

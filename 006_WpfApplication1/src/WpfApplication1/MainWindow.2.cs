@@ -130,11 +130,11 @@ namespace WpfApplication1
                     // labels, so unused slots on a page show nothing.
                     if (ch >= chInfo.totalCh )
                     {
-                        ch_name = Language.Str.empty;
-                        cam_module  = Language.Str.empty;
+                        ch_name = WpfApplication1.Language.Str.empty;
+                        cam_module  = WpfApplication1.Language.Str.empty;
                         do_disp  = IntConstants.Get(5944);
-                        ch_info = Language.Str.empty;
-                        cam_detail = Language.Str.empty;
+                        ch_info = WpfApplication1.Language.Str.empty;
+                        cam_detail = WpfApplication1.Language.Str.empty;
 
                     }
                     else
@@ -177,11 +177,11 @@ namespace WpfApplication1
                     // Channels past cam_count, or without a stored row, get a blank tile.
                     if (ch >= cam_count || pageRows[ch] == null)
                     {
-                        ch_name  = Language.Str.empty;
-                        cam_module  = Language.Str.empty;
+                        ch_name  = WpfApplication1.Language.Str.empty;
+                        cam_module  = WpfApplication1.Language.Str.empty;
                         do_disp  = IntConstants.Get(6020);
-                        ch_info = Language.Str.empty;
-                        cam_detail = Language.Str.empty;
+                        ch_info = WpfApplication1.Language.Str.empty;
+                        cam_detail = WpfApplication1.Language.Str.empty;
 
                     }
                     else
@@ -287,11 +287,11 @@ namespace WpfApplication1
                     }
                     else
                     {
-                        name = Language.Str.empty;
+                        name = WpfApplication1.Language.Str.empty;
                         op = IntConstants.Get(6168);
-                        op1 = Language.Str.empty;
-                        op2 = Language.Str.empty;
-                        detail = Language.Str.empty;
+                        op1 = WpfApplication1.Language.Str.empty;
+                        op2 = WpfApplication1.Language.Str.empty;
+                        detail = WpfApplication1.Language.Str.empty;
                     }
 
                     SingletonHolder0752.Invoke(m_view_ocx, GraniteBeacon.Invoke(chInfo, i), name, detail, op, op1, op2);
@@ -304,7 +304,7 @@ namespace WpfApplication1
                 ChannelFlags[IntConstants.Get(6176)] = IntConstants.Get(6180);
                 ApplyUidVisibility();
                 SingletonHolder0142.Invoke(m_view_ocx, IntConstants.Get(6184));
-                CurrentPageText = Language.Str.empty;
+                CurrentPageText = WpfApplication1.Language.Str.empty;
             }
 
             ChannelFlags[IntConstants.Get(6188)] = newCount;

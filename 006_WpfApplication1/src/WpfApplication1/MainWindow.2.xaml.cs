@@ -24,7 +24,7 @@ namespace WpfApplication1
         private void OnViewSnapshot(object sender, AxViewOCXLib._DViewOCXEvents_ViewSnapshotEventEvent e)
         {
             snapshotToFTP snapshot = new snapshotToFTP();
-            snapshot.Window = this;
+            snapshot.pa = this;
 
             snapshot.add_info_string_row(deviceInfo.getData(Device_info.Element.TIME, DateTime.Now.ToString(), 50));
             snapshot.add_info_string_row(deviceInfo.getData(Device_info.Element.OPERATOR, " ", 255));
@@ -36,7 +36,7 @@ namespace WpfApplication1
 
             // Every field is filled in before the thread starts, so the worker sees the complete
             // set.
-            snapshot.Folder = e.filePath;
+            snapshot.srcpath = e.filePath;
             // The upload runs on its own thread so the snapshot event returns at once. The
             // apartment state must be set before Start, or SetApartmentState throws.
             Thread thread = new Thread(new ThreadStart(snapshot.do_upload));

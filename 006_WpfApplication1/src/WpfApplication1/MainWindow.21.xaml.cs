@@ -66,7 +66,7 @@ namespace WpfApplication1
 
                 if (N == 0)
                 {
-                    int[] parts = SplitValue(SingletonHolder1422.Invoke(devList[i + IntConstants.Get(9932)]));
+                    int[] parts = mGetXYbyResID(SingletonHolder1422.Invoke(devList[i + IntConstants.Get(9932)]));
                     deviceId = deviceId
                         + SingletonHolder142.Invoke(ResourceLookup.GetString(635), parts[IntConstants.Get(9948)])
                         + ResourceLookup.GetString(10721)

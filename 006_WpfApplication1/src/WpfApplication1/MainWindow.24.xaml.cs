@@ -87,7 +87,7 @@ namespace WpfApplication1 {
         string third = record[2];
         int number = int.Parse(record[3]);
         // When nothing matches, the calendar keeps no new record marks.
-        if (ResultCount(CountMatches(first, number, second, third)) == 0)
+        if (ConfirmLogin(CountMatches(first, number, second, third)) == 0)
         {
             return;
         }
@@ -163,8 +163,8 @@ namespace WpfApplication1 {
     private void dg_MouseDoubleClick(object sender, RoutedEventArgs e)
     {
         SyncItemStates();
-        StopPreview();
-        LoadVideo();
+        StopPlayback();
+        LoadPageRows();
         ApplyUidVisibility();
         contentHost.Visibility = Visibility.Visible;
         mainTabControl.Visibility = Visibility.Visible;
@@ -206,7 +206,7 @@ namespace WpfApplication1 {
             tem.IsSelected = (new Nullable<bool>(true)).Value;
         }
 
-        ShowChannel(0);
+        get_device_time(0);
     }
 
     private void LoadSelectedDevice()
@@ -257,7 +257,7 @@ namespace WpfApplication1 {
           // Set to 1 here, while opening a recording from the grid sets it to 0.
           ChannelFlags[0] = 1;
           ApplyUidVisibility();
-          ShowDeviceImage(deviceImage, null);
+          BarICO_MouseDown(deviceImage, null);
           SearchExpander.IsExpanded = false;
           DetailsExpander.IsExpanded = true;
       }

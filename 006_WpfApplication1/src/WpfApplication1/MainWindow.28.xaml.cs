@@ -315,11 +315,11 @@ namespace WpfApplication1
             // a fixed mode.
             if (PageIndex == IntConstants.Get(12064))
             {
-                LoadPage(LastOffset, ModeIndex);
+                update_timestamp_upload(LastOffset, ModeIndex);
             }
             else
             {
-                LoadPage(LastOffset, IntConstants.Get(12068));
+                update_timestamp_upload(LastOffset, IntConstants.Get(12068));
             }
             // Runs after LoadPage, so the command is scheduled against the newly loaded page.
             ScheduleCommand();
@@ -339,11 +339,11 @@ namespace WpfApplication1
             lastPlayTicks = IntConstants.Get(12088);
             if (PageIndex == IntConstants.Get(12092))
             {
-                LoadPage(LastOffset, ModeIndex);
+                update_timestamp_upload(LastOffset, ModeIndex);
             }
             else
             {
-                LoadPage(LastOffset, IntConstants.Get(12096));
+                update_timestamp_upload(LastOffset, IntConstants.Get(12096));
             }
             ScheduleCommand();
         }

@@ -88,8 +88,8 @@ namespace WpfApplication1
                 switch (mode)
                 {
                     case 0:
-                        var obj = xmlr(deviceInfo, paraC.orderc, 0, true);
-                        string[][] matrix = xmlr(deviceInfo, paraC.orderc);
+                        var obj = deviceInfo.get_device_info(paraC.orderc, 0, true);
+                        string[][] matrix = deviceInfo.get_device_camera_info(paraC.orderc);
                         // obj[0] holds the row count, so matrix needs at least that many rows.
                         // Column 1 of each row is the header.
                         for (var i = 0; i < Convert.ToInt32(obj[0]); i++)
@@ -107,7 +107,7 @@ namespace WpfApplication1
                         rtn[0] = "";
                         break;
                     case 1:
-                        var obj0 = xmlr(deviceInfo, paraC.orderc, 0, true);
+                        var obj0 = deviceInfo.get_device_info(paraC.orderc, 0, true);
                         // A picklist category is swapped for obj0[1] when obj0[0] is empty,
                         // otherwise for obj0[2].
                         if (string.Compare(paraC.node_cate, DatacollectionClass.TreeCategory.picklist.ToString()) == 0)
@@ -130,7 +130,7 @@ namespace WpfApplication1
                             {
                                 string[] replaced = DatacollectionClass.DataTableReplace(this, null, 0, paraC);
                             }
-                            TreeViewItem node = FindTreeItem_reference(this, paraC.parent, paraC.node_cate);
+                            TreeViewItem node = findTvItemByHeaderName(paraC.parent, paraC.node_cate);
                             if (node != null)
                             {
                                 var newChildnode = new TreeViewItem();
@@ -141,12 +141,12 @@ namespace WpfApplication1
                                 {
                                     try
                                     {
-                                        Source_prepare(this, paraC.orderc, 0);
-                                        add_ChildrenName(this, newChildnode, obj0[1], 0, true);
+                                        setDeviceStat(paraC.orderc, 0);
+                                        addIconTreeview(newChildnode, obj0[1], 0, true);
                                         newChildnode.Uid = node.Uid + "/" + paraC.orderc;
                                         newChildnode.Tag = "";
                                         newChildnode.MouseDoubleClick += tDvt_MouseDoubleClick;
-                                        Source_load(this, paraC.orderc, true);
+                                        DeviceStat_SetStat(paraC.orderc, true);
                                     }
                                     catch (Exception)
                                     {
@@ -154,13 +154,13 @@ namespace WpfApplication1
                                 }
                                 else
                                 {
-                                    Source_prepare(this, paraC.orderc, 0);
-                                    add_ChildrenName(this, newChildnode, obj0[1], 0, true);
+                                    setDeviceStat(paraC.orderc, 0);
+                                    addIconTreeview(newChildnode, obj0[1], 0, true);
                                     newChildnode.Uid = node.Uid + "/" + paraC.orderc;
                                     newChildnode.ToolTip = "";
                                     newChildnode.Tag = obj0[4];
                                     newChildnode.MouseDoubleClick += tDvt_MouseDoubleClick;
-                                    Source_load(this, paraC.orderc, true);
+                                    DeviceStat_SetStat(paraC.orderc, true);
                                     string[] replacedChild = DatacollectionClass.DataTableReplace(this, newChildnode, 0, paraC);
                                 }
                                 // Restores the selection when the rebuilt child has the same Uid
@@ -192,7 +192,7 @@ namespace WpfApplication1
                         // are never removed.
                         node0.Uid = tRoot.Items.Count.ToString();
                         node0.Tag = paraC.node_cate;
-                        add_ChildrenName(this, node0, paraC.node_cate, 0, false);
+                        addIconTreeview(node0, paraC.node_cate, 0, false);
                         int add2 = paraC.parent.Items.Add(node0);
                         // An empty property name sorts the items by their own value.
                         paraC.parent.Items.SortDescriptions.Add(new SortDescription("", ListSortDirection.Ascending));

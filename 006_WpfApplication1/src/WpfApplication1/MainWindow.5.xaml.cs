@@ -55,7 +55,7 @@ namespace WpfApplication1
                 // returns without waiting, and the view is only redrawn on that thread.
                 this.Dispatcher.BeginInvoke((Action)(() =>
                 {
-                    this.RefreshChannel();                    
+                    this.RefreshPage();                    
                 }));
             }            
         }

@@ -80,27 +80,27 @@ namespace WpfApplication1
             // The panel index is recorded before the shared leave handler runs, so that handler
             // already sees the new value.
             hoveredPart = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4724);
-            img_ext_menu_MouseLeave(sender, e);
+            img4ch_MouseLeave(sender, e);
         }
         private void img4ch_p1_MouseLeave(object sender, MouseEventArgs e)
         {
             hoveredPart = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4728);
-            img_ext_menu_MouseLeave(sender, e);
+            img4ch_MouseLeave(sender, e);
         }
         private void img4ch_p2_MouseLeave(object sender, MouseEventArgs e)
         {
             hoveredPart = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4732);
-            img_ext_menu_MouseLeave(sender, e);
+            img4ch_MouseLeave(sender, e);
         }
         private void img4ch_p3_MouseLeave(object sender, MouseEventArgs e)
         {
             hoveredPart = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4736);
-            img_ext_menu_MouseLeave(sender, e);
+            img4ch_MouseLeave(sender, e);
         }
         private void img4ch_p4_MouseLeave(object sender, MouseEventArgs e)
         {
             hoveredPart = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4740);
-            img_ext_menu_MouseLeave(sender, e);
+            img4ch_MouseLeave(sender, e);
         }
         private void img4ch_MouseLeave(object sender, MouseEventArgs e)
         {
@@ -127,27 +127,27 @@ namespace WpfApplication1
         private void img4ch_p0_MouseDown(object sender, MouseButtonEventArgs e)
         {
             RowStride = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4748);
-            changeImage_MouseDown(sender, e);
+            img4ch_MouseDown(sender, e);
         }
         private void img4ch_p1_MouseDown(object sender, MouseButtonEventArgs e)
         {
             RowStride = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4752);
-            changeImage_MouseDown(sender, e);
+            img4ch_MouseDown(sender, e);
         }
         private void img4ch_p2_MouseDown(object sender, MouseButtonEventArgs e)
         {
             RowStride = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4756);
-            changeImage_MouseDown(sender, e);
+            img4ch_MouseDown(sender, e);
         }
         private void img4ch_p3_MouseDown(object sender, MouseButtonEventArgs e)
         {
             RowStride = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4760);
-            changeImage_MouseDown(sender, e);
+            img4ch_MouseDown(sender, e);
         }
         private void img4ch_p4_MouseDown(object sender, MouseButtonEventArgs e)
         {
             RowStride = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4764);
-            changeImage_MouseDown(sender, e);
+            img4ch_MouseDown(sender, e);
         }
         #endregion
     }

@@ -275,7 +275,7 @@ namespace WpfApplication1
                 this.m_view_ocx.ViewerStatus +=
                     new AxViewOCXLib._DViewOCXEvents_ViewerStatusEventHandler(this.m_view_ocx_ViewerStatus);
                 this.m_view_ocx.PlayTime +=
-                    new AxViewOCXLib._DViewOCXEvents_PlayTimeEventHandler(this.OnPlayTime);
+                    new AxViewOCXLib._DViewOCXEvents_PlayTimeEventHandler(this.m_view_ocx_PlayTime);
                 this.m_view_ocx.ViewSnapshotEvent +=
                     new AxViewOCXLib._DViewOCXEvents_ViewSnapshotEventEventHandler(this.OnViewSnapshot);
                 this.m_view_ocx.ViewerStringStatus +=

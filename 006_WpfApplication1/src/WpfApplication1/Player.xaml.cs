@@ -179,7 +179,7 @@ namespace WpfApplication1
                 // DeviceList.
                 DockPanel panel = new DockPanel();
                 panel.Name = "DeviceList";
-                move_page_event(this, panel, null);
+                page_btn_click(panel, null);
             }
         }
 
