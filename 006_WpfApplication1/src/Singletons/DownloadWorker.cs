@@ -10,7 +10,7 @@ namespace Singletons
     /// through Completed. Setting CancelRequested stops the transfer at the next block and ends it
     /// with code 41; the partial file is left in place and FileDownloader deletes it on that code.
     /// </summary>
-    class DownloadWorker
+    public class DownloadWorker
     {
         /// <summary>The download ended normally.</summary>
         public const int CodeSuccess = 0;
