@@ -321,7 +321,7 @@ namespace WpfApplication1
             {
                 update_timestamp_upload(LastOffset, IntConstants.Get(12068));
             }
-            // Runs after LoadPage, so the command is scheduled against the newly loaded page.
+            // Runs after update_timestamp_upload, so the command is scheduled against the newly loaded page.
             ScheduleCommand();
         }
 

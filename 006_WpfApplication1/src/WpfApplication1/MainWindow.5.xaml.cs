@@ -51,7 +51,7 @@ namespace WpfApplication1
             
             if (NeedRefresh)
             {
-                // BeginInvoke queues RefreshChannel on the window's dispatcher thread. The handler
+                // BeginInvoke queues RefreshPage on the window's dispatcher thread. The handler
                 // returns without waiting, and the view is only redrawn on that thread.
                 this.Dispatcher.BeginInvoke((Action)(() =>
                 {

@@ -175,7 +175,7 @@ namespace WpfApplication1
         {
             if (e.Key == Key.Enter)
             {
-                // Enter hands move_page_event a new panel whose only set property is the name
+                // Enter hands page_btn_click a new panel whose only set property is the name
                 // DeviceList.
                 DockPanel panel = new DockPanel();
                 panel.Name = "DeviceList";
