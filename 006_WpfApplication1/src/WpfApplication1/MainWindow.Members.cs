@@ -175,7 +175,7 @@ namespace WpfApplication1
         #endregion
 
         #region Search conditions (MainWindow.23, .24, g.i)
-        /// <summary>A workroom button changed: the workroom condition lists the checked ones.</summary>
+        /// <summary>A workroom button changed: the workroom condition lists the checked ones' tags, each once.</summary>
         private void ckb_Click(object sender, RoutedEventArgs e)
         {
             ToggleButton button = sender as ToggleButton;
@@ -186,7 +186,7 @@ namespace WpfApplication1
             List<string> tags = new List<string>();
             foreach (string tag in ButtonTags)
             {
-                if (!string.IsNullOrEmpty(tag))
+                if (!string.IsNullOrEmpty(tag) && !tags.Contains(tag))
                     tags.Add(tag);
             }
             ChannelUrls[0] = string.Join(",", tags.ToArray());
