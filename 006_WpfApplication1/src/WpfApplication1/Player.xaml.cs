@@ -175,11 +175,11 @@ namespace WpfApplication1
         {
             if (e.Key == Key.Enter)
             {
-                // Enter hands move_page_event a new panel whose only set property is the name
+                // Enter hands page_btn_click a new panel whose only set property is the name
                 // DeviceList.
                 DockPanel panel = new DockPanel();
                 panel.Name = "DeviceList";
-                move_page_event(this, panel, null);
+                page_btn_click(panel, null);
             }
         }
 
