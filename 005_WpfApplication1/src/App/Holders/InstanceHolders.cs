@@ -1,4 +1,5 @@
 using System;
+using WpfApplication1;
 using static App.Holders.HolderErrors;
 
 namespace App.Holders
@@ -375,8 +376,8 @@ namespace App.Holders
 
     internal static class InstanceHolder1252
     {
-        public static dynamic Call() { throw Hidden("InstanceHolder1252.Call"); }
-        public static dynamic InvokeStatic() { throw Hidden("InstanceHolder1252.InvokeStatic"); }
+        public static ChannelPathInfo Call() { return new ChannelPathInfo(); }
+        public static ChannelPathInfo InvokeStatic() { return new ChannelPathInfo(); }
     }
 
     internal static class InstanceHolder1262

@@ -1,4 +1,5 @@
 using System;
+using WpfApplication1;
 using static App.Holders.HolderErrors;
 
 namespace App.Holders
@@ -8,8 +9,8 @@ namespace App.Holders
     // and throws NotSupportedException naming it.
     internal static class ChannelInfoFactory
     {
-        public static dynamic Call() { throw Hidden("ChannelInfoFactory.Call"); }
-        public static dynamic InvokeStatic() { throw Hidden("ChannelInfoFactory.InvokeStatic"); }
+        public static ChannelInfoContainer Call() { return new ChannelInfoContainer(); }
+        public static ChannelInfoContainer InvokeStatic() { return new ChannelInfoContainer(); }
     }
 
     internal static class ChannelStateHolder
@@ -128,7 +129,7 @@ namespace App.Holders
 
     internal static class Jasmine
     {
-        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("Jasmine.Invoke"); }
+        public static void Invoke(ChannelInfoContainer a0, int a1, string a2) { a0.Init_ChannelMap(a1, a2); }
     }
 
     internal static class Junction
@@ -196,18 +197,18 @@ namespace App.Holders
 
     internal static class PathJoiner
     {
-        public static dynamic Call(object a0) { throw Hidden("PathJoiner.Call"); }
-        public static dynamic Invoke(object a0) { throw Hidden("PathJoiner.Invoke"); }
+        public static string Call(string[] a0) { return string.Concat(a0); }
+        public static string Invoke(string[] a0) { return string.Concat(a0); }
     }
 
     internal static class PathListAppender
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("PathListAppender.Invoke"); }
+        public static void Invoke(System.Collections.Generic.List<ChannelPathInfo> a0, ChannelPathInfo a1) { a0.Add(a1); }
     }
 
     internal static class PathListHolder
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("PathListHolder.Invoke"); }
+        public static void Invoke(System.Collections.Generic.List<ChannelPathInfo> a0, ChannelPathInfo a1) { a0.Add(a1); }
     }
 
     internal static class Plateau

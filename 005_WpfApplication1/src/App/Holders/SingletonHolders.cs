@@ -1,4 +1,5 @@
 using System;
+using WpfApplication1;
 using static App.Holders.HolderErrors;
 
 namespace App.Holders
@@ -111,8 +112,8 @@ namespace App.Holders
 
     internal static class SingletonHolder55
     {
-        public static dynamic Call() { throw Hidden("SingletonHolder55.Call"); }
-        public static dynamic InvokeStatic() { throw Hidden("SingletonHolder55.InvokeStatic"); }
+        public static System.Collections.Generic.List<ChannelPathInfo> Call() { return new System.Collections.Generic.List<ChannelPathInfo>(); }
+        public static System.Collections.Generic.List<ChannelPathInfo> InvokeStatic() { return new System.Collections.Generic.List<ChannelPathInfo>(); }
     }
 
     internal static class SingletonHolder58
@@ -259,7 +260,7 @@ namespace App.Holders
 
     internal static class SingletonHolder292
     {
-        public static dynamic InvokeStatic() { throw Hidden("SingletonHolder292.InvokeStatic"); }
+        public static paraContainer InvokeStatic() { return new paraContainer(); }
     }
 
     internal static class SingletonHolder322

@@ -1,4 +1,5 @@
 using System;
+using WpfApplication1;
 using static App.Holders.HolderErrors;
 
 namespace App.Holders
@@ -133,9 +134,9 @@ namespace App.Holders
 
     internal static class ValueHolder003
     {
-        public static dynamic Invoke(ref int a0) { throw Hidden("ValueHolder003.Invoke"); }
-        public static dynamic Call(ref int a0) { throw Hidden("ValueHolder003.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(ref int a0) { throw Hidden("ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static string Invoke(ref int a0) { return a0.ToString(); }
+        public static string Call(ref int a0) { return a0.ToString(); }
+        public static string c4b4115dd4790e53f534b5dc9b0835ef0(ref int a0) { return a0.ToString(); }
     }
 
     internal static class ValueHolder022
