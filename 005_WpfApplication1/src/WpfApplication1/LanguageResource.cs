@@ -1,8 +1,8 @@
 namespace WpfApplication1
 {
-    /// <summary>E-map messages. The text is written from its use: {0} is the number of icons.</summary>
+    /// <summary>E-map messages. No file in the tree holds the text, so it says that it is missing.</summary>
     public static class LanguageResource
     {
-        public const string Msg_CM_003 = "The map already holds {0} icons.";
+        public const string Msg_CM_003 = "[text missing: LanguageResource.Msg_CM_003]";
     }
 }
