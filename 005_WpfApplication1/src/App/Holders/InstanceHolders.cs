@@ -36,7 +36,7 @@ namespace App.Holders
 
     internal static class InstanceHolder16
     {
-        public static dynamic Invoke() { throw Hidden("InstanceHolder16.Invoke"); }
+        public static ChannelSwapInfo Invoke() { return new ChannelSwapInfo(); }
     }
 
     internal static class InstanceHolder025

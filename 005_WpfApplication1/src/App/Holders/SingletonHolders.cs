@@ -180,7 +180,7 @@ namespace App.Holders
 
     internal static class SingletonHolder89
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("SingletonHolder89.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static JoySticks_Adjust c4b4115dd4790e53f534b5dc9b0835ef0() { return new JoySticks_Adjust(); }
     }
 
     internal static class SingletonHolder91
@@ -254,8 +254,8 @@ namespace App.Holders
 
     internal static class SingletonHolder262
     {
-        public static dynamic Invoke() { throw Hidden("SingletonHolder262.Invoke"); }
-        public static dynamic Call() { throw Hidden("SingletonHolder262.Call"); }
+        public static System.Windows.Controls.TreeViewItem Invoke() { return new System.Windows.Controls.TreeViewItem(); }
+        public static System.Windows.Controls.TreeViewItem Call() { return new System.Windows.Controls.TreeViewItem(); }
     }
 
     internal static class SingletonHolder292
@@ -304,7 +304,7 @@ namespace App.Holders
 
     internal static class SingletonHolder552
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("SingletonHolder552.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static JoyStick_setting c4b4115dd4790e53f534b5dc9b0835ef0() { return new JoyStick_setting(); }
     }
 
     internal static class SingletonHolder562
