@@ -121,7 +121,8 @@ namespace MimeMex
         {
             encrypt key = new encrypt();
             RegistryKey rk1 = softwareKey.OpenSubKey(ResourceNames.GetKey(33745));
-            if (string.Compare(key.decode(acc), key.decode(rk1.GetValue(ResourceNames.GetKey(31254)).ToString())) == 0)
+            string plain = key.decode(acc);
+            if (plain != null && string.Compare(plain, key.decode(rk1.GetValue(ResourceNames.GetKey(31254)).ToString())) == 0)
             {
                 return "ok";
             }
