@@ -28,7 +28,7 @@ namespace WpfApplication1
         private const string vms_Live_Map = "Live_Map";
         // TALDARENPro.MainWindow's dialog mode, in which it checks an administrator's sign-in.
         private const int LOADING_PAGE = 1;
-        private const string MessageFailed = "The device settings could not be saved.";
+        private const string MessageFailed = "[text missing: MainWindow.MessageFailed]";
         private const string MessageDuplicate = Res.Tips.tips_devname;
 
         #region Window
