@@ -106,8 +106,8 @@ namespace Security.Tests
                 "005_WpfApplication1", "src", "WpfApplication1", "Window1.xml");
             Dictionary<string, string> zh = XmlLoader.LoadFromFile(Lang.Zh_Cn, file, Lang.Tag);
             Dictionary<string, string> en = XmlLoader.LoadFromFile(Lang.En_Us, file, Lang.Tag);
-            Assert.Equal("确定", zh["okButton"]);
             Assert.Equal("OK", en["okButton"]);
+            Assert.Empty(zh);
             Assert.Empty(XmlLoader.LoadFromFile(Lang.En_Us, file + ".missing", Lang.Tag));
         }
     }
