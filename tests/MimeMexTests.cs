@@ -5,24 +5,18 @@ using Xunit;
 
 namespace Security.Tests
 {
-    // One class, so the tests that change the current folder never run side by side.
     public class MimeMexTests
     {
         [Fact]
         public void Mode0ReadsTheStoreFromTheIniFile()
         {
-            // Mode 0 keeps the store in the INI file "<machine name>talritor\1" (a relative path).
-            string folder = Path.Combine(Path.GetTempPath(), "mimemex-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string old = Environment.CurrentDirectory;
-            try
+            StoreTests.InStoreFolder(() =>
             {
-                Environment.CurrentDirectory = folder;
                 var notSetUp = new Device_info(0);
                 Assert.Equal(1, notSetUp.load());
                 Assert.Equal("ERR", notSetUp.get_basic_info()[0]);
 
-                File.WriteAllText(Path.Combine(folder, Environment.MachineName + "talritor\\1"),
+                StoreTests.WriteStore(
                     "[other]\ncid=wrong\n\n[SOFTWARE\\talritor\\1\\taldaren]\ncid = C-17\nevent_time=30\n" +
                     "api_version=2.1\n[SOFTWARE\\talritor\\1\\taldarendevice5]\next_cam_count=0\n");
                 var info = new Device_info(0);
@@ -30,12 +24,7 @@ namespace Security.Tests
                 Assert.Equal(new[] { "ERR", "C-17", "30", "2.1", null }, info.get_basic_info());
                 Assert.Empty(info.get_device_camera_info(5));
                 Assert.Equal(0, info.save(new string[0][]));
-            }
-            finally
-            {
-                Environment.CurrentDirectory = old;
-                Directory.Delete(folder, true);
-            }
+            });
         }
 
         [Fact]

@@ -7,18 +7,36 @@ namespace Security.Tests
 {
     public class StoreTests
     {
-        [Fact]
-        public void SnapshotRowsAndCameraModeComeFromTheStoreSettings()
+        // Mode 0 keeps the store in the INI file "<machine name>talritor\1", a path relative to the
+        // current folder: each test runs in a fresh folder of its own.
+        internal static void InStoreFolder(Action test)
         {
-            // Mode 0 keeps the store in the INI file "<machine name>talritor\1" (a relative path).
             string folder = Path.Combine(Path.GetTempPath(), "store-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string old = Environment.CurrentDirectory;
             try
             {
                 Environment.CurrentDirectory = folder;
-                File.WriteAllText(Path.Combine(folder, Environment.MachineName + "talritor\\1"),
-                    "[SOFTWARE\\talritor\\1\\taldaren]\ncid=C-17\nOPERATOR=anna\nCamera0=1\n");
+                test();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = old;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        internal static void WriteStore(string ini)
+        {
+            File.WriteAllText(Environment.MachineName + "talritor\\1", ini);
+        }
+
+        [Fact]
+        public void SnapshotRowsAndCameraModeComeFromTheStoreSettings()
+        {
+            InStoreFolder(() =>
+            {
+                WriteStore("[SOFTWARE\\talritor\\1\\taldaren]\ncid=C-17\nOPERATOR=anna\nCamera0=1\n");
                 var info = new Device_info(0);
                 int mode = 9;
                 Assert.Equal("SESSION: -", info.getData(Device_info.Element.SESSION, "-", 50));
@@ -33,12 +51,7 @@ namespace Security.Tests
                 Assert.Equal(1, mode);
                 Assert.False(info.GetCamera("Camera", 1).GetCameraMode(ref mode));
                 Assert.Equal(1, mode);
-            }
-            finally
-            {
-                Environment.CurrentDirectory = old;
-                Directory.Delete(folder, true);
-            }
+            });
         }
     }
 }
