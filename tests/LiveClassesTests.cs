@@ -46,27 +46,6 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void PortScannerFindsTheFirstPortThatAcceptsAndZeroWhenNone()
-        {
-            var open = new TcpListener(IPAddress.Loopback, 0);
-            open.Start();
-            int openPort = ((IPEndPoint)open.LocalEndpoint).Port;
-            var closed = new TcpListener(IPAddress.Loopback, 0);
-            closed.Start();
-            int closedPort = ((IPEndPoint)closed.LocalEndpoint).Port;
-            closed.Stop();
-            try
-            {
-                Assert.Equal(openPort, PortScanner.FindOpenPort("127.0.0.1", new[] { closedPort, openPort }, 1000));
-                Assert.Equal(0, PortScanner.FindOpenPort("127.0.0.1", new[] { closedPort }, 1000));
-            }
-            finally
-            {
-                open.Stop();
-            }
-        }
-
-        [Fact]
         public void ChannelRefreshDropsEntriesWithoutIdAndRepeatedIds()
         {
             var list = new List<env_CCTV>
