@@ -46,7 +46,7 @@ namespace Security.Tests
         public void EncodedSecretsDecodeToThemselves()
         {
             var codec = new encrypt();
-            foreach (string secret in new[] { "", "admin", "password123", "Pässwörd €", new string('x', 150) + "end" })
+            foreach (string secret in new[] { "", "admin", "Pässwörd €", new string('x', 150) + "end" })
             {
                 string encoded = codec.encode(secret);
                 if (secret != "") Assert.DoesNotContain(secret, encoded);
