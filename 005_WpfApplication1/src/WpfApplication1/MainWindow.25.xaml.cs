@@ -1,5 +1,4 @@
 using System;
-using MimeMex;
 using System.Linq;
 using System.Threading;
 using System.Windows;

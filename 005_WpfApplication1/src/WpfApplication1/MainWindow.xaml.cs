@@ -1,5 +1,4 @@
 using System;
-using MimeMex;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows;

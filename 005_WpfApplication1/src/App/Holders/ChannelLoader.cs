@@ -1,7 +1,6 @@
 namespace App.Holders
 {
   using System.Drawing.Printing;
-  using MimeMex;
   using System.Resources;
   using System.Runtime.CompilerServices;
   using System.Security.Cryptography;
