@@ -14,9 +14,9 @@ namespace App.Holders
 
     internal static class InstanceHolder3
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder3.Invoke"); }
-        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder3.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("InstanceHolder3.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static System.Windows.MessageBoxResult Invoke(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
+        public static System.Windows.MessageBoxResult Call(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
+        public static System.Windows.MessageBoxResult c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
     }
 
     internal static class InstanceHolder7

@@ -222,7 +222,7 @@ namespace App.Holders
 
     internal static class SingletonHolder126
     {
-        public static dynamic Call(object a0, object a1, object a2, object a3) { throw Hidden("SingletonHolder126.Call"); }
+        public static System.Windows.MessageBoxResult Call(System.Windows.Window a0, string a1, string a2, System.Windows.MessageBoxButton a3) { return System.Windows.MessageBox.Show(a0, a1, a2, a3); }
     }
 
     internal static class SingletonHolder127
