@@ -51,7 +51,7 @@ namespace App.Holders
 
     internal static class Dewdrop
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("Dewdrop.Invoke"); }
+        public static void Invoke(System.Collections.Generic.List<ChannelInfoContainer> a0, ChannelInfoContainer a1) { a0.Add(a1); }
     }
 
     internal static class ErrorTitle
