@@ -129,17 +129,18 @@ namespace App.Holders
         public static XmlNode Call(XmlNode node, string xpath) { return node.SelectSingleNode(xpath); }
     }
 
-    internal static class XmlValueReader
-    {
-        public static string Call(XmlNode node) { return node.InnerText; }
-    }
-
     internal static class SingletonHolder40
     {
         public static int Invoke(string text) { return Convert.ToInt32(text); }
     }
 
     // Stand-ins: name and argument types leave more than one possible target.
+    // XmlValueReader: a node's Value, InnerText or InnerXml.
+    internal static class XmlValueReader
+    {
+        public static string Call(XmlNode node) { throw new NotSupportedException("Proxy XmlValueReader: its target is hidden"); }
+    }
+
     internal static class Quarry
     {
         public static void Call(HttpWebRequest request, int value) { throw new NotSupportedException("Proxy Quarry: its target is hidden"); }
