@@ -1,4 +1,5 @@
 using System;
+using WpfApplication1;
 using static App.Holders.HolderErrors;
 
 namespace App.Holders
@@ -13,9 +14,9 @@ namespace App.Holders
 
     internal static class InstanceHolder3
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder3.Invoke"); }
-        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder3.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("InstanceHolder3.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static System.Windows.MessageBoxResult Invoke(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
+        public static System.Windows.MessageBoxResult Call(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
+        public static System.Windows.MessageBoxResult c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
     }
 
     internal static class InstanceHolder7
@@ -35,7 +36,7 @@ namespace App.Holders
 
     internal static class InstanceHolder16
     {
-        public static dynamic Invoke() { throw Hidden("InstanceHolder16.Invoke"); }
+        public static ChannelSwapInfo Invoke() { return new ChannelSwapInfo(); }
     }
 
     internal static class InstanceHolder025
@@ -375,8 +376,8 @@ namespace App.Holders
 
     internal static class InstanceHolder1252
     {
-        public static dynamic Call() { throw Hidden("InstanceHolder1252.Call"); }
-        public static dynamic InvokeStatic() { throw Hidden("InstanceHolder1252.InvokeStatic"); }
+        public static ChannelPathInfo Call() { return new ChannelPathInfo(); }
+        public static ChannelPathInfo InvokeStatic() { return new ChannelPathInfo(); }
     }
 
     internal static class InstanceHolder1262

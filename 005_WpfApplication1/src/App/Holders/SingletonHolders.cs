@@ -1,4 +1,5 @@
 using System;
+using WpfApplication1;
 using static App.Holders.HolderErrors;
 
 namespace App.Holders
@@ -111,8 +112,8 @@ namespace App.Holders
 
     internal static class SingletonHolder55
     {
-        public static dynamic Call() { throw Hidden("SingletonHolder55.Call"); }
-        public static dynamic InvokeStatic() { throw Hidden("SingletonHolder55.InvokeStatic"); }
+        public static System.Collections.Generic.List<ChannelPathInfo> Call() { return new System.Collections.Generic.List<ChannelPathInfo>(); }
+        public static System.Collections.Generic.List<ChannelPathInfo> InvokeStatic() { return new System.Collections.Generic.List<ChannelPathInfo>(); }
     }
 
     internal static class SingletonHolder58
@@ -179,7 +180,7 @@ namespace App.Holders
 
     internal static class SingletonHolder89
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("SingletonHolder89.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static JoySticks_Adjust c4b4115dd4790e53f534b5dc9b0835ef0() { return new JoySticks_Adjust(); }
     }
 
     internal static class SingletonHolder91
@@ -221,7 +222,7 @@ namespace App.Holders
 
     internal static class SingletonHolder126
     {
-        public static dynamic Call(object a0, object a1, object a2, object a3) { throw Hidden("SingletonHolder126.Call"); }
+        public static System.Windows.MessageBoxResult Call(System.Windows.Window a0, string a1, string a2, System.Windows.MessageBoxButton a3) { return System.Windows.MessageBox.Show(a0, a1, a2, a3); }
     }
 
     internal static class SingletonHolder127
@@ -253,13 +254,13 @@ namespace App.Holders
 
     internal static class SingletonHolder262
     {
-        public static dynamic Invoke() { throw Hidden("SingletonHolder262.Invoke"); }
-        public static dynamic Call() { throw Hidden("SingletonHolder262.Call"); }
+        public static System.Windows.Controls.TreeViewItem Invoke() { return new System.Windows.Controls.TreeViewItem(); }
+        public static System.Windows.Controls.TreeViewItem Call() { return new System.Windows.Controls.TreeViewItem(); }
     }
 
     internal static class SingletonHolder292
     {
-        public static dynamic InvokeStatic() { throw Hidden("SingletonHolder292.InvokeStatic"); }
+        public static paraContainer InvokeStatic() { return new paraContainer(); }
     }
 
     internal static class SingletonHolder322
@@ -303,7 +304,7 @@ namespace App.Holders
 
     internal static class SingletonHolder552
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("SingletonHolder552.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static JoyStick_setting c4b4115dd4790e53f534b5dc9b0835ef0() { return new JoyStick_setting(); }
     }
 
     internal static class SingletonHolder562
