@@ -49,37 +49,39 @@ namespace WpfApplication1
         const int TAB_TO_9 = 9;
         const int TAB_FLAG_9 = 0;
 
-        // The layout button images: prefix + image name + suffix. The real paths are hidden
-        // strings (ResourceLookup) in the other layouts' handlers; these names are assumed.
-        const string IMAGE_PATH_PREFIX = "pack://application:,,,/Security Play;component/Images/";
-        const string IMAGE_PATH_SUFFIX = ".png";
-        const string IMAGE_PATH_SUFFIX_H = "_h.png";
-        const string IMAGE_PATH_SUFFIX_DOWN = "_down.png";
-        const string CH1_PATH = IMAGE_PATH_PREFIX + "ch1" + IMAGE_PATH_SUFFIX;
-        const string CH2_PATH = IMAGE_PATH_PREFIX + "ch2" + IMAGE_PATH_SUFFIX;
-        const string CH2_PATH_H = IMAGE_PATH_PREFIX + "ch2" + IMAGE_PATH_SUFFIX_H;
-        const string CH3_PATH = IMAGE_PATH_PREFIX + "ch3" + IMAGE_PATH_SUFFIX;
-        const string CH4_PATH = IMAGE_PATH_PREFIX + "ch4" + IMAGE_PATH_SUFFIX;
-        const string CH5_PATH = IMAGE_PATH_PREFIX + "ch5" + IMAGE_PATH_SUFFIX;
-        const string CH6_PATH = IMAGE_PATH_PREFIX + "ch6" + IMAGE_PATH_SUFFIX;
-        const string CH7_PATH = IMAGE_PATH_PREFIX + "ch7" + IMAGE_PATH_SUFFIX;
-        const string CH8_PATH = IMAGE_PATH_PREFIX + "ch8" + IMAGE_PATH_SUFFIX;
-        const string CH9_PATH = IMAGE_PATH_PREFIX + "ch9" + IMAGE_PATH_SUFFIX;
-        const string CH9_PATH_SEL = IMAGE_PATH_PREFIX + "ch9_sel" + IMAGE_PATH_SUFFIX;
-        const string CH10_PATH = IMAGE_PATH_PREFIX + "ch10" + IMAGE_PATH_SUFFIX;
-        const string CH11_PATH = IMAGE_PATH_PREFIX + "ch11" + IMAGE_PATH_SUFFIX;
-        const string CH11_PATH_H = IMAGE_PATH_PREFIX + "ch11" + IMAGE_PATH_SUFFIX_H;
-        const string CH12_PATH = IMAGE_PATH_PREFIX + "ch12" + IMAGE_PATH_SUFFIX;
-        const string CH12_PATH_H = IMAGE_PATH_PREFIX + "ch12" + IMAGE_PATH_SUFFIX_H;
-        const string CH13_PATH = IMAGE_PATH_PREFIX + "ch13" + IMAGE_PATH_SUFFIX;
-        const string CH13_PATH_H = IMAGE_PATH_PREFIX + "ch13" + IMAGE_PATH_SUFFIX_H;
-        const string CH14_PATH = IMAGE_PATH_PREFIX + "ch14" + IMAGE_PATH_SUFFIX;
-        const string CH15_PATH = IMAGE_PATH_PREFIX + "ch15" + IMAGE_PATH_SUFFIX;
-        const string CH16_PATH = IMAGE_PATH_PREFIX + "ch16" + IMAGE_PATH_SUFFIX;
+        // The layout button images: prefix + image name + suffix. No file holds these paths (the
+        // other layouts' handlers read theirs from the hidden table ResourceLookup), so each is a
+        // stand-in that throws NotSupportedException naming it.
+        static string HiddenPath(string name) { throw new NotSupportedException("MainWindow." + name + " is a hidden image path"); }
+        string IMAGE_PATH_PREFIX { get { return HiddenPath("IMAGE_PATH_PREFIX"); } }
+        string IMAGE_PATH_SUFFIX { get { return HiddenPath("IMAGE_PATH_SUFFIX"); } }
+        string IMAGE_PATH_SUFFIX_H { get { return HiddenPath("IMAGE_PATH_SUFFIX_H"); } }
+        string IMAGE_PATH_SUFFIX_DOWN { get { return HiddenPath("IMAGE_PATH_SUFFIX_DOWN"); } }
+        string CH1_PATH { get { return HiddenPath("CH1_PATH"); } }
+        string CH2_PATH { get { return HiddenPath("CH2_PATH"); } }
+        string CH2_PATH_H { get { return HiddenPath("CH2_PATH_H"); } }
+        string CH3_PATH { get { return HiddenPath("CH3_PATH"); } }
+        string CH4_PATH { get { return HiddenPath("CH4_PATH"); } }
+        string CH5_PATH { get { return HiddenPath("CH5_PATH"); } }
+        string CH6_PATH { get { return HiddenPath("CH6_PATH"); } }
+        string CH7_PATH { get { return HiddenPath("CH7_PATH"); } }
+        string CH8_PATH { get { return HiddenPath("CH8_PATH"); } }
+        string CH9_PATH { get { return HiddenPath("CH9_PATH"); } }
+        string CH9_PATH_SEL { get { return HiddenPath("CH9_PATH_SEL"); } }
+        string CH10_PATH { get { return HiddenPath("CH10_PATH"); } }
+        string CH11_PATH { get { return HiddenPath("CH11_PATH"); } }
+        string CH11_PATH_H { get { return HiddenPath("CH11_PATH_H"); } }
+        string CH12_PATH { get { return HiddenPath("CH12_PATH"); } }
+        string CH12_PATH_H { get { return HiddenPath("CH12_PATH_H"); } }
+        string CH13_PATH { get { return HiddenPath("CH13_PATH"); } }
+        string CH13_PATH_H { get { return HiddenPath("CH13_PATH_H"); } }
+        string CH14_PATH { get { return HiddenPath("CH14_PATH"); } }
+        string CH15_PATH { get { return HiddenPath("CH15_PATH"); } }
+        string CH16_PATH { get { return HiddenPath("CH16_PATH"); } }
         #endregion
 
         #region Side-panel arrow and icon images (Main_Expanded, imgArrow_*)
-        // Loaded when read, from the assumed image paths above.
+        // Loaded when read, from the image paths above.
         ImageSource imgLeft_MouseLeaveSource { get { return ArrowImage("imgLeft", IMAGE_PATH_SUFFIX); } }
         ImageSource imgUp_MouseLeaveSource { get { return ArrowImage("imgUp", IMAGE_PATH_SUFFIX); } }
         ImageSource imgDown_MouseLeaveSource { get { return ArrowImage("imgDown", IMAGE_PATH_SUFFIX); } }
