@@ -263,7 +263,7 @@ namespace Singletons
 
     internal static class HarborMarker
     {
-        public static object Invoke(object p0) { throw HiddenTarget.Of("HarborMarker"); }
+        public static object Invoke(object p0) { return ((ItemsControl)p0).Items; }
     }
 
     internal static class HeaderTextSource
@@ -364,7 +364,7 @@ namespace Singletons
 
     internal static class Mosaic
     {
-        public static string Call(string p0, string p1) { throw HiddenTarget.Of("Mosaic"); }
+        public static string Call(string p0, string p1) { return string.Concat(p0, p1); }
     }
 
     internal static class MouseActionReader
@@ -441,7 +441,7 @@ namespace Singletons
 
     internal static class Pebble
     {
-        public static void Invoke(Window p0, DragEventHandler p1) { throw HiddenTarget.Of("Pebble"); }
+        public static void Invoke(Window p0, DragEventHandler p1) { p0.Drop += p1; }
     }
 
     internal static class Pillar
@@ -491,7 +491,7 @@ namespace Singletons
 
     internal static class RavenAnchor
     {
-        public static int Invoke(object p0) { throw HiddenTarget.Of("RavenAnchor"); }
+        public static int Invoke(object p0) { return ((ItemCollection)p0).Count; }
     }
 
     internal static class RavenToken
@@ -821,7 +821,7 @@ namespace Singletons
 
     internal static class SingletonHolder0702
     {
-        public static void Call(int p0) { throw HiddenTarget.Of("SingletonHolder0702"); }
+        public static void Call(int p0) { Thread.Sleep(p0); }
     }
 
     internal static class SingletonHolder0712
@@ -836,7 +836,7 @@ namespace Singletons
 
     internal static class SingletonHolder073
     {
-        public static IntPtr Invoke(object p0) { throw HiddenTarget.Of("SingletonHolder073"); }
+        public static IntPtr Invoke(object p0) { return ((WindowInteropHelper)p0).Handle; }
     }
 
     internal static class SingletonHolder074
@@ -867,7 +867,7 @@ namespace Singletons
 
     internal static class SingletonHolder0802
     {
-        public static object Invoke(object p0) { throw HiddenTarget.Of("SingletonHolder0802"); }
+        public static object Invoke(object p0) { return ((Panel)p0).Children; }
     }
 
     internal static class SingletonHolder081
@@ -893,7 +893,7 @@ namespace Singletons
 
     internal static class SingletonHolder0872
     {
-        public static object Invoke(object p0, int p1) { throw HiddenTarget.Of("SingletonHolder0872"); }
+        public static object Invoke(object p0, int p1) { return ((ItemCollection)p0).GetItemAt(p1); }
     }
 
     internal static class SingletonHolder09
@@ -908,7 +908,7 @@ namespace Singletons
 
     internal static class SingletonHolder0922
     {
-        public static string Call(object p0, object p1) { throw HiddenTarget.Of("SingletonHolder0922"); }
+        public static string Call(object p0, object p1) { return Convert.ToString(Convert.ToInt32(p0), Convert.ToInt32(p1)); }
     }
 
     internal static class SingletonHolder093
@@ -1146,7 +1146,7 @@ namespace Singletons
 
     internal static class SingletonHolder1382
     {
-        public static void Invoke(object p0, MouseButtonEventHandler p1) { throw HiddenTarget.Of("SingletonHolder1382"); }
+        public static void Invoke(object p0, MouseButtonEventHandler p1) { ((Control)p0).MouseDoubleClick += p1; }
     }
 
     internal static class SingletonHolder1383
@@ -1216,7 +1216,7 @@ namespace Singletons
 
     internal static class SingletonHolder1473
     {
-        public static object Call(TreeView p0, object p1, DragDropEffects p2) { throw HiddenTarget.Of("SingletonHolder1473"); }
+        public static object Call(TreeView p0, object p1, DragDropEffects p2) { return DragDrop.DoDragDrop(p0, p1, p2); }
     }
 
     internal static class SingletonHolder15
@@ -1256,7 +1256,7 @@ namespace Singletons
 
     internal static class SingletonHolder35
     {
-        public static void Invoke(object p0, int p1, object p2) { throw HiddenTarget.Of("SingletonHolder35"); }
+        public static void Invoke(object p0, int p1, object p2) { ((UIElementCollection)p0).Insert(p1, (UIElement)p2); }
     }
 
     internal static class SingletonHolder36
@@ -1297,7 +1297,7 @@ namespace Singletons
 
     internal static class SingletonHolder57
     {
-        public static void Invoke(object p0) { throw HiddenTarget.Of("SingletonHolder57"); }
+        public static void Invoke(object p0) { ((ItemCollection)p0).Clear(); }
     }
 
     internal static class SingletonHolder58
@@ -1337,12 +1337,12 @@ namespace Singletons
 
     internal static class SingletonHolder76
     {
-        public static int Invoke(object p0, TreeViewItem p1) { throw HiddenTarget.Of("SingletonHolder76"); }
+        public static int Invoke(object p0, TreeViewItem p1) { return ((ItemCollection)p0).Add(p1); }
     }
 
     internal static class SingletonHolder81
     {
-        public static IEnumerator Invoke(object p0) { throw HiddenTarget.Of("SingletonHolder81"); }
+        public static IEnumerator Invoke(object p0) { return ((IEnumerable)p0).GetEnumerator(); }
     }
 
     internal static class SingletonHolder83
@@ -1355,7 +1355,7 @@ namespace Singletons
 
     internal static class SingletonHolder84
     {
-        public static object Invoke(object p0) { throw HiddenTarget.Of("SingletonHolder84"); }
+        public static object Invoke(object p0) { return ((ItemCollection)p0).SortDescriptions; }
     }
 
     internal static class SingletonHolder85
@@ -1513,7 +1513,7 @@ namespace Singletons
 
     internal static class XenonAnchor
     {
-        public static void Invoke(Window p0, MainWindow p1) { throw HiddenTarget.Of("XenonAnchor"); }
+        public static void Invoke(Window p0, MainWindow p1) { p0.Owner = p1; }
     }
 
     internal static class XenonSlot
