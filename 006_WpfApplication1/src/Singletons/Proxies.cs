@@ -127,7 +127,7 @@ namespace Singletons
 
     internal static class ContainerIndexLookup
     {
-        public static int Invoke(object p0, DependencyObject p1) { return ((ItemsControl)p0).ItemContainerGenerator.IndexFromContainer(p1); }
+        public static int Invoke(object p0, DependencyObject p1) { return ((ItemContainerGenerator)p0).IndexFromContainer(p1); }
     }
 
     internal static class ContentLoader
@@ -156,8 +156,8 @@ namespace Singletons
 
     internal static class DelayedInvoker
     {
-        public static void Call(object p0, Action p1) { throw HiddenTarget.Of("DelayedInvoker"); }
-        public static void Run(int p0, Action p1) { throw HiddenTarget.Of("DelayedInvoker"); }
+        public static void Call(object p0, Action p1) { MainWindow.setTimeout(Convert.ToDouble(p0), p1); }
+        public static void Run(int p0, Action p1) { MainWindow.setTimeout(p0, p1); }
     }
 
     internal static class DeviceCounter
@@ -1211,7 +1211,7 @@ namespace Singletons
 
     internal static class SingletonHolder1462
     {
-        public static object Invoke(ItemsControl p0) { throw HiddenTarget.Of("SingletonHolder1462"); }
+        public static object Invoke(ItemsControl p0) { return p0.ItemContainerGenerator; }
     }
 
     internal static class SingletonHolder1473
