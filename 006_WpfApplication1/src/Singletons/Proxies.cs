@@ -753,7 +753,7 @@ namespace Singletons
 
     internal static class SingletonHolder050
     {
-        public static int Invoke(ref DateTime p0) { throw HiddenTarget.Of("SingletonHolder050"); }
+        public static int Invoke(ref DateTime p0) { return p0.Year; }
     }
 
     internal static class SingletonHolder0502
@@ -947,7 +947,7 @@ namespace Singletons
 
     internal static class SingletonHolder1033
     {
-        public static object Invoke(object p0) { throw HiddenTarget.Of("SingletonHolder1033"); }
+        public static object Invoke(object p0) { return System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(p0); }
     }
 
     internal static class SingletonHolder1042
@@ -1161,7 +1161,7 @@ namespace Singletons
 
     internal static class SingletonHolder14
     {
-        public static int Invoke(ref DateTime p0) { throw HiddenTarget.Of("SingletonHolder14"); }
+        public static int Invoke(ref DateTime p0) { return p0.Month; }
     }
 
     internal static class SingletonHolder140
@@ -1226,7 +1226,7 @@ namespace Singletons
 
     internal static class SingletonHolder150
     {
-        public static int Invoke(ref DateTime p0) { throw HiddenTarget.Of("SingletonHolder150"); }
+        public static int Invoke(ref DateTime p0) { return p0.Day; }
     }
 
     internal static class SingletonHolder21
