@@ -618,9 +618,9 @@ namespace Singletons
 
     internal static class SingletonHolder0202
     {
-        public static int Apply(ComboBox p0) { throw HiddenTarget.Of("SingletonHolder0202"); }
-        public static int Execute(ComboBox p0) { throw HiddenTarget.Of("SingletonHolder0202"); }
-        public static object Invoke(ComboBox p0) { throw HiddenTarget.Of("SingletonHolder0202"); }
+        public static int Apply(ComboBox p0) { return p0.SelectedIndex; }
+        public static int Execute(ComboBox p0) { return p0.SelectedIndex; }
+        public static object Invoke(ComboBox p0) { return p0.SelectedIndex; }
     }
 
     internal static class SingletonHolder021
@@ -631,9 +631,9 @@ namespace Singletons
 
     internal static class SingletonHolder0272
     {
-        public static int Call(string p0, string p1) { throw HiddenTarget.Of("SingletonHolder0272"); }
-        public static int Get(string p0, string p1) { throw HiddenTarget.Of("SingletonHolder0272"); }
-        public static int Invoke(string p0, string p1) { throw HiddenTarget.Of("SingletonHolder0272"); }
+        public static int Call(string p0, string p1) { return string.Compare(p0, p1); }
+        public static int Get(string p0, string p1) { return string.Compare(p0, p1); }
+        public static int Invoke(string p0, string p1) { return string.Compare(p0, p1); }
     }
 
     internal static class SingletonHolder028
