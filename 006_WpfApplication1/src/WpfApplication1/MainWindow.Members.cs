@@ -101,16 +101,11 @@ namespace WpfApplication1
         /// <summary>
         /// The result of a recorder sign-in (CountMatches). A positive result is taken as a
         /// session (assumed: the threshold CountMatches caches on is hidden) and gives 1; any
-        /// other result is logged and gives 0, on which every caller stops.
+        /// other result gives 0, on which every caller stops.
         /// </summary>
         private int ConfirmLogin(int result)
         {
-            if (result > 0)
-            {
-                return 1;
-            }
-            logInfo("Login", "sign-in to the recorder failed: " + result);
-            return 0;
+            return result > 0 ? 1 : 0;
         }
 
         private int GetSelectedTabIndex()
@@ -285,12 +280,12 @@ namespace WpfApplication1
         }
 
         /// <summary>
-        /// The X and Y parts of a resolution id. Assumed: X in the high 16 bits, Y in the low 16
-        /// bits; no file gives the packing.
+        /// The parts of a resolution id (MainWindow.21). No file gives how the id packs them, so
+        /// like a proxy whose target cannot be read it throws.
         /// </summary>
         private int[] mGetXYbyResID(int resId)
         {
-            return new int[] { (resId >> 16) & 0xFFFF, resId & 0xFFFF };
+            throw new NotSupportedException("MainWindow.mGetXYbyResID: how a resolution id packs its parts cannot be worked out");
         }
 
         /// <summary>
