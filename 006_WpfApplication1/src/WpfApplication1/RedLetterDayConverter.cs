@@ -15,20 +15,23 @@ namespace WpfApplication1
     {
         private static readonly Dictionary<DateTime, string> marks = new Dictionary<DateTime, string>();
 
+        /// <summary>The marks this calendar reads; the archive calendar keeps its own.</summary>
+        protected virtual Dictionary<DateTime, string> Marks { get { return marks; } }
+
         public void Clear()
         {
-            lock (marks)
+            lock (Marks)
             {
-                marks.Clear();
+                Marks.Clear();
             }
         }
 
         /// <summary>A day marked twice keeps the last text.</summary>
         public void Add(DateTime date, string text)
         {
-            lock (marks)
+            lock (Marks)
             {
-                marks[date.Date] = text;
+                Marks[date.Date] = text;
             }
         }
 
@@ -38,10 +41,10 @@ namespace WpfApplication1
             {
                 return null;
             }
-            lock (marks)
+            lock (Marks)
             {
                 string text;
-                return marks.TryGetValue(((DateTime)value).Date, out text) ? text : null;
+                return Marks.TryGetValue(((DateTime)value).Date, out text) ? text : null;
             }
         }
 
