@@ -176,15 +176,16 @@ namespace WpfApplication1
             
             pwd_wnd.ShowDialog();
 
-            // The download starts only when the dialog sets isPasswordEnabled. FileDownloader
-            // takes no password (its fourth argument replaces the file name in the URL), so none
-            // is passed on.
+            // The download starts only when the dialog sets isPasswordEnabled. An empty password
+            // is sent as null.
             if (pwd_wnd.isPasswordEnabled)
             {
                 if (!string.IsNullOrEmpty(pwd_wnd.UserPasswd))
                 {
+                    // A non-empty password is sent as Base64 of its UTF-8 bytes, so "ab" becomes
+                    // "YWI=".
                     downloader.StartDownload(this.archiveRows[selectIndex][0], Int32.Parse(this.archiveRows[selectIndex][1]), this.archiveRows[selectIndex][2],
-                        (string)null);
+                        Convert.ToBase64String(Encoding.UTF8.GetBytes(pwd_wnd.UserPasswd)));
 
                     return;
                 }
