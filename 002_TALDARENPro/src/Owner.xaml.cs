@@ -500,7 +500,7 @@ namespace TALDARENPro
                     case "":
                         System.Windows.IInputElement fe = Keyboard.Focus(this.passwordBox);
                         break;
-                    default:
+                    case "202005":
                         if (!cb_canDeactive)
                         {
                             this.button_Click(null, null);
