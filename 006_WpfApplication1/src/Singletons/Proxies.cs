@@ -34,7 +34,7 @@ namespace Singletons
 
     internal static class AmberMarker
     {
-        public static void Invoke(Mutex p0) { throw HiddenTarget.Of("AmberMarker"); }
+        public static void Invoke(Mutex p0) { p0.ReleaseMutex(); }
     }
 
     internal static class ApplyTextSource
@@ -132,10 +132,10 @@ namespace Singletons
 
     internal static class ContentLoader
     {
-        public static void Apply(MainWindow p0, object p1) { Application.LoadComponent(p0, (Uri)p1); }
-        public static void Call(MainWindow p0, object p1) { Application.LoadComponent(p0, (Uri)p1); }
-        public static void LoadComponent(MainWindow p0, object p1) { Application.LoadComponent(p0, (Uri)p1); }
-        public static void c4b4115dd4790e53f534b5dc9b0835ef0(MainWindow p0, object p1) { Application.LoadComponent(p0, (Uri)p1); }
+        public static void Apply(MainWindow p0, object p1) { p0.Cursor = (Cursor)p1; }
+        public static void Call(MainWindow p0, object p1) { p0.Cursor = (Cursor)p1; }
+        public static void LoadComponent(MainWindow p0, object p1) { p0.Cursor = (Cursor)p1; }
+        public static void c4b4115dd4790e53f534b5dc9b0835ef0(MainWindow p0, object p1) { p0.Cursor = (Cursor)p1; }
     }
 
     internal static class ContentSetter
@@ -172,7 +172,7 @@ namespace Singletons
 
     internal static class DeviceLimitReader
     {
-        public static int Invoke(MimeMex.Device_info p0) { throw HiddenTarget.Of("DeviceLimitReader"); }
+        public static int Invoke(MimeMex.Device_info p0) { return p0.getDeviceCountInReg(); }
     }
 
     internal static class DragCompleter
@@ -292,8 +292,8 @@ namespace Singletons
 
     internal static class IrisBeacon
     {
-        public static void Call(MainWindow p0, object p1, object p2) { throw HiddenTarget.Of("IrisBeacon"); }
-        public static void Invoke(MainWindow p0, object p1, MouseButtonEventArgs p2) { throw HiddenTarget.Of("IrisBeacon"); }
+        public static void Call(MainWindow p0, object p1, object p2) { p0.img9ch_MouseDown(p1, (MouseButtonEventArgs)p2); }
+        public static void Invoke(MainWindow p0, object p1, MouseButtonEventArgs p2) { p0.img9ch_MouseDown(p1, p2); }
     }
 
     internal static class IrisSlot
@@ -768,7 +768,7 @@ namespace Singletons
 
     internal static class SingletonHolder054
     {
-        public static void Run(object p0) { throw HiddenTarget.Of("SingletonHolder054"); }
+        public static void Run(int p0) { Environment.Exit(p0); }
     }
 
     internal static class SingletonHolder0552
@@ -1084,7 +1084,7 @@ namespace Singletons
 
     internal static class SingletonHolder127
     {
-        public static void Invoke(MainWindow p0, object p1, MouseEventArgs p2) { throw HiddenTarget.Of("SingletonHolder127"); }
+        public static void Invoke(MainWindow p0, object p1, MouseEventArgs p2) { p0.img9ch_MouseLeave(p1, p2); }
     }
 
     internal static class SingletonHolder1273
@@ -1312,7 +1312,7 @@ namespace Singletons
 
     internal static class SingletonHolder61
     {
-        public static double Call(Window p0) { throw HiddenTarget.Of("SingletonHolder61"); }
+        public static double Call(Window p0) { return p0.Top; }
     }
 
     internal static class SingletonHolder62
@@ -1347,10 +1347,10 @@ namespace Singletons
 
     internal static class SingletonHolder83
     {
-        public static object Call() { throw HiddenTarget.Of("SingletonHolder83"); }
-        public static object GetInstance() { throw HiddenTarget.Of("SingletonHolder83"); }
-        public static object GetUri() { throw HiddenTarget.Of("SingletonHolder83"); }
-        public static object c4b4115dd4790e53f534b5dc9b0835ef0() { throw HiddenTarget.Of("SingletonHolder83"); }
+        public static object Call() { return Cursors.Wait; }
+        public static object GetInstance() { return Cursors.Wait; }
+        public static object GetUri() { return Cursors.Wait; }
+        public static object c4b4115dd4790e53f534b5dc9b0835ef0() { return Cursors.Wait; }
     }
 
     internal static class SingletonHolder84
@@ -1390,8 +1390,8 @@ namespace Singletons
 
     internal static class StartupFallback
     {
-        public static void Call(MainWindow p0) { throw HiddenTarget.Of("StartupFallback"); }
-        public static void Invoke(Window p0) { throw HiddenTarget.Of("StartupFallback"); }
+        public static void Call(MainWindow p0) { p0.Close(); }
+        public static void Invoke(Window p0) { p0.Close(); }
     }
 
     internal static class SwapSourceSlot
@@ -1508,7 +1508,7 @@ namespace Singletons
 
     internal static class WindowStateReader
     {
-        public static double Call(Window p0) { throw HiddenTarget.Of("WindowStateReader"); }
+        public static double Call(Window p0) { return p0.Left; }
     }
 
     internal static class XenonAnchor

@@ -92,7 +92,7 @@ namespace WpfApplication1 {
             Singletons.SingletonHolder127.Invoke(this, sender, e);
         }
         
-        private void img9ch_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
+        internal void img9ch_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
             System.Windows.Controls.Image image = (sender as System.Windows.Controls.Image);
             if (((this.hoverState == ((int)(Singletons.IntConstants.Get(4808)))) 
                         && (this.hoveredPart == this.RowStride))) {

@@ -16,7 +16,7 @@ namespace WpfApplication1
     public partial class MainWindow
     {
         #region 마우스 동작
-        private void img9ch_MouseDown(object sender, MouseButtonEventArgs e)
+        internal void img9ch_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // These four plain images must be set before the null-sender branch, because that
             // branch overwrites some of them with _H variants.
