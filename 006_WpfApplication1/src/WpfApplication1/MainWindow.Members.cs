@@ -9,9 +9,9 @@ using System.Windows.Media;
 namespace WpfApplication1
 {
     /// <summary>
-    /// Members of the playback client's window that its partial files call and no file declares
-    /// (issue 9 point 1). Each is written from its callers; the calls that had a member with
-    /// that job under another name were pointed at it instead.
+    /// Members of the playback client's window that its partial files call and no file declares.
+    /// Each is written from its callers; the calls that had a member with that job under another
+    /// name were pointed at it instead.
     /// </summary>
     public partial class MainWindow
     {
