@@ -5,8 +5,8 @@ namespace WpfApplication1
 {
     /// <summary>
     /// Device-store calls in proxy form. showDevice_Info's argument types (int, int, bool) ->
-    /// string[] fit only Device_info.get_device_info; show_Device_Channel_Info's (int) ->
-    /// string[][] fits three store members, so it is a stand-in that throws.
+    /// string[] fit only Device_info.get_device_info; show_Device_Channel_Info reads the rows of
+    /// Device_info.get_device_camera_info (channel name at index 1, as the playback client reads them).
     /// </summary>
     public static class DVRHelp
     {
@@ -17,7 +17,7 @@ namespace WpfApplication1
 
         public static string[][] show_Device_Channel_Info(Device_info deviceInfo, int id)
         {
-            throw new NotSupportedException("DVRHelp.show_Device_Channel_Info: target not readable");
+            return deviceInfo.get_device_camera_info(id);
         }
     }
 }

@@ -167,8 +167,8 @@ namespace App.Holders
 
     internal static class InstanceHolder077
     {
-        public static dynamic Call() { throw Hidden("InstanceHolder077.Call"); }
-        public static dynamic Invoke() { throw Hidden("InstanceHolder077.Invoke"); }
+        public static System.Windows.Input.Cursor Call() { return System.Windows.Input.Cursors.Arrow; }
+        public static System.Windows.Input.Cursor Invoke() { return System.Windows.Input.Cursors.Arrow; }
     }
 
     internal static class InstanceHolder79
@@ -238,8 +238,8 @@ namespace App.Holders
 
     internal static class InstanceHolder97
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("InstanceHolder97.Invoke"); }
-        public static dynamic Apply(object a0, object a1) { throw Hidden("InstanceHolder97.Apply"); }
+        public static void Invoke(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
+        public static void Apply(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
     }
 
     internal static class InstanceHolder099
@@ -419,7 +419,7 @@ namespace App.Holders
 
     internal static class InstanceHolder1332
     {
-        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder1332.Invoke"); }
+        public static System.Windows.Threading.Dispatcher Invoke(System.Windows.Threading.DispatcherObject a0) { return a0.Dispatcher; }
     }
 
     internal static class InstanceHolder1333
@@ -446,7 +446,7 @@ namespace App.Holders
 
     internal static class InstanceHolder1402
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("InstanceHolder1402.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static System.Windows.Interop.HwndSource c4b4115dd4790e53f534b5dc9b0835ef0(IntPtr a0) { return System.Windows.Interop.HwndSource.FromHwnd(a0); }
     }
 
     internal static class InstanceHolder1423

@@ -118,13 +118,13 @@ namespace App.Holders
 
     internal static class Iris
     {
-        public static dynamic Invoke(object a0) { throw Hidden("Iris.Invoke"); }
+        public static MimeMex.Device_info Invoke(int a0) { return new MimeMex.Device_info(a0); }
     }
 
     internal static class ItemKeySetter
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("ItemKeySetter.Invoke"); }
-        public static dynamic Apply(object a0, object a1) { throw Hidden("ItemKeySetter.Apply"); }
+        public static void Invoke(System.Windows.FrameworkElement a0, object a1) { a0.ToolTip = a1; }
+        public static void Apply(System.Windows.FrameworkElement a0, object a1) { a0.ToolTip = a1; }
     }
 
     internal static class Jasmine
@@ -233,7 +233,7 @@ namespace App.Holders
 
     internal static class Prairie
     {
-        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("Prairie.Invoke"); }
+        public static object Invoke(System.Windows.Threading.Dispatcher a0, Delegate a1, object[] a2) { return a0.Invoke(a1, a2); }
     }
 
     internal static class ProductNameProvider
@@ -377,9 +377,9 @@ namespace App.Holders
 
     internal static class ViewBinder
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("ViewBinder.Invoke"); }
-        public static dynamic Run(object a0, object a1) { throw Hidden("ViewBinder.Run"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("ViewBinder.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static void Invoke(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
+        public static void Run(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
+        public static void c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
     }
 
     internal static class Vortex
@@ -396,7 +396,7 @@ namespace App.Holders
 
     internal static class Wetland
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("Wetland.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static System.Windows.Interop.WindowInteropHelper c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.Window a0) { return new System.Windows.Interop.WindowInteropHelper(a0); }
     }
 
     internal static class WindowHookAttacher

@@ -34,12 +34,12 @@ namespace App.Holders
 
     internal static class SingletonHolder012
     {
-        public static dynamic Call(object a0, object a1, object a2) { throw Hidden("SingletonHolder012.Call"); }
+        public static int Call(MimeMex.Device_info a0, int a1, int a2) { return a0.dateTimeFormatOP(a1, a2); }
     }
 
     internal static class SingletonHolder12
     {
-        public static dynamic Call(object a0) { throw Hidden("SingletonHolder12.Call"); }
+        public static Window1 Call(MimeMex.Device_info a0) { return new Window1(a0); }
     }
 
     internal static class SingletonHolder15
@@ -153,7 +153,7 @@ namespace App.Holders
 
     internal static class SingletonHolder80
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("SingletonHolder80.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static IntPtr c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.Interop.WindowInteropHelper a0) { return a0.Handle; }
     }
 
     internal static class SingletonHolder81

@@ -146,8 +146,8 @@ namespace App.Holders
 
     internal static class ValueHolder023
     {
-        public static dynamic Invoke(object a0) { throw Hidden("ValueHolder023.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("ValueHolder023.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static bool? Invoke(System.Windows.Window a0) { return a0.ShowDialog(); }
+        public static bool? c84388c5b6a6fa17a9a37c6153b8efcc9(System.Windows.Window a0) { return a0.ShowDialog(); }
     }
 
     internal static class ValueHolder026
@@ -172,7 +172,7 @@ namespace App.Holders
 
     internal static class ValueHolder037
     {
-        public static dynamic Invoke(object a0) { throw Hidden("ValueHolder037.Invoke"); }
+        public static string Invoke(System.Windows.Controls.TextBox a0) { return a0.Text; }
     }
 
     internal static class ValueHolder039
@@ -217,8 +217,8 @@ namespace App.Holders
 
     internal static class ValueHolder065
     {
-        public static dynamic Invoke(object a0, object a1) { throw Hidden("ValueHolder065.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("ValueHolder065.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static void Invoke(System.Windows.Window a0, System.Windows.Window a1) { a0.Owner = a1; }
+        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(System.Windows.Window a0, System.Windows.Window a1) { a0.Owner = a1; }
     }
 
     internal static class ValueHolder067
@@ -228,7 +228,7 @@ namespace App.Holders
 
     internal static class ValueHolder073
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("ValueHolder073.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static System.ComponentModel.Container c4b4115dd4790e53f534b5dc9b0835ef0() { return new System.ComponentModel.Container(); }
     }
 
     internal static class ValueHolder087
@@ -288,7 +288,7 @@ namespace App.Holders
 
     internal static class ValueHolder129
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("ValueHolder129.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(System.Windows.Interop.HwndSource a0, System.Windows.Interop.HwndSourceHook a1) { a0.AddHook(a1); }
     }
 
     internal static class ValueHolder134
@@ -323,9 +323,9 @@ namespace App.Holders
 
     internal static class ValueHolder145
     {
-        public static dynamic Invoke() { throw Hidden("ValueHolder145.Invoke"); }
-        public static dynamic Run() { throw Hidden("ValueHolder145.Run"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("ValueHolder145.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static System.Windows.Input.Cursor Invoke() { return System.Windows.Input.Cursors.Wait; }
+        public static System.Windows.Input.Cursor Run() { return System.Windows.Input.Cursors.Wait; }
+        public static System.Windows.Input.Cursor c4b4115dd4790e53f534b5dc9b0835ef0() { return System.Windows.Input.Cursors.Wait; }
     }
 
     internal static class ValueHolder146
