@@ -81,8 +81,8 @@ namespace Security.Tests
         [Fact]
         public void DeviceDialogTextsLoadPerLanguageFromWindow1Xml()
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..",
-                "005_WpfApplication1", "src", "WpfApplication1", "Window1.xml");
+            // Shipped beside the program, and so beside the tests that reference it.
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Window1.xml");
             Dictionary<string, string> zh = XmlLoader.LoadFromFile(Lang.Zh_Cn, file, Lang.Tag);
             Dictionary<string, string> en = XmlLoader.LoadFromFile(Lang.En_Us, file, Lang.Tag);
             Assert.Equal("OK", en["okButton"]);
