@@ -128,6 +128,8 @@ namespace App.Holders
                     int fileElapsed = InstanceHolder090.Invoke() - startTicks;
                     Log(fileCategory, SingletonHolder53.Invoke(fileText, ValueHolder003.Invoke(ref fileElapsed)));
 
+                    try
+                    {
                     byte[] buffer = new byte[ConstantTable.Get(20332)];
                     // The first read is timed on its own. The loop below is timed separately, so
                     // the log shows the wait for the first data apart from the rest of the copy.
@@ -150,6 +152,15 @@ namespace App.Holders
                                     ConstantTable.Get(20340), bytesRead);
                         bytesRead = SingletonHolder662.Call(responseStream, buffer,
                                         ConstantTable.Get(20344), buffer.Length);
+                    }
+                    }
+                    catch
+                    {
+                        fileStream.Dispose();
+                        responseStream.Dispose();
+                        response.Close();
+                        System.IO.File.Delete(cacheFile);
+                        throw;
                     }
                     string copyCategory = StringTable.Get(19923);
                     string copyText = StringTable.Get(31599);
