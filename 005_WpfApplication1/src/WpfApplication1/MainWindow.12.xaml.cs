@@ -58,7 +58,7 @@ namespace WpfApplication1
             }
             else
             {
-                textBlock.Foreground = new SolidColorBrush();
+                textBlock.Foreground = System.Windows.SystemColors.ControlTextBrush;
             }
             stackHeaderPanel.Children.Add(textBlock);
             tvi.Header = stackHeaderPanel;
