@@ -141,14 +141,14 @@ namespace WpfApplication1
                 Image ret = new Image();
                 try
                 {
-                    if (File.Exists(data))
+                    if (!File.Exists(data))
                     {
                         ret.Source = (ImageSource)imageConverter.ConvertFromString(@"image/emap_connect_dot_04.png");
                     }
                     else
                     {
-                        // A null path gives an image with no source, so a device without a stored
-                        // file gets a blank slot.
+                        // Reached only when the stored file exists, so the bitmap is read from
+                        // disk.
                         ret.Source = LoadBitmapFromFile(data);
                     }
                 }
