@@ -111,9 +111,15 @@ namespace WpfApplication1
 
         private void img_emap_ratio_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            // Each click advances ratioState from 0 to 2, then from 2 to 3. There is no branch for
-            // 3, so once it is reached, further clicks change neither the state nor the image.
-            if (ratioState == 0)
+            if (viewControl == null)
+            {
+                MessageBoxResult result = System.Windows.MessageBox.Show(this, "Please input Server IP and Any Camera Click~!!");
+                return;
+            }
+
+            // Each click advances ratioState from 0 to 2, then from 2 to 3. A click in state 3 is
+            // handled like state 0, so the toggle keeps cycling.
+            if (ratioState == 0 || ratioState == 3)
             {
                 previewIcon.Source = (ImageSource)imageConverter.ConvertFromString(@"pack://application:,,,/eMap3;component/Resource/original_sel.png");
                 ratioState = 2;
