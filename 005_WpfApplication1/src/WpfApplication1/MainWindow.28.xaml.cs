@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
@@ -10,7 +11,7 @@ using DispatcherTimer = System.Windows.Threading.DispatcherTimer;
 
 namespace WpfApplication1 {
     public partial class MainWindow : MetroWindow {
-        private void Child_Window_Drop(object sender, DragEventArgs e)
+        private async void Child_Window_Drop(object sender, DragEventArgs e)
         {
             CloseableTabItem closeableTabItem = FindActiveTab();
             if (closeableTabItem == null)
@@ -22,20 +23,20 @@ namespace WpfApplication1 {
 
             string hd_YDID = GetSelectionPart(basePath, 0);
             string hd_BHSBID = GetSelectionPart(basePath, 1);
-            string[][] src = Tc9603Add.GetChannelTable(deviceInfo, Convert.ToInt32(hd_YDID));
+            string[][] src = String.Compare(hd_YDID, "N/A") != 0 ? Tc9603Add.GetChannelTable(deviceInfo, Convert.ToInt32(hd_YDID)) : null;
             // Up to four more fetches, 5 s apart, so the drop can wait at most 20 s before giving
             // up.
-            for (int i = 0; i < 20; i += 5)
+            for (int i = 0; i < 20 && String.Compare(hd_YDID, "N/A") != 0; i += 5)
             {
                 // The table counts as loaded only when rows 1 and 6 are both present.
                 if (src != null && src[1] != null && src[6] != null)
                     break;
-                Thread.Sleep(5000);
+                await Task.Delay(5000);
                 src = Tc9603Add.GetChannelTable(deviceInfo, Convert.ToInt32(hd_YDID));
             }
 
             // Still incomplete after the retries: log it and leave every slot untouched.
-            if (src == null || src[1] == null || src[6] == null)
+            if (String.Compare(hd_YDID, "N/A") != 0 && (src == null || src[1] == null || src[6] == null))
             {
                 nLog.Write(this, "Login", "登录失败或者服务未正常启动。");
                 return;
@@ -155,6 +156,7 @@ namespace WpfApplication1 {
                                 pageRows[i1] = pageRows[index];
                                 pageRows[index] = url;
                             }
+                            i2 = 26;
                         }
                         else
                         {
