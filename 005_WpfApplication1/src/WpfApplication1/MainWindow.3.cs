@@ -69,7 +69,7 @@ namespace WpfApplication1
                         foreach (StackPanel child in mysp)
                         {
                             x_factor = (MapImage.Width / this.DesignWidth);
-                            double x_len = child.ActualWidth * x_factor;
+                            double x_len = child.Width * x_factor;
                             child.Width = x_len;
                         }
 
@@ -86,7 +86,7 @@ namespace WpfApplication1
                         foreach (StackPanel child in mysp)
                         {
                             y_factor = (MapImage.Height / this.DesignHeight);
-                            double y_len = child.ActualHeight * y_factor;
+                            double y_len = child.Height * y_factor;
                             child.Height = y_len;
                         }
 
