@@ -135,11 +135,11 @@ namespace WpfApplication1
             image.Source = new BitmapImage(new Uri(this.DefaultIconPath));
             image.MouseLeftButtonDown += new MouseButtonEventHandler(this.CamIcon_MouseLeftButtonDown);
             image.MouseLeftButtonUp += new MouseButtonEventHandler(this.CamIcon_MouseLeftButtonUp);
-            image2.Source = (ImageSource)this.imageConverter.ConvertFrom("ms-appx:///MonitorIcon/Iconalarm4.gif");
+            image2.Source = (ImageSource)this.imageConverter.ConvertFrom("pack://application:,,,/MonitorIcon/Iconalarm4.gif");
             textBlock.TextAlignment = TextAlignment.Left;
             textBlock.Text = icon.Name;
             textBlock.Margin = new System.Windows.Thickness(0.0, 0.0, 0.0, 0.0);
-            textBlock.Foreground = new ImageBrush(new BitmapImage(new Uri("images/label_background.png", UriKind.Relative)));
+            textBlock.Background = new ImageBrush(new BitmapImage(new Uri("images/label_background.png", UriKind.Relative)));
             stackPanel.Name = icon.ElementName;
             panel.Children.Add(image);
             panel.Children.Add(image2);
