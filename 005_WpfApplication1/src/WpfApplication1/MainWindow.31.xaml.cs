@@ -331,7 +331,7 @@ namespace WpfApplication1
                                 break;
                             }
                             Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9544));
-                            Chstate = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[currentIndex][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9548)]));
+                            Chstate = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9528)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9548)]));
                         }
                         if (Chstate == null || Chstate[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9560)] == null)
                         {
@@ -376,7 +376,7 @@ namespace WpfApplication1
                 // triggers sees the new values.
                 currentLayout = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9628);
                 activePage = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9632);
-                int nReturn = SharedHolder077.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9636)], SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9640)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9644)]), IP, cam_number, cam_type, ID, password);
+                int nReturn = SharedHolder077.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9636)], pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9640)]] == null ? grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9636)] : SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9640)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9644)]), IP, cam_number, cam_type, ID, password);
                 int nReturn1 = InstanceHolder0242.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9648));
                 return;
             }
