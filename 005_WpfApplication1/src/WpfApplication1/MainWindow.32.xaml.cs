@@ -261,7 +261,10 @@ namespace WpfApplication1
                                 {
                                     int swapKind = ConstantTable.Get(9996);
                                     ChannelSwapInfo m_inpageCamParam = InstanceHolder16.Invoke();
-                                    SharedHolder063.Call(m_inpageCamParam, FindChannelPath(SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10000)]][ConstantTable.Get(10004)]), SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10008)]][ConstantTable.Get(10012)])));
+                                    if (pageRows[pageIndexes[ConstantTable.Get(10000)]] != null && pageRows[pageIndexes[ConstantTable.Get(10008)]] != null)
+                                    {
+                                        SharedHolder063.Call(m_inpageCamParam, FindChannelPath(SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10000)]][ConstantTable.Get(10004)]), SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10008)]][ConstantTable.Get(10012)])));
+                                    }
                                     Wadi.Call(m_inpageCamParam, FindChannelPath(SingletonHolder40.Invoke(pageRows[m_splitList][ConstantTable.Get(10016)]), SingletonHolder40.Invoke(pageRows[m_splitList][ConstantTable.Get(10020)])));
                                     ApplyChannelSwap(swapKind, m_inpageCamParam, FindChannelInfo(SingletonHolder40.Invoke(pageRows[m_splitList][ConstantTable.Get(10024)])));
                                     return;
@@ -352,7 +355,10 @@ namespace WpfApplication1
                                 {
                                     int swapKind = ConstantTable.Get(10280);
                                     ChannelSwapInfo m_inpageCamParam = InstanceHolder16.Invoke();
-                                    SharedHolder063.Call(m_inpageCamParam, FindChannelPath(SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10284)]][ConstantTable.Get(10288)]), SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10292)]][ConstantTable.Get(10296)])));
+                                    if (pageRows[pageIndexes[ConstantTable.Get(10284)]] != null && pageRows[pageIndexes[ConstantTable.Get(10292)]] != null)
+                                    {
+                                        SharedHolder063.Call(m_inpageCamParam, FindChannelPath(SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10284)]][ConstantTable.Get(10288)]), SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10292)]][ConstantTable.Get(10296)])));
+                                    }
                                     Wadi.Call(m_inpageCamParam, FindChannelPath(SingletonHolder40.Invoke(pageRows[m_splitList][ConstantTable.Get(10300)]), SingletonHolder40.Invoke(pageRows[m_splitList][ConstantTable.Get(10304)])));
                                     ApplyChannelSwap(swapKind, m_inpageCamParam, FindChannelInfo(SingletonHolder40.Invoke(pageRows[m_splitList][ConstantTable.Get(10308)])));
                                     return;
