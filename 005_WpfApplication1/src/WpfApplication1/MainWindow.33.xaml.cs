@@ -173,7 +173,7 @@ namespace WpfApplication1
                 isBusy = false;
                 string[] tab_check = new string[32];
                 int num = 0;
-                for (int i = 0; i < mainTabControl.Items.Count; i++)
+                for (int i = mainTabControl.Items.Count - 1; i >= 0; i--)
                 {
                     CloseableTabItem stab = (CloseableTabItem)mainTabControl.Items[i];
                     tab_check[i] = Convert.ToString(stab.Header);
