@@ -39,9 +39,9 @@ namespace WpfApplication1
 
                         channelNames[i] = StringTable.c463920c61e45c4f995c5e7001b509038(7681) ;
                     }
-                    // Each row is rebuilt from the config entry with the same index, so DV_cfgs
-                    // must hold at least pageRows.Length entries.
-                    for (int i = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13964); i < pageRows.Length; i += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14024))
+                    // Each row is rebuilt from the config entry with the same index; rows without
+                    // a matching entry stay cleared.
+                    for (int i = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13964); i < pageRows.Length && i < DV_cfgs.Length; i += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14024))
                     {
                         pageRows[i] = new String[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13968)];
                         pageRows[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13972)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
@@ -159,7 +159,7 @@ namespace WpfApplication1
         private void JS_Test_Btn(object sender, RoutedEventArgs e)
         {
             // The port is built once; later clicks only open it again.
-            if (!isInitialized)
+            if (!isInitialized && usbPort == null)
             {
                 InitUsbPort();
                 isInitialized  = (ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14032) != 0) ;
