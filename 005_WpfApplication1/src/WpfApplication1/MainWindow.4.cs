@@ -41,7 +41,7 @@ public partial class MainWindow : MetroWindow
 		tag = Convert.ToInt32(wnd.Tag.ToString());
 
 		// A pageIndex of 100 leaves previousMode as it was.
-		if( pageIndex != 100 )
+		if( pageIndex != 100 && pageIndex != 34 )
 		{
 			previousMode = pageIndex;
 		}

@@ -42,7 +42,7 @@ namespace WpfApplication1 {
         private void m_VideoWnd_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             System.Windows.Window _wnd = (System.Windows.Window)sender;
             int _view_model = SingletonHolder1422.Call(WillowToken.Invoke(SenderWindowGetter.Invoke(_wnd)));
-            if (PageIndex != IntConstants.GetInt(3488)) {
+            if (PageIndex != IntConstants.GetInt(3488) && PageIndex != IntConstants.GetInt(3492)) {
                 LayoutColumns = PageIndex;
             }
             if (PageIndex == IntConstants.GetInt(3492)) {
