@@ -105,6 +105,7 @@ namespace WpfApplication1
 
             double viewWidth;
             double viewHeight, ImageWidth, ImageHeight;
+            UpdateLayout();
             viewWidth = IconScrollViewer.ActualWidth;
             viewHeight = IconScrollViewer.ActualHeight;
             ImageWidth = MapImage.ActualWidth;
@@ -228,9 +229,10 @@ namespace WpfApplication1
             }
 
 
-            // ActualWidth/ActualHeight come from the last layout pass, not from the Width/Height
+            // ActualWidth/ActualHeight are read after a layout pass that applies the Width/Height
             // set above. BaseWidth/BaseHeight are the shown-to-design ratios: a 1600 px wide map
             // shown 800 wide gives 0.5.
+            UpdateLayout();
             IconCanvas.Height = MapImage.ActualHeight;
             IconCanvas.Width = MapImage.ActualWidth;
             BaseWidth = MapImage.ActualWidth / DesignWidth;
