@@ -970,7 +970,7 @@ namespace WpfApplication1
                     return;
                 case 146:
                     Ch9Cell2 = (System.Windows.Controls.Image)target;
-                    Ch9Cell2.MouseDown += img9ch_p0_MouseDown;
+                    Ch9Cell2.MouseDown += img9ch_p1_MouseDown;
                     Ch9Cell2.MouseLeave += img9ch_p1_MouseLeave;
                     Ch9Cell2.MouseMove += img9ch_MouseMove;
                     return;
