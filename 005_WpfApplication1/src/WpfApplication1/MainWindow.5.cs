@@ -128,13 +128,13 @@ namespace WpfApplication1
         private void img9s_7_MouseUp(object sender, MouseButtonEventArgs e)
         {
              if (!firstOptionEnabled) return;
-            img9s7.Source = imageConverter.ConvertFromString("/image9/image/hongziqishang_up.png") as ImageSource;
+            img9s7.Source = imageConverter.ConvertFromString("/image9/image/hongziqihang_up.png") as ImageSource;
         }
 
         private void img9s_7_MouseMove(object sender, MouseEventArgs e)
         {
              if (!firstOptionEnabled) return;
-            img9s7.Source = imageConverter.ConvertFromString("/image9/image/hongziqishang_up.png") as ImageSource;
+            img9s7.Source = imageConverter.ConvertFromString("/image9/image/hongziqihang_up.png") as ImageSource;
         }
 
         private void img9s_8_MouseLeave(object sender, MouseEventArgs e)
