@@ -26,13 +26,16 @@ namespace WpfApplication1
             // against iconCount and other canvas children do not.
             if (list.Count < this.iconCount)
             {
-                this.iconTable = new string[this.iconCount][];
-                this.iconTable[0] = new string[5];
+                if (this.iconTable == null || this.iconTable.Length < this.iconCount)
+                {
+                    Array.Resize(ref this.iconTable, this.iconCount);
+                }
+                this.iconTable[list.Count] = new string[5];
                 string str = this.GetSelectionPart(this.basePath, 0);
                 string str2 = this.GetSelectionPart(this.basePath, 1);
-                this.iconTable[0][0] = this.CamIconName;
-                this.iconTable[0][1] = str;
-                this.iconTable[0][2] = str2;
+                this.iconTable[list.Count][0] = this.CamIconName;
+                this.iconTable[list.Count][1] = str;
+                this.iconTable[list.Count][2] = str2;
                 Grid grid1 = new Grid();
                 grid1.Width = 25.0;
                 grid1.Height = 25.0;
@@ -95,7 +98,7 @@ namespace WpfApplication1
                 item.DevIcons = block.Text;
                 this.currentIndex += 150;
                 block.Margin = new Thickness(-13.0, -13.0, -13.0, -13.0);
-                block.Foreground = new ImageBrush(new BitmapImage(new Uri("MarkerTextColor", UriKind.Relative)));
+                block.Foreground = (this.TryFindResource("MarkerTextColor") as Brush) ?? block.Foreground;
                 panel.Tag = item.HashCode;
                 wrapPanel.Children.Add(image);
                 wrapPanel.Children.Add(image2);
