@@ -40,19 +40,27 @@ namespace WpfApplication1
 
                 // The names are copied into an array first, so the loop below does not walk
                 // liveIcons directly while it may change.
-                string[] event_list = new string[liveIcons.Count];
-
-                int idx = 0;
-                foreach (EmapIconLiveControl ctrl in liveIcons)
+                string[] event_list = null;
+                this.Dispatcher.Invoke(new StatusCallback(() =>
                 {
-                    event_list[idx] = ctrl.emap_eve_name;
-                    idx += 1;
-                }
+                    event_list = new string[liveIcons.Count];
+
+                    int idx = 0;
+                    foreach (EmapIconLiveControl ctrl in liveIcons)
+                    {
+                        event_list[idx] = ctrl.emap_eve_name;
+                        idx += 1;
+                    }
+                }), new object[0]);
 
                 foreach (string caption in event_list)
                 {
                     // 이벤트 매핑된 장비들중에서 해당 컨트롤 찾기
-                    EmapIconLiveControl emicl_ctrl = FindIconByName(caption);
+                    EmapIconLiveControl emicl_ctrl = null;
+                    this.Dispatcher.Invoke(new StatusCallback(() =>
+                    {
+                        emicl_ctrl = FindIconByName(caption);
+                    }), new object[0]);
 
                     if (emicl_ctrl == null)
                         continue;
