@@ -56,8 +56,8 @@ namespace WpfApplication1
         }
 
         /// <summary>
-        /// Returns only 0 or No5Type. The five N*StType states map to 0, and every other value maps
-        /// to No5Type.
+        /// Returns only 0 or No2Type. The five N*StType states map to 0, and every other value maps
+        /// to No2Type.
         /// </summary>
         private int ClassifyCode(int In_State)
         {
@@ -70,7 +70,7 @@ namespace WpfApplication1
                 return 0;
             }
 
-            return (int)MakeMultiviewType.No5Type;
+            return (int)MakeMultiviewType.No2Type;
         }
 
         private void UpdateViewWindow(int In_Window)
@@ -298,7 +298,7 @@ namespace WpfApplication1
                             if ((rege != null) && (rege[(int)DV_TOTAL_CH.DV_ID] != null) && (rege[(int)DV_TOTAL_CH.TOTAL_CH] != null))
                                 break;
                             Thread.Sleep(1000);
-                            rege = DB_MGR.GetDvTotCh(deviceInfo, Convert.ToInt32(pageRows[currentIndex][(int)DV_CH_TV.DV]));
+                            rege = DB_MGR.GetDvTotCh(deviceInfo, Convert.ToInt32(pageRows[pageIndexes[(int)LIVE_STATE_INFO.SELECT_CH]][(int)DV_CH_TV.DV]));
                         }
 
                         if ((rege == null) || (rege[(int)DV_TOTAL_CH.DV_ID] == null) || (rege[(int)DV_TOTAL_CH.TOTAL_CH] == null))
@@ -336,7 +336,7 @@ namespace WpfApplication1
             lastItemIndex = pageIndexes[(int)LIVE_STATE_INFO.SELECT_CH];
             // The play position is applied before the view is set and started.
             int iReturn = ViewOCX.SetPlayPosition(m_view_ocx, (int)positionSlider.Value);
-            int iReturn1 = ViewOCX.SetView(m_view_ocx, lastItemIndex, Convert.ToInt32(pageRows[pageIndexes[(int)LIVE_STATE_INFO.SELECT_CH]][(int)DV_CH_TV.CAM]), strChIDName, strDvIp, iT1, strPort, strID);
+            int iReturn1 = ViewOCX.SetView(m_view_ocx, lastItemIndex, (pageRows[pageIndexes[(int)LIVE_STATE_INFO.SELECT_CH]] == null) ? lastItemIndex : Convert.ToInt32(pageRows[pageIndexes[(int)LIVE_STATE_INFO.SELECT_CH]][(int)DV_CH_TV.CAM]), strChIDName, strDvIp, iT1, strPort, strID);
             int iReturn2 = ViewOCX.DoView(m_view_ocx, 0, lastItemIndex);
             int iReturn3 = ViewOCX.SelectWindow(m_view_ocx, 0);
             int iReturn4 = ViewOCX.SetMultiViewMode(m_view_ocx, (int)MakeMultiviewType.No1Type);
