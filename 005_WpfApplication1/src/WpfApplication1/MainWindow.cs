@@ -108,6 +108,7 @@ namespace WpfApplication1
             else
             {
                 Close();
+                Environment.Exit(0);
             }
 
             ItemKeySetter.Invoke(this, "Security Live");

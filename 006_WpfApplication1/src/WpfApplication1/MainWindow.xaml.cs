@@ -108,6 +108,7 @@ namespace WpfApplication1
             {
                 // Runs when the mutex could not be taken.
                 StartupFallback.Call(this);
+                Environment.Exit(0);
             }
 
             // The mutex check runs before the window's UI is built. Named elements such as
