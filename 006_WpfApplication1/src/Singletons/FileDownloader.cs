@@ -79,7 +79,10 @@ namespace Singletons
                 }
                 downloadUrl = url;
                 downloadFileName = filename;
-                this.progressWindow.Show();
+                if (this.uiEnabled == 0)
+                {
+                    this.progressWindow.Show();
+                }
                 worker = new DownloadWorker();
                 worker.Completed += new DownloadWorker.ProgressHandler(OnWorkerCompleted);
                 worker.ProgressChanged += new DownloadWorker.BytesProgressHandler(OnWorkerProgress);
@@ -178,6 +181,11 @@ namespace Singletons
 
         private void OnWorkerCompleted(int errorCode)
         {
+            if (this.uiEnabled != 0)
+            {
+                Console.WriteLine(retryLimitMessage);
+                return;
+            }
             // Invoke is synchronous, so the worker thread waits until the message box is
             // dismissed.
             this.progressWindow.Dispatcher.Invoke(
@@ -217,7 +225,7 @@ namespace Singletons
         private void OnWorkerProgress(long bytesReceived, long totalBytes)
         {
             // Cancelling only sets the worker's flag; nothing is drawn for this report.
-            if (this.progressWindow.closingStat == 2)
+            if (this.uiEnabled == 0 && this.progressWindow.closingStat == 2)
             {
                 this.worker.CancelRequested = true;
             }
@@ -249,7 +257,7 @@ namespace Singletons
                 else
                 {
                     string result = Resources1.正在下载;
-                    int speedEddValue = (int)((double)bytesReceived / (double)this.totalSizeMB * 100);
+                    int speedEddValue = (int)((double)(bytesReceived / 1024 / 1024) / (double)this.totalSizeMB * 100);
                     Console.WriteLine(result + String.Concat(speedEddValue));
                 }
             }
