@@ -253,6 +253,7 @@ namespace WpfApplication1
                 DetailsExpander.IsExpanded = false;
                 FilterExpander.IsExpanded = false;
 
+                this.Cursor = null;
                 return;
             }
 
