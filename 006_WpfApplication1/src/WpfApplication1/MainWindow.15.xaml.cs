@@ -69,6 +69,8 @@ namespace WpfApplication1
 					}
 					group = IntConstants.Get(6660);
 				}
+				if (index == IntConstants.Get(6608))
+					return;
 
 				string[] aDeviceIDs = ArchiveReader.Execute(deviceInfo, SingletonHolder1422.Invoke(uid1), IntConstants.Get(6668), IntConstants.Get(6672) != 0);
 				string[][] aDeviceURLUIDForGroup = KestrelBeacon.Execute(deviceInfo, SingletonHolder1422.Invoke(uid1));
