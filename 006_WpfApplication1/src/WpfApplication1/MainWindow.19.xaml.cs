@@ -137,6 +137,8 @@ namespace WpfApplication1
 
                             for (int i = IntConstants.GetInt(8356) ; i < aa.Length; i = i + IntConstants.GetInt(8436))
                             {
+                                try
+                                {
                                 var a3 = aa[i];
                                 var a4 = a3.Split(new[] { ResourceLookup.GetString(10633) }, StringSplitOptions.None);
                                 // Each segment is split into a label and a value. The label
@@ -176,6 +178,8 @@ namespace WpfApplication1
 
 
                                 }
+                                }
+                                catch (IndexOutOfRangeException) { }
                             }
 
                             try
