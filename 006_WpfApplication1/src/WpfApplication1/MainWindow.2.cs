@@ -174,8 +174,10 @@ namespace WpfApplication1
                 }
                 else
                 {
-                    // Channels past cam_count, or without a stored row, get a blank tile.
-                    if (ch >= cam_count || pageRows[ch] == null)
+                    // Channels past cam_count, or without a stored row, get a blank tile. A
+                    // cleared row (a fresh array with no channel) counts as no stored row.
+                    bool blank = ch >= cam_count || pageRows[ch] == null || pageRows[ch][IntConstants.Get(6028)] == null;
+                    if (blank)
                     {
                         ch_name  = WpfApplication1.Language.Str.empty;
                         cam_module  = WpfApplication1.Language.Str.empty;
@@ -208,7 +210,7 @@ namespace WpfApplication1
                         }
                     }
 
-                    SingletonHolder89.Invoke(m_view_ocx, ch, SingletonHolder1422.Run(pageRows[ch][IntConstants.Get(6084)]), ch_name, cam_module, do_disp, ch_info, cam_detail);
+                    SingletonHolder89.Invoke(m_view_ocx, ch, blank ? ch : SingletonHolder1422.Run(pageRows[ch][IntConstants.Get(6084)]), ch_name, cam_module, do_disp, ch_info, cam_detail);
                     // On this path the tile slot is relative to the page start (ch - si). The
                     // chInfo path above passes ch itself.
                     SingletonHolder093.Invoke(m_view_ocx, ch - si, ch);
