@@ -153,7 +153,7 @@ namespace WpfApplication1
         private String[] BuildLabelParts(String s)
         {
             int temp = IntConstants.GetInt(3988);
-            if (s == "" || s != null)
+            if (s != "" && s != null)
             {
                 temp = SingletonHolder083.Call(s);
             }
