@@ -65,7 +65,7 @@ namespace WpfApplication1
         {
             if (DeviceStat == null)
                 DeviceStat = new List<DeviceStatus>();
-            DeviceStatus devstat = DeviceStat.DefaultIfEmpty(null).FirstOrDefault(t => t.DevID == DvID);
+            DeviceStatus devstat = DeviceStat.DefaultIfEmpty(null).FirstOrDefault(t => t != null && t.DevID == DvID);
 
             // An unknown id gets a new entry.
             if (devstat == null)
