@@ -159,7 +159,12 @@ namespace WpfApplication1
                 }
                 else
                 {
-                    tb.Text = "" + int.Parse(tb.Text);
+                    string plain = "" + int.Parse(tb.Text);
+                    if (tb.Text != plain)
+                    {
+                        tb.Text = plain;
+                        tb.SelectionStart = tb.Text.Length;
+                    }
                 }
             }
             catch (Exception ex)
@@ -184,7 +189,7 @@ namespace WpfApplication1
         }
 
         /// <summary>
-        /// Starts the archive program only when this window holds no process for it yet. If the
+        /// Starts the archive program only when this window holds no running process for it. If the
         /// held process is still running, its main window is shown and brought to the front
         /// instead.
         /// </summary>
@@ -200,7 +205,7 @@ namespace WpfApplication1
                 {
                     if (archivePlayerProcess.HasExited)
                     {
-                        retV = 1;
+                        retV = 2;
                     }
                     else
                     {
