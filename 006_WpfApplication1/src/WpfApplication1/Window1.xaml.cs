@@ -47,7 +47,7 @@ namespace WpfApplication1
             m_view_ocx.GetDeviceType(controltype, controlid);
 
             // Row number is i / 2, so pairs 0, 2, 4 fill rows 0, 1, 2.
-            for (i = 0; i < userCount; i += 2)
+            for (i = 0; i + 1 < userCount; i += 2)
             {
                 String devname = "";
                 string[] data;
