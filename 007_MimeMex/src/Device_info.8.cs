@@ -38,9 +38,9 @@ namespace MimeMex
         {
             var tc = getDeviceCountInReg();
             var dkS = new Queue<int>();
-            // Only every other key is examined: dv2, dv4 and so on. Each returned id is zero-based
+            // Every key is examined: dv1, dv2 and so on. Each returned id is zero-based
             // for get_RegDV, so id 1 refers to dv2.
-            for (var dkQ = 1; dkQ < tc; dkQ += 2)
+            for (var dkQ = 0; dkQ < tc; dkQ++)
             {
                 RegistryKey dkW = this.softwareKey.OpenSubKey("dv" + (dkQ + 1));
                 if (dkW == null) break;
