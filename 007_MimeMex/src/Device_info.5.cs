@@ -17,15 +17,15 @@ namespace MimeMex
             int[] haa = new int[NumberLiterals.Get(1376)];
             while (true)
             {
-                RegistryKey test = SingletonHolder36.Invoke(softwareKey, MessageFormatter.Call(ResourceNames.GetKey(30976), Formatter.Call(ResourceNames.GetKey(30735), i + NumberLiterals.Get(1380))));
+                RegistryKey test = softwareKey.OpenSubKey(string.Concat(ResourceNames.GetKey(30976), string.Concat(ResourceNames.GetKey(30735), i + NumberLiterals.Get(1380))));
                 if (test == null)
                 {
                     break;
                 }
                 // A group is flagged by whether its value reads back as a present string. Only
                 // groups with the matching flag can accept entries below.
-                if (SingletonHolder02.Call(SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(30985))), "")
-                    && SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(30985))) != null)
+                if (SingletonHolder02.Call(SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(30985))), "")
+                    && SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(30985))) != null)
                 {
                     haa[i] = NumberLiterals.Get(1384);
                 }
@@ -42,7 +42,7 @@ namespace MimeMex
             {
                 // This key is written back at the end of each iteration, so it is opened with the
                 // extra boolean argument.
-                RegistryKey test = SingletonHolder24.Invoke(softwareKey, MessageFormatter.Call(ResourceNames.GetKey(32354), Formatter.Call(ResourceNames.GetKey(30735), hat)), NumberLiterals.Get(1396) != 0);
+                RegistryKey test = softwareKey.OpenSubKey(string.Concat(ResourceNames.GetKey(32354), string.Concat(ResourceNames.GetKey(30735), hat)), NumberLiterals.Get(1396) != 0);
                 hat += NumberLiterals.Get(1400);
                 if (test == null)
                 {
@@ -50,22 +50,22 @@ namespace MimeMex
                 }
                 // An empty value in either list ends the whole scan, not just this key, so keys
                 // after it are never checked.
-                if (SingletonHolder39.Call(SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(32365))), ""))
+                if (string.Equals(SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(32365))), ""))
                 {
                     break;
                 }
-                if (SingletonHolder39.Call(SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(32374))), ""))
+                if (string.Equals(SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(32374))), ""))
                 {
                     break;
                 }
-                string weeText = SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(32365)));
+                string weeText = SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(32365)));
                 char[] weeSeparator = new char[NumberLiterals.Get(1404)];
                 weeSeparator[NumberLiterals.Get(1408)] = (char)NumberLiterals.Get(1412);
-                string[] wee = SingletonHolder44.Invoke(weeText, weeSeparator);
-                string weenText = SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(32374)));
+                string[] wee = weeText.Split(weeSeparator);
+                string weenText = SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(32374)));
                 char[] weenSeparator = new char[NumberLiterals.Get(1416)];
                 weenSeparator[NumberLiterals.Get(1420)] = (char)NumberLiterals.Get(1424);
-                string[] ween = SingletonHolder44.Invoke(weenText, weenSeparator);
+                string[] ween = weenText.Split(weenSeparator);
                 string ww = "", www = "";
                 int ccs, w = NumberLiterals.Get(1428);
                 // Both split lists are expected to hold at least deviceCount fields, indexed by
@@ -73,20 +73,20 @@ namespace MimeMex
                 for (i = NumberLiterals.Get(1432); i < deviceCount; i += NumberLiterals.Get(1472))
                 {
                     w = NumberLiterals.Get(1436);
-                    int wew = SingletonHolder48.Call(ween[i]), wee2 = SingletonHolder48.Call(wee[i]);
+                    int wew = Convert.ToInt32(ween[i]), wee2 = Convert.ToInt32(wee[i]);
                     // A device with both numbers zero is left untouched.
                     if (wew != 0 || wee2 != 0)
                     {
                         // ccs is the limit for the group this entry names, which the second number
                         // must not exceed.
-                        ccs = SingletonHolder48.Call(GroupIndexCalculator.Call(this, wew - NumberLiterals.Get(1440), ResourceNames.GetKey(31190), NumberLiterals.Get(1444)));
+                        ccs = Convert.ToInt32(GroupIndexCalculator.Call(this, wew - NumberLiterals.Get(1440), ResourceNames.GetKey(31190), NumberLiterals.Get(1444)));
                         for (int wwee = NumberLiterals.Get(1448); wwee < haa.Length; wwee += NumberLiterals.Get(1468))
                         {
                             if (haa[wwee] != 0 && haa[wwee] == NumberLiterals.Get(1452))
                             {
                                 // A group matches when the stored group number equals its slot
                                 // plus an offset. The scan stops at the first match.
-                                if (SingletonHolder48.Call(ween[i]) == wwee + NumberLiterals.Get(1456))
+                                if (Convert.ToInt32(ween[i]) == wwee + NumberLiterals.Get(1456))
                                 {
                                     if (wee2 > ccs)
                                     {
@@ -111,20 +111,20 @@ namespace MimeMex
                 // beyond that are dropped on write.
                 for (i = NumberLiterals.Get(1476); i < deviceCount; i += NumberLiterals.Get(1480))
                 {
-                    www = SingletonHolder65.Call(www, wee[i], ResourceNames.GetKey(32385));
-                    ww = SingletonHolder65.Call(ww, ween[i], ResourceNames.GetKey(32385));
+                    www = string.Concat(www, wee[i], ResourceNames.GetKey(32385));
+                    ww = string.Concat(ww, ween[i], ResourceNames.GetKey(32385));
                 }
                 try
                 {
-                    RegistryWriter.Invoke(test, ResourceNames.GetKey(32365), www, (RegistryValueKind)NumberLiterals.Get(1484));
-                    RegistryWriter.Invoke(test, ResourceNames.GetKey(32374), ww, (RegistryValueKind)NumberLiterals.Get(1488));
+                    test.SetValue(ResourceNames.GetKey(32365), www, (RegistryValueKind)NumberLiterals.Get(1484));
+                    test.SetValue(ResourceNames.GetKey(32374), ww, (RegistryValueKind)NumberLiterals.Get(1488));
                     // check is overwritten on every key, so the result reflects only the last
                     // write attempted.
                     check = NumberLiterals.Get(1492);
                 }
                 catch (Exception ex)
                 {
-                    StoreValue(ResourceNames.GetKey(30912), MessageFormatter.Call(ResourceNames.GetKey(32388), SingletonHolder38.Invoke(ex)));
+                    StoreValue(ResourceNames.GetKey(30912), string.Concat(ResourceNames.GetKey(32388), SingletonHolder38.Invoke(ex)));
                     check = NumberLiterals.Get(1496);
                 }
             }
@@ -143,26 +143,26 @@ namespace MimeMex
             // one step.
             while ((hat = hat + NumberLiterals.Get(1608)) > NumberLiterals.Get(1612))
             {
-                RegistryKey test = SingletonHolder36.Invoke(softwareKey, MessageFormatter.Call(ResourceNames.GetKey(30976), Formatter.Call(ResourceNames.GetKey(30735), hat)));
+                RegistryKey test = softwareKey.OpenSubKey(string.Concat(ResourceNames.GetKey(30976), string.Concat(ResourceNames.GetKey(30735), hat)));
                 if (test == null)
                 {
                     break;
                 }
-                if (SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(31465))) != null)
+                if (SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(31465))) != null)
                 {
-                    if (!SingletonHolder39.Call(SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(31465))), ""))
+                    if (!string.Equals(SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(31465))), ""))
                     {
                         string list_ok = "";
                         // This makes a bounded number of read attempts, logging each miss. If all
                         // miss, list_ok stays empty and is matched like any other name.
                         for (int i = NumberLiterals.Get(1508); i < NumberLiterals.Get(1520); i += NumberLiterals.Get(1516))
                         {
-                            if (ValueReader.Invoke(test, ResourceNames.GetKey(31205)) == null)
+                            if (test.GetValue(ResourceNames.GetKey(31205)) == null)
                             {
                                 Logger.Call(NumberLiterals.Get(1512));
                                 continue;
                             }
-                            list_ok = SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(31205)));
+                            list_ok = SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(31205)));
                             break;
                         }
                         int hay = NumberLiterals.Get(1524);
@@ -172,7 +172,7 @@ namespace MimeMex
                         {
                             if (i_g_i[i] != null)
                             {
-                                if (SingletonHolder12.Call(i_g_i[i][NumberLiterals.Get(1532)][NumberLiterals.Get(1536)], list_ok) == 0)
+                                if (string.Compare(i_g_i[i][NumberLiterals.Get(1532)][NumberLiterals.Get(1536)], list_ok) == 0)
                                 {
                                     hay = i;
                                 }
@@ -195,7 +195,7 @@ namespace MimeMex
                         string[] tw = i_g_i[hay][NumberLiterals.Get(1592)];
                         int test_two = i_g_i[hay][NumberLiterals.Get(1596)].Length - NumberLiterals.Get(1600);
                         int w = hat - NumberLiterals.Get(1604);
-                        tw[test_two] = IntToString.Call(ref w);
+                        tw[test_two] = w.ToString();
                     }
                 }
             }
@@ -210,15 +210,15 @@ namespace MimeMex
             string[] haa = new string[NumberLiterals.Get(1624)];
             while ((hay = hay + NumberLiterals.Get(1636)) > NumberLiterals.Get(1640))
             {
-                RegistryKey test = SingletonHolder36.Invoke(softwareKey, MessageFormatter.Call(ResourceNames.GetKey(32354), Formatter.Call(ResourceNames.GetKey(30735), hay)));
+                RegistryKey test = softwareKey.OpenSubKey(string.Concat(ResourceNames.GetKey(32354), string.Concat(ResourceNames.GetKey(30735), hay)));
                 if (test == null)
                 {
                     break;
                 }
-                if (!SingletonHolder39.Call(SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(32365))), ""))
+                if (!string.Equals(SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(32365))), ""))
                 {
                     int w = hay - NumberLiterals.Get(1628);
-                    haa[check] = IntToString.Call(ref w);
+                    haa[check] = w.ToString();
                     check += NumberLiterals.Get(1632);
                 }
             }
@@ -230,29 +230,29 @@ namespace MimeMex
             // The caller's index is shifted by the offset used to name the keys. The key is
             // expected to exist, since test is used without a null check.
             chhay = chhay + NumberLiterals.Get(1644);
-            RegistryKey test = SingletonHolder36.Invoke(softwareKey, MessageFormatter.Call(ResourceNames.GetKey(32354), Formatter.Call(ResourceNames.GetKey(30735), chhay)));
-            if (SingletonHolder39.Call(SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(32365))), ""))
+            RegistryKey test = softwareKey.OpenSubKey(string.Concat(ResourceNames.GetKey(32354), string.Concat(ResourceNames.GetKey(30735), chhay)));
+            if (string.Equals(SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(32365))), ""))
             {
                 return new string[NumberLiterals.Get(1648)][];
             }
             string[][] ass = new string[NumberLiterals.Get(1652)][];
-            string hatText = SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(32365)));
+            string hatText = SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(32365)));
             char[] hatSeparator = new char[NumberLiterals.Get(1656)];
             hatSeparator[NumberLiterals.Get(1660)] = (char)NumberLiterals.Get(1664);
-            string[] hat = SingletonHolder44.Invoke(hatText, hatSeparator);
-            string aaText = SingletonHolder42.Invoke(ValueReader.Invoke(test, ResourceNames.GetKey(32374)));
+            string[] hat = hatText.Split(hatSeparator);
+            string aaText = SingletonHolder42.Invoke(test.GetValue(ResourceNames.GetKey(32374)));
             char[] aaSeparator = new char[NumberLiterals.Get(1668)];
             aaSeparator[NumberLiterals.Get(1672)] = (char)NumberLiterals.Get(1676);
-            string[] aa = SingletonHolder44.Invoke(aaText, aaSeparator);
+            string[] aa = aaText.Split(aaSeparator);
             // Each device gets a pair of numbers taken from the two lists at the same position,
             // each shifted by an offset.
             for (int i = NumberLiterals.Get(1680); i < deviceCount; i += NumberLiterals.Get(1704))
             {
                 ass[i] = new string[NumberLiterals.Get(1684)];
-                int first = SingletonHolder48.Call(aa[i]) - NumberLiterals.Get(1692);
-                ass[i][NumberLiterals.Get(1688)] = IntToString.Call(ref first);
-                int second = SingletonHolder48.Call(hat[i]) - NumberLiterals.Get(1700);
-                ass[i][NumberLiterals.Get(1696)] = IntToString.Call(ref second);
+                int first = Convert.ToInt32(aa[i]) - NumberLiterals.Get(1692);
+                ass[i][NumberLiterals.Get(1688)] = first.ToString();
+                int second = Convert.ToInt32(hat[i]) - NumberLiterals.Get(1700);
+                ass[i][NumberLiterals.Get(1696)] = second.ToString();
             }
             return ass;
         }

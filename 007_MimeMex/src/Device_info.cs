@@ -1,6 +1,7 @@
 using Microsoft.Win32;
 
 using Singletons;
+using System;
 
 namespace MimeMex {
     public partial class Device_info {                
@@ -214,7 +215,7 @@ namespace MimeMex {
         private int CheckRegistryKey(){
             int ret = 0;
             string ret2 = "";
-            string l_key = MachineInfo.c4b4115dd4790e53f534b5dc9b0835ef0();
+            string l_key = Environment.MachineName;
             // The mode 0 readers use this registryAccess, so CheckRegistryKey has to run through
             // load before any of them.
             registryAccess = new RegistryAccess( l_key + "talritor\\1" );
@@ -264,7 +265,7 @@ namespace MimeMex {
             string l_main_key = "SOFTWARE\\talritor\\1\\taldaren" + ("device"+p_did);
             // The count is converted from the stored text before sizing the array, so a count of 0
             // gives an empty list and a negative count makes the array allocation throw.
-            l_cameraCount = SingletonHolder48.c4b4115dd4790e53f534b5dc9b0835ef0( registryAccess.ReadValue(l_main_key,"ext_cam_count" ) );
+            l_cameraCount = Convert.ToInt32(registryAccess.ReadValue(l_main_key,"ext_cam_count" ));
             ret = new string[l_cameraCount][];
             // Camera names are 1-based but rows are 0-based: with a count of 3, "cam1" to "cam3"
             // fill rows 0 to 2.

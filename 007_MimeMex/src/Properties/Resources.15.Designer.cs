@@ -7,379 +7,379 @@ namespace MimeMex.Properties {
         
         public static string AST_START {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(26859), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(26859), activeCulture);
             }
         }
         
         public static string AST_START_MANUAL_RECORD {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(26878), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(26878), activeCulture);
             }
         }
         
         public static string AST_START_TIME {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(26925), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(26925), activeCulture);
             }
         }
         
         public static string AST_STATUS {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(26954), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(26954), activeCulture);
             }
         }
         
         public static string AST_STOP {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(26975), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(26975), activeCulture);
             }
         }
         
         public static string AST_STOP_ALARM {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(26992), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(26992), activeCulture);
             }
         }
         
         public static string AST_STOP_BIT {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27021), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27021), activeCulture);
             }
         }
         
         public static string AST_STOP_MANUAL_RECORD {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27046), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27046), activeCulture);
             }
         }
         
         public static string AST_STREAM_PROFILES {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27091), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27091), activeCulture);
             }
         }
         
         public static string AST_SU {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27130), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27130), activeCulture);
             }
         }
         
         public static string AST_SUB_PROFILE {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27143), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27143), activeCulture);
             }
         }
         
         public static string AST_SUB_STREAM {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27174), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27174), activeCulture);
             }
         }
         
         public static string AST_SUBJECT {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27203), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27203), activeCulture);
             }
         }
         
         public static string AST_SUBNET_MASK {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27226), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27226), activeCulture);
             }
         }
         
         public static string AST_SUCCESS {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27257), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27257), activeCulture);
             }
         }
         
         public static string AST_SUN {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27280), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27280), activeCulture);
             }
         }
         
         public static string AST_SWEDISH {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27295), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27295), activeCulture);
             }
         }
         
         public static string AST_SWITCH_DISPLAY_MODE {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27318), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27318), activeCulture);
             }
         }
         
         public static string AST_SYNC_INTERVAL {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27365), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27365), activeCulture);
             }
         }
         
         public static string AST_SYNC_IP_DEV {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27400), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27400), activeCulture);
             }
         }
         
         public static string AST_SYNC_NOW {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27431), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27431), activeCulture);
             }
         }
         
         public static string AST_SYNC_VIA_NTP {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27456), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27456), activeCulture);
             }
         }
         
         public static string AST_SYSTEM {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27489), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27489), activeCulture);
             }
         }
         
         public static string AST_SYSTEM_SHUTDOWN {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27510), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27510), activeCulture);
             }
         }
         
         public static string AST_T {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27549), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27549), activeCulture);
             }
         }
         
         public static string AST_T_CHINESE {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27560), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27560), activeCulture);
             }
         }
         
         public static string AST_TALK_TO_SERVER {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27587), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27587), activeCulture);
             }
         }
         
         public static string AST_TARGET {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27624), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27624), activeCulture);
             }
         }
         
         public static string AST_TEMP_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27645), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27645), activeCulture);
             }
         }
         
         public static string AST_TEST_MAIL_SUCCESS {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27666), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27666), activeCulture);
             }
         }
         
         public static string AST_TH {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27709), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27709), activeCulture);
             }
         }
         
         public static string AST_THU {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27722), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27722), activeCulture);
             }
         }
         
         public static string AST_TIME {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27737), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27737), activeCulture);
             }
         }
         
         public static string AST_TIME_CHANGED {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27754), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27754), activeCulture);
             }
         }
         
         public static string AST_TIME_DURATION_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27787), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27787), activeCulture);
             }
         }
         
         public static string AST_TIME_FORMAT {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27826), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27826), activeCulture);
             }
         }
         
         public static string AST_TIME_MINUTE_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27857), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27857), activeCulture);
             }
         }
         
         public static string AST_TIME_SECOND {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27892), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27892), activeCulture);
             }
         }
         
         public static string AST_TIME_STAMP_POSITION_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27923), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27923), activeCulture);
             }
         }
         
         public static string AST_TIME_STAMP_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(27974), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(27974), activeCulture);
             }
         }
         
         public static string AST_TIME_ZONE {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28007), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28007), activeCulture);
             }
         }
         
         public static string AST_TIMEOUT {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28034), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28034), activeCulture);
             }
         }
         
         public static string AST_TO_EMAIL_ARRDESS1 {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28057), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28057), activeCulture);
             }
         }
         
         public static string AST_TO_EMAIL_ARRDESS2 {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28100), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28100), activeCulture);
             }
         }
         
         public static string AST_TO_EMAIL_ARRDESS3 {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28143), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28143), activeCulture);
             }
         }
         
         public static string AST_TOP {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28186), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28186), activeCulture);
             }
         }
         
         public static string AST_TOP_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28201), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28201), activeCulture);
             }
         }
         
         public static string AST_TOTAL_SIZE_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28220), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28220), activeCulture);
             }
         }
         
         public static string AST_TRANSPARENT {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28253), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28253), activeCulture);
             }
         }
         
         public static string AST_TRIGGER_ALARM_OUT {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28284), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28284), activeCulture);
             }
         }
         
         public static string AST_TRIGGER_DURATION {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28327), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28327), activeCulture);
             }
         }
         
         public static string AST_TRIGGER_THRESHOLD_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28368), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28368), activeCulture);
             }
         }
         
         public static string AST_TRIGGERED_CAMERA {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28415), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28415), activeCulture);
             }
         }
         
         public static string AST_TU {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28456), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28456), activeCulture);
             }
         }
         
         public static string AST_TUE {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28469), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28469), activeCulture);
             }
         }
         
         public static string AST_TURKISH {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28484), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28484), activeCulture);
             }
         }
         
         public static string AST_TURN_OFF_POWER {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28507), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28507), activeCulture);
             }
         }
         
         public static string AST_TWO_WAY_AUDIO {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28544), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28544), activeCulture);
             }
         }
         
         public static string AST_TYPE_W {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28579), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28579), activeCulture);
             }
         }
         
         public static string AST_TZO {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28600), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28600), activeCulture);
             }
         }
         
         public static string AST_U {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28615), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28615), activeCulture);
             }
         }
         
         public static string AST_UNAUTHORIZED {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28626), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28626), activeCulture);
             }
         }
         
         public static string AST_UNDO {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(28659), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(28659), activeCulture);
             }
         }
     }

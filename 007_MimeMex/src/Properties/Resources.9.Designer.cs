@@ -177,7 +177,7 @@ namespace MimeMex.Properties {
         
         public static string AST_I {
             get {
-                return Singletons.SingletonHolder40.GetString(Singletons.SingletonHolder14.GetManager(), Singletons.ResourceNames.GetKey(16488), activeCulture);
+                return MimeMex.Properties.Resources.ResourceManager.GetString(Singletons.ResourceNames.GetKey(16488), activeCulture);
             }
         }
         
