@@ -46,7 +46,7 @@ namespace WpfApplication1
             // position by 20. This adjustment has to come before the switch, because every case
             // reads the adjusted position.
             InstanceHolder46.Invoke(ref position, InstanceHolder008.Invoke(ref position) + InstanceHolder008.Invoke(ref gridOffset) / ScaleX);
-            PointYSetter.Invoke(ref position, PointYGetter.Invoke(ref position) + PointYGetter.Invoke(ref gridOffset) / ScaleY);
+            position.Y = position.Y + gridOffset.Y / ScaleY;
 
             int cellWidth;
             int cellHeight;
@@ -74,7 +74,7 @@ namespace WpfApplication1
                     // Case 0 moves the position by fixed table offsets on both axes after the grid
                     // offset has been applied, so the two shifts add up.
                     InstanceHolder46.Invoke(ref position, InstanceHolder008.Invoke(ref position) + ConstantTable.GetDouble(2740));
-                    PointYSetter.Invoke(ref position, PointYGetter.Invoke(ref position) + ConstantTable.GetDouble(2748));
+                    position.Y = position.Y + ConstantTable.GetDouble(2748);
                     break;
 
                 case 1:
@@ -93,7 +93,7 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int column = cell % ConstantTable.GetInt(2772);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(2776);
                     }
                     break;
@@ -106,7 +106,7 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int column = cell % ConstantTable.GetInt(2800);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(2804);
                     }
                     break;
@@ -119,7 +119,7 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int column = cell % ConstantTable.GetInt(2828);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(2832);
                     }
                     break;
@@ -132,7 +132,7 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int column = cell % ConstantTable.GetInt(2856);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(2860);
                     }
                     break;
@@ -145,7 +145,7 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int column = cell % ConstantTable.GetInt(2884);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(2888);
                     }
                     break;
@@ -163,7 +163,7 @@ namespace WpfApplication1
                     firstCells = ComputeCellIndices(ConstantTable.GetInt(2916), panelWidth, panelHeight, ConstantTable.GetInt(2920), ConstantTable.GetInt(2924), ConstantTable.GetInt(2928), ConstantTable.GetInt(2932));
                     double originX = InstanceHolder008.Invoke(ref position);
                     int firstWidth = firstCells[ConstantTable.GetInt(2936)];
-                    double originY = PointYGetter.Invoke(ref position);
+                    double originY = position.Y;
                     int firstHeight = firstCells[ConstantTable.GetInt(2940)];
                     int[] secondCells = ComputeCellIndices(ConstantTable.GetInt(2944), panelWidth, panelHeight, ConstantTable.GetInt(2948), ConstantTable.GetInt(2952), ConstantTable.GetInt(2956), ConstantTable.GetInt(2960));
                     // This loop stops at a fixed table bound rather than at pageCount, and the
@@ -172,7 +172,7 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(2968)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(2972);
                         int height = firstCells[ConstantTable.GetInt(2976)];
                         int rowSpan = cell / ConstantTable.GetInt(2980);
@@ -183,7 +183,7 @@ namespace WpfApplication1
                         int column = cell % ConstantTable.GetInt(2996);
                         int width = firstCells[ConstantTable.GetInt(3000)];
                         int columnSpan = cell % ConstantTable.GetInt(3004);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3008)];
                     }
                     break;
@@ -200,12 +200,12 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(3080)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3084)];
                     }
                     double originX = InstanceHolder008.Invoke(ref position);
                     int firstWidth = firstCells[ConstantTable.GetInt(3096)];
-                    double originY = PointYGetter.Invoke(ref position);
+                    double originY = position.Y;
                     int firstHeight = firstCells[ConstantTable.GetInt(3100)];
                     for (cell = ConstantTable.GetInt(3104); cell < pageCount; cell += ConstantTable.GetInt(3136))
                     {
@@ -217,7 +217,7 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(3112);
                         int width = firstCells[ConstantTable.GetInt(3116)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(3120);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cellIndex / ConstantTable.GetInt(3124);
                         int height = firstCells[ConstantTable.GetInt(3128)];
                         int rowSpan = cellIndex / ConstantTable.GetInt(3132);
@@ -234,13 +234,13 @@ namespace WpfApplication1
                     cellHeight = (panelHeight - ConstantTable.GetInt(3192)) / ConstantTable.GetInt(3196);
                     double originX = InstanceHolder008.Invoke(ref position);
                     int firstWidth = firstCells[ConstantTable.GetInt(3200)];
-                    double originY = PointYGetter.Invoke(ref position);
+                    double originY = position.Y;
                     int firstHeight = firstCells[ConstantTable.GetInt(3204)];
                     for (cell = ConstantTable.GetInt(3208); cell < ConstantTable.GetInt(3224); cell += ConstantTable.GetInt(3220))
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(3212)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3216)];
                     }
                     for (cell = ConstantTable.GetInt(3228); cell < pageCount; cell += ConstantTable.GetInt(3248))
@@ -249,7 +249,7 @@ namespace WpfApplication1
                         int column = cell % ConstantTable.GetInt(3232);
                         int width = firstCells[ConstantTable.GetInt(3236)];
                         int columnSpan = cell % ConstantTable.GetInt(3240);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3244)];
                     }
                     break;
@@ -266,7 +266,7 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(3316)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3320)];
                     }
                     for (cell = ConstantTable.GetInt(3332); cell < pageCount; cell += ConstantTable.GetInt(3364))
@@ -278,7 +278,7 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(3340);
                         int width = firstCells[ConstantTable.GetInt(3344)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(3348);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cellIndex / ConstantTable.GetInt(3352);
                         int height = firstCells[ConstantTable.GetInt(3356)];
                         int rowSpan = cellIndex / ConstantTable.GetInt(3360);
@@ -299,7 +299,7 @@ namespace WpfApplication1
                         int column = cell % ConstantTable.GetInt(3432);
                         int width = firstCells[ConstantTable.GetInt(3436)];
                         int columnSpan = cell % ConstantTable.GetInt(3440);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(3444);
                         int height = firstCells[ConstantTable.GetInt(3448)];
                         int rowSpan = cell / ConstantTable.GetInt(3452);
@@ -308,7 +308,7 @@ namespace WpfApplication1
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(3468)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3472)];
                     }
                     for (cell = ConstantTable.GetInt(3484); cell < pageCount; cell += ConstantTable.GetInt(3504))
@@ -317,7 +317,7 @@ namespace WpfApplication1
                         int column = cell % ConstantTable.GetInt(3488);
                         int width = firstCells[ConstantTable.GetInt(3492)];
                         int columnSpan = cell % ConstantTable.GetInt(3496);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3500)];
                     }
                     break;
@@ -332,7 +332,7 @@ namespace WpfApplication1
                     cellHeight = (panelHeight - ConstantTable.GetInt(3560)) / ConstantTable.GetInt(3564);
                     double originX = InstanceHolder008.Invoke(ref position);
                     int firstWidth = firstCells[ConstantTable.GetInt(3568)];
-                    double originY = PointYGetter.Invoke(ref position);
+                    double originY = position.Y;
                     int firstHeight = firstCells[ConstantTable.GetInt(3572)];
                     for (cell = ConstantTable.GetInt(3576); cell < ConstantTable.GetInt(3612); cell += ConstantTable.GetInt(3608))
                     {
@@ -341,7 +341,7 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(3584);
                         int width = firstCells[ConstantTable.GetInt(3588)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(3592);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cellIndex / ConstantTable.GetInt(3596);
                         int height = firstCells[ConstantTable.GetInt(3600)];
                         int rowSpan = cellIndex / ConstantTable.GetInt(3604);
@@ -353,7 +353,7 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(3624);
                         int width = firstCells[ConstantTable.GetInt(3628)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(3632);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cellIndex / ConstantTable.GetInt(3636);
                         int height = firstCells[ConstantTable.GetInt(3640)];
                         int rowSpan = cellIndex / ConstantTable.GetInt(3644);
@@ -372,7 +372,7 @@ namespace WpfApplication1
                     cellHeight = (panelHeight - ConstantTable.GetInt(3708)) / ConstantTable.GetInt(3712) + ConstantTable.GetInt(3716);
                     double originX = InstanceHolder008.Invoke(ref position);
                     int firstWidth = firstCells[ConstantTable.GetInt(3720)];
-                    double originY = PointYGetter.Invoke(ref position);
+                    double originY = position.Y;
                     int firstHeight = firstCells[ConstantTable.GetInt(3724)];
                     for (cell = ConstantTable.GetInt(3728); cell < ConstantTable.GetInt(3764); cell += ConstantTable.GetInt(3760))
                     {
@@ -381,7 +381,7 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(3736);
                         int width = firstCells[ConstantTable.GetInt(3740)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(3744);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cellIndex / ConstantTable.GetInt(3748);
                         int height = firstCells[ConstantTable.GetInt(3752)];
                         int rowSpan = cellIndex / ConstantTable.GetInt(3756);
@@ -404,7 +404,7 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(3780);
                         int width = firstCells[ConstantTable.GetInt(3784)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(3788);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(3792);
                         int height = firstCells[ConstantTable.GetInt(3796)];
                         int rowSpan = cell / ConstantTable.GetInt(3800);
@@ -433,7 +433,7 @@ namespace WpfApplication1
                         }
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(3880)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3884)];
                     }
                     for (cell = ConstantTable.GetInt(3896); cell < ConstantTable.GetInt(3920); cell += ConstantTable.GetInt(3916))
@@ -450,7 +450,7 @@ namespace WpfApplication1
                         }
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(3908)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3912)];
                     }
                     for (cell = ConstantTable.GetInt(3924); cell < ConstantTable.GetInt(3952); cell += ConstantTable.GetInt(3948))
@@ -460,21 +460,21 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(3932);
                         int width = firstCells[ConstantTable.GetInt(3936)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(3940);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3944)];
                     }
                     for (cell = ConstantTable.GetInt(3956); cell < ConstantTable.GetInt(3972); cell += ConstantTable.GetInt(3968))
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(3960)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3964)];
                     }
                     for (cell = ConstantTable.GetInt(3976); cell < ConstantTable.GetInt(3992); cell += ConstantTable.GetInt(3988))
                     {
                         double x = InstanceHolder008.Invoke(ref position);
                         int width = firstCells[ConstantTable.GetInt(3980)];
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(3984)];
                     }
                     for (cell = ConstantTable.GetInt(3996); cell < pageCount; cell += ConstantTable.GetInt(4016))
@@ -483,7 +483,7 @@ namespace WpfApplication1
                         int column = cell % ConstantTable.GetInt(4000);
                         int width = firstCells[ConstantTable.GetInt(4004)];
                         int columnSpan = cell % ConstantTable.GetInt(4008);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int height = firstCells[ConstantTable.GetInt(4012)];
                     }
                     break;
@@ -502,7 +502,7 @@ namespace WpfApplication1
                         int column = cell % ConstantTable.GetInt(4084);
                         int width = firstCells[ConstantTable.GetInt(4088)];
                         int columnSpan = cell % ConstantTable.GetInt(4092);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(4096);
                         int height = firstCells[ConstantTable.GetInt(4100)];
                         int rowSpan = cell / ConstantTable.GetInt(4104);
@@ -513,14 +513,14 @@ namespace WpfApplication1
                         int column = cell % ConstantTable.GetInt(4120);
                         int width = firstCells[ConstantTable.GetInt(4124)];
                         int columnSpan = cell % ConstantTable.GetInt(4128);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cell / ConstantTable.GetInt(4132);
                         int height = firstCells[ConstantTable.GetInt(4136)];
                         int rowSpan = cell / ConstantTable.GetInt(4140);
                     }
                     double originX = InstanceHolder008.Invoke(ref position);
                     int firstWidth = firstCells[ConstantTable.GetInt(4152)];
-                    double originY = PointYGetter.Invoke(ref position);
+                    double originY = position.Y;
                     int firstHeight = firstCells[ConstantTable.GetInt(4156)];
                     for (cell = ConstantTable.GetInt(4160); cell < ConstantTable.GetInt(4196); cell += ConstantTable.GetInt(4192))
                     {
@@ -529,7 +529,7 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(4168);
                         int width = firstCells[ConstantTable.GetInt(4172)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(4176);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cellIndex / ConstantTable.GetInt(4180);
                         int height = firstCells[ConstantTable.GetInt(4184)];
                         int rowSpan = cellIndex / ConstantTable.GetInt(4188);
@@ -541,7 +541,7 @@ namespace WpfApplication1
                         int column = cellIndex % ConstantTable.GetInt(4208);
                         int width = firstCells[ConstantTable.GetInt(4212)];
                         int columnSpan = cellIndex % ConstantTable.GetInt(4216);
-                        double y = PointYGetter.Invoke(ref position);
+                        double y = position.Y;
                         int row = cellIndex / ConstantTable.GetInt(4220);
                         int height = firstCells[ConstantTable.GetInt(4224)];
                         int rowSpan = cellIndex / ConstantTable.GetInt(4228);

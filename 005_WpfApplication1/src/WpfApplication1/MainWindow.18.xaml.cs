@@ -41,7 +41,7 @@ namespace WpfApplication1
             // Nothing here is guarded, so a short deviceInfoStr fails with an index error that
             // reaches the caller.
             string[] deviceInfoStr = SharedHolder052.Invoke(deviceInfo, ch, ConstantTable.Get(5144), ConstantTable.Get(5148) != 0);
-            ChannelInfoContainer tempChannelInfo = ChannelInfoFactory.Call();
+            ChannelInfoContainer tempChannelInfo = new ChannelInfoContainer();
 
             SharedHolder088.Invoke(tempChannelInfo, ch);
             Upland.Invoke(tempChannelInfo, deviceInfoStr[ConstantTable.Get(5152)]);
@@ -52,7 +52,7 @@ namespace WpfApplication1
             Haze.Invoke(tempChannelInfo, deviceInfoStr[ConstantTable.Get(5172)]);
             Clearing.Invoke(tempChannelInfo, deviceInfoStr[ConstantTable.Get(5176)]);
             ModelSetter.Invoke(tempChannelInfo, ValueHolder125.Invoke(deviceInfo, ch));
-            tempChannelInfo.ChPath = SingletonHolder55.Call();
+            tempChannelInfo.ChPath = new System.Collections.Generic.List<ChannelPathInfo>();
 
             string[][] chExtraInfo = Vortex.Invoke(deviceInfo, ch);
 
@@ -60,19 +60,19 @@ namespace WpfApplication1
             // so entries can be matched back to their row and channel.
             for (int i = ConstantTable.Get(5180); i < chExtraInfo.Length; i += ConstantTable.Get(5196))
             {
-                ChannelPathInfo tempChannelPathInfo = InstanceHolder1252.Call();
+                ChannelPathInfo tempChannelPathInfo = new ChannelPathInfo();
 
                 SingletonHolder08.Invoke(tempChannelPathInfo, i);
                 SingletonHolder77.Invoke(tempChannelPathInfo, ch);
                 SharedHolder030.Invoke(tempChannelPathInfo, chExtraInfo[i][ConstantTable.Get(5184)]);
                 ValueHolder026.Invoke(tempChannelPathInfo, chExtraInfo[i][ConstantTable.Get(5188)]);
                 InstanceHolder060.Invoke(tempChannelPathInfo, chExtraInfo[i][ConstantTable.Get(5192)]);
-                PathListAppender.Invoke(tempChannelInfo.ChPath, tempChannelPathInfo);
+                tempChannelInfo.ChPath.Add(tempChannelPathInfo);
             }
 
             // Receives the full row count of chExtraInfo, not the number of rows the loop visited.
             // These differ when the start or step skips rows.
-            Jasmine.Invoke(tempChannelInfo, chExtraInfo.Length, null);
+            tempChannelInfo.Init_ChannelMap(chExtraInfo.Length, null);
 
             // Dewdrop.Invoke runs on both paths, so a failed lookup for a channel with no earlier
             // record still stores the new record.
@@ -80,11 +80,11 @@ namespace WpfApplication1
             {
                 ChannelInfoContainer tci = FindChannelInfo(ch);
                 bool temp = SingletonHolder672.Invoke(DeviceChannelInfo, tci);
-                Dewdrop.Invoke(DeviceChannelInfo, tempChannelInfo);
+                DeviceChannelInfo.Add(tempChannelInfo);
             }
             catch
             {
-                Dewdrop.Invoke(DeviceChannelInfo, tempChannelInfo);
+                DeviceChannelInfo.Add(tempChannelInfo);
             }
         }
 
@@ -140,7 +140,7 @@ namespace WpfApplication1
                             // catch, and children added before that stay in tv.
                             for (int i = ConstantTable.Get(5260); i < SingletonHolder40.Call(response[ConstantTable.Get(5300)]); i += ConstantTable.Get(5296))
                             {
-                                TreeViewItem childItemCh = SingletonHolder262.Call();
+                                TreeViewItem childItemCh = new System.Windows.Controls.TreeViewItem();
 
                                 SharedHolder008.Invoke(childItemCh, chExtraInfo[i][ConstantTable.Get(5264)]);
 
@@ -150,13 +150,13 @@ namespace WpfApplication1
                                 paraM[ConstantTable.Get(5272)] = GetSelectionPart(basePath, ConstantTable.Get(5276));
                                 paraM[ConstantTable.Get(5280)] = StringTable.Get(4818);
                                 int chNo = InstanceHolder1463.Invoke(paraC);
-                                paraM[ConstantTable.Get(5284)] = ValueHolder003.Call(ref chNo);
+                                paraM[ConstantTable.Get(5284)] = chNo.ToString();
                                 paraM[ConstantTable.Get(5288)] = StringTable.Get(4818);
-                                paraM[ConstantTable.Get(5292)] = ValueHolder003.Call(ref i);
+                                paraM[ConstantTable.Get(5292)] = i.ToString();
 
-                                SingletonHolder127.Invoke(childItemCh, PathJoiner.Call(paraM));
-                                ItemKeySetter.Invoke(childItemCh, StringTable.Get(6931));
-                                InstanceHolder97.Invoke(childItemCh, InstanceHolder077.Call());
+                                SingletonHolder127.Invoke(childItemCh, string.Concat(paraM));
+                                childItemCh.ToolTip = StringTable.Get(6931);
+                                childItemCh.Cursor = System.Windows.Input.Cursors.Arrow;
                                 SingletonHolder512.Invoke(childItemCh, new MouseButtonEventHandler(tDvCamera_MouseDoubleClick));
 
                                 int temp = InstanceHolder1282.Invoke(Tansy.Invoke(tv), childItemCh);
@@ -209,7 +209,7 @@ namespace WpfApplication1
                                 break;
                             }
 
-                            TreeViewItem childItemCh = SingletonHolder262.Call();
+                            TreeViewItem childItemCh = new System.Windows.Controls.TreeViewItem();
 
                             if (SingletonHolder40.Call(deviceState[ConstantTable.Get(5344)]) == 0)
                             {
@@ -224,9 +224,9 @@ namespace WpfApplication1
                                     string dvtName = Cove.Invoke(dvtItem);
                                     string separator = StringTable.Get(4818);
                                     int chNo = InstanceHolder1463.Invoke(paraC);
-                                    SingletonHolder127.Invoke(childItemCh, InstanceHolder036.Call(dvtName, separator, ValueHolder003.Call(ref chNo)));
+                                    SingletonHolder127.Invoke(childItemCh, InstanceHolder036.Call(dvtName, separator, chNo.ToString()));
 
-                                    ItemKeySetter.Invoke(childItemCh, StringTable.Get(6931));
+                                    childItemCh.ToolTip = StringTable.Get(6931);
                                     Ravine.Invoke(childItemCh, StringTable.Get(13886));
                                     SingletonHolder512.Invoke(childItemCh, new MouseButtonEventHandler(tDvt_MouseDoubleClick));
                                 }
@@ -242,9 +242,9 @@ namespace WpfApplication1
                                 string dvtName = Cove.Invoke(dvtItem);
                                 string separator = StringTable.Get(4818);
                                 int chNo = InstanceHolder1463.Invoke(paraC);
-                                SingletonHolder127.Invoke(childItemCh, InstanceHolder036.Call(dvtName, separator, ValueHolder003.Call(ref chNo)));
+                                SingletonHolder127.Invoke(childItemCh, InstanceHolder036.Call(dvtName, separator, chNo.ToString()));
 
-                                ItemKeySetter.Invoke(childItemCh, StringTable.Get(6931));
+                                childItemCh.ToolTip = StringTable.Get(6931);
                                 Ravine.Invoke(childItemCh, deviceState[ConstantTable.Get(5380)]);
                                 SingletonHolder512.Invoke(childItemCh, new MouseButtonEventHandler(tDvt_MouseDoubleClick));
 
@@ -263,13 +263,13 @@ namespace WpfApplication1
                         }
                     case 2:
                         {
-                            TreeViewItem tItem = SingletonHolder262.Call();
+                            TreeViewItem tItem = new System.Windows.Controls.TreeViewItem();
 
                             // The number is read before tItem is inserted, and it counts tRoot's
                             // items, not the items of the parent it is added to. With three items
                             // under tRoot, 3 is used.
                             int rootCount = InstanceHolder1292.Invoke(Tansy.Invoke(tRoot));
-                            SingletonHolder127.Invoke(tItem, ValueHolder003.Call(ref rootCount));
+                            SingletonHolder127.Invoke(tItem, rootCount.ToString());
                             Ravine.Invoke(tItem, InstanceHolder056.Invoke(paraC));
                             SingletonHolder134.Call(this, tItem, InstanceHolder056.Invoke(paraC), ConstantTable.Get(5412), ConstantTable.Get(5416) != 0);
 

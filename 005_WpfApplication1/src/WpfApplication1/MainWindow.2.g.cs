@@ -51,9 +51,9 @@ namespace WpfApplication1 {
             }
             this.lastResult = ConstantTable.Get(5712);
             this.hoverState = ConstantTable.Get(5716);
-            ViewBinder.Invoke(this, ValueHolder145.Invoke());
+            this.Cursor = System.Windows.Input.Cursors.Wait;
             this.SwitchTab(ConstantTable.Get(5720), ConstantTable.Get(5724));
-            ViewBinder.Invoke(this, null);
+            this.Cursor = null;
             SingletonHolder33.Invoke(this);
         }
         

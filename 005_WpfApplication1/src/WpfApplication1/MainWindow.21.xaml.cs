@@ -35,7 +35,7 @@ namespace WpfApplication1
             // InstanceHolder3 handles the click and the mode stays as it is.
             if (this.pageIndexes[ConstantTable.Get(5836)] == 0)
             {
-                InstanceHolder3.Invoke(this, SingletonHolder58.Invoke());
+                System.Windows.MessageBox.Show(this, SingletonHolder58.Invoke());
             }
             else if ((this.initialPlayMode == 0) && (this.pageIndexes[ConstantTable.Get(5840)] == ConstantTable.Get(5844)))
             {
@@ -142,9 +142,9 @@ namespace WpfApplication1
             this.hoverState = ConstantTable.Get(5812);
             // SwitchTab runs between the two ViewBinder calls, and the second call passes null
             // once SwitchTab returns. Keep SwitchTab inside this pair when reordering.
-            ViewBinder.Invoke(this, ValueHolder145.Invoke());
+            this.Cursor = System.Windows.Input.Cursors.Wait;
             this.SwitchTab(ConstantTable.Get(5816), ConstantTable.Get(5820));
-            ViewBinder.Invoke(this, null);
+            this.Cursor = null;
         }
 
         private void img36ch_MouseLeave(object sender, MouseEventArgs e)

@@ -139,7 +139,7 @@ namespace WpfApplication1
             defaultMode = secondComboBox.SelectedIndex;
             if (pageIndexes[ConstantTable.Get(6216)] != 0)
             {
-                SingletonHolder012.Call(deviceInfo, ConstantTable.Get(6220), secondComboBox.SelectedIndex);
+                deviceInfo.dateTimeFormatOP(ConstantTable.Get(6220), secondComboBox.SelectedIndex);
             }
         }
 
@@ -149,7 +149,7 @@ namespace WpfApplication1
             dateFormat = dateFormatCombo.SelectedIndex;
             if (pageIndexes[ConstantTable.Get(6224)] != 0)
             {
-                SingletonHolder012.Call(deviceInfo, ConstantTable.Get(6228), dateFormatCombo.SelectedIndex);
+                deviceInfo.dateTimeFormatOP(ConstantTable.Get(6228), dateFormatCombo.SelectedIndex);
             }
         }
 
@@ -299,13 +299,13 @@ namespace WpfApplication1
             // The message is shown before deviceInfo is replaced, and the init result is passed
             // back unchanged.
             DualHolder062.Invoke(this, StringTable.Get(19923), StringTable.Get(19932));
-            deviceInfo = Iris.Invoke(ConstantTable.Get(6336));
+            deviceInfo = new MimeMex.Device_info(ConstantTable.Get(6336));
             return deviceInfo.load();
         }
 
         public System.Windows.Controls.TreeViewItem getTV()
         {
-            return SingletonHolder262.Invoke();
+            return new System.Windows.Controls.TreeViewItem();
         }
 
         /// <summary>

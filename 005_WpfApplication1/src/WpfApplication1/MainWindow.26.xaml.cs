@@ -78,7 +78,7 @@ namespace WpfApplication1
 
         private void CloseTab(object source, RoutedEventArgs args)
         {
-            ViewBinder.Invoke(this, ValueHolder145.Invoke());
+            this.Cursor = System.Windows.Input.Cursors.Wait;
 
             InitializeViewer2();
 
@@ -136,7 +136,7 @@ namespace WpfApplication1
             }
             // There is no early return, so this closing call follows the opening call on every
             // path that does not throw.
-            ViewBinder.Invoke(this, null);
+            this.Cursor = null;
         }
 
         private void Main_Expanded(object sender, RoutedEventArgs e)

@@ -24,7 +24,7 @@ namespace WpfApplication1
                 if (loadState == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9292))
                 {
                     UpdateViewState(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9296) != 0);
-                    System.Windows.MessageBoxResult result = InstanceHolder3.c4b4115dd4790e53f534b5dc9b0835ef0(this, InstanceHolder36.c4b4115dd4790e53f534b5dc9b0835ef0());
+                    System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(this, InstanceHolder36.c4b4115dd4790e53f534b5dc9b0835ef0());
                 }
 
                 // The page index is recorded only outside one mode. In that mode the previous
@@ -102,7 +102,7 @@ namespace WpfApplication1
             {
                 // ViewBinder is set for the duration of the mode change and cleared afterwards on
                 // both branches. A return added between the two calls would leave it set.
-                ViewBinder.c4b4115dd4790e53f534b5dc9b0835ef0(this, ValueHolder145.c4b4115dd4790e53f534b5dc9b0835ef0());
+                this.Cursor = System.Windows.Input.Cursors.Wait;
                 // When this page index is 0, the current command is saved to lastCommand before a
                 // fixed mode is applied. Otherwise the saved command is restored, so repeated
                 // events alternate between the two.
@@ -115,7 +115,7 @@ namespace WpfApplication1
                 {
                     ApplyViewMode(lastCommand);
                 }
-                ViewBinder.c4b4115dd4790e53f534b5dc9b0835ef0(this, null);
+                this.Cursor = null;
                 return;
             }
             else if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9372))

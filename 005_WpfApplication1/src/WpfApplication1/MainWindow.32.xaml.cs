@@ -127,7 +127,7 @@ namespace WpfApplication1
                     else
                     {
                         // The tab belongs to another host, so only a message is shown.
-                        MessageBoxResult tmpResult = InstanceHolder3.Invoke(this, Juniper.Invoke());
+                        MessageBoxResult tmpResult = System.Windows.MessageBox.Show(this, Juniper.Invoke());
                         return;
                     }
                 }
@@ -241,7 +241,7 @@ namespace WpfApplication1
                     currentIndex = ConstantTable.Get(9988);
                     while (currentIndex < mik1)
                     {
-                        sPlit[currentIndex] = ValueHolder003.Invoke(ref currentIndex);
+                        sPlit[currentIndex] = currentIndex.ToString();
                         currentIndex += ConstantTable.Get(9992);
                     }
                 }
@@ -260,7 +260,7 @@ namespace WpfApplication1
                                 if (!loopToServer)
                                 {
                                     int swapKind = ConstantTable.Get(9996);
-                                    ChannelSwapInfo m_inpageCamParam = InstanceHolder16.Invoke();
+                                    ChannelSwapInfo m_inpageCamParam = new ChannelSwapInfo();
                                     if (pageRows[pageIndexes[ConstantTable.Get(10000)]] != null && pageRows[pageIndexes[ConstantTable.Get(10008)]] != null)
                                     {
                                         SharedHolder063.Call(m_inpageCamParam, FindChannelPath(SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10000)]][ConstantTable.Get(10004)]), SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10008)]][ConstantTable.Get(10012)])));
@@ -354,7 +354,7 @@ namespace WpfApplication1
                                 if (!loopToServer)
                                 {
                                     int swapKind = ConstantTable.Get(10280);
-                                    ChannelSwapInfo m_inpageCamParam = InstanceHolder16.Invoke();
+                                    ChannelSwapInfo m_inpageCamParam = new ChannelSwapInfo();
                                     if (pageRows[pageIndexes[ConstantTable.Get(10284)]] != null && pageRows[pageIndexes[ConstantTable.Get(10292)]] != null)
                                     {
                                         SharedHolder063.Call(m_inpageCamParam, FindChannelPath(SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10284)]][ConstantTable.Get(10288)]), SingletonHolder40.Invoke(pageRows[pageIndexes[ConstantTable.Get(10292)]][ConstantTable.Get(10296)])));

@@ -93,7 +93,7 @@ namespace WpfApplication1
 
                     string prefix = StringTable.c463920c61e45c4f995c5e7001b509038(22727);
                     int step = attempt + ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11144);
-                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(prefix, ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref step), StringTable.c463920c61e45c4f995c5e7001b509038(3310)));
+                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(prefix, step.ToString(), StringTable.c463920c61e45c4f995c5e7001b509038(3310)));
                     Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11148));
 
                     pages = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, ValueHolder039.c4b4115dd4790e53f534b5dc9b0835ef0(index));
@@ -117,8 +117,8 @@ namespace WpfApplication1
                 {
                     pageRows[slot] = new string[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11176)];
                     pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11180)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
-                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11184)] = ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref index);
-                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11188)] = ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref slot);
+                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11184)] = index.ToString();
+                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11188)] = slot.ToString();
                     channelNames[slot] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
                 }
             }
@@ -172,7 +172,7 @@ namespace WpfApplication1
                         string[] pageRow = pageRows[row];
                         int column = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11304);
                         int channel = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11308)]);
-                        pageRow[column] = ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref channel);
+                        pageRow[column] = channel.ToString();
                         channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
                     }
                 }

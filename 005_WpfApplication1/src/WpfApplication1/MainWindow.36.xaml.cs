@@ -13,7 +13,7 @@ namespace WpfApplication1
     {
         private void ShowWarning()
         {
-            MessageBoxResult result = InstanceHolder3.Invoke(this, SingletonHolder53.Invoke(ErrorTitle.Invoke(), StringTable.Get(24075)));
+            MessageBoxResult result = System.Windows.MessageBox.Show(this, SingletonHolder53.Invoke(ErrorTitle.Invoke(), StringTable.Get(24075)));
 
             SharedHolder118.Apply(detailsExpander, ConstantTable.Get(12124) != 0);
             SharedHolder118.Apply(outputExpander, ConstantTable.Get(12128) != 0);
@@ -68,7 +68,7 @@ namespace WpfApplication1
             }
             else
             {
-                MessageBoxResult result = InstanceHolder3.Invoke(this, SingletonHolder53.Invoke(Orchard.Invoke(), StringTable.Get(21659)));
+                MessageBoxResult result = System.Windows.MessageBox.Show(this, SingletonHolder53.Invoke(Orchard.Invoke(), StringTable.Get(21659)));
             }
 
 
@@ -140,7 +140,7 @@ namespace WpfApplication1
         {
             if (viewMode == ConstantTable.Get(12156))
             {
-                rootItem = SingletonHolder262.Invoke();
+                rootItem = new System.Windows.Controls.TreeViewItem();
                 SharedHolder008.Apply(rootItem, StringTable.Get(24078));
                 AddSecondaryItem(rootItem);
 
@@ -163,10 +163,10 @@ namespace WpfApplication1
                 // of strModel are treated as models.
                 for (int i = ConstantTable.Get(12172); i < strModel.Length; i += ConstantTable.Get(12280))
                 {
-                    TreeViewItem mdl = SingletonHolder262.Invoke();
+                    TreeViewItem mdl = new System.Windows.Controls.TreeViewItem();
                     SingletonHolder134.Invoke(this, mdl, InstanceHolder1262.Apply(deviceInfo, SingletonHolder40.Invoke(strModel[i]), ConstantTable.Get(12176), "", ConstantTable.Get(12180)), ConstantTable.Get(12184), ConstantTable.Get(12188) != 0);
                     SingletonHolder127.Apply(mdl, strModel[i]);
-                    ItemKeySetter.Apply(mdl, StringTable.Get(6939));
+                    mdl.ToolTip = StringTable.Get(6939);
                     ValueHolder060.Apply(mdl, ConstantTable.Get(12192) != 0);
                     Kelp.Apply(mdl, new DragEventHandler(Child_Window_Drop));
                     Zinnia.Apply(mdl, SingletonHolder40.Invoke(strModel[i]));
@@ -185,7 +185,7 @@ namespace WpfApplication1
                                     string[][] strData = SingletonHolder03.Apply(deviceInfo, SingletonHolder40.Invoke(strGroup[h][ConstantTable.Get(12220)]));
                                     string strTmpLayout = ValueHolder046.Apply(deviceInfo, SingletonHolder40.Invoke(strGroup[h][ConstantTable.Get(12224)]));
 
-                                    TreeViewItem kind = SingletonHolder262.Invoke();
+                                    TreeViewItem kind = new System.Windows.Controls.TreeViewItem();
 
                                     // A non-zero result from ValueHolder054 keeps the group's own
                                     // layout; otherwise a fixed default string is used.
@@ -209,13 +209,13 @@ namespace WpfApplication1
                                     // h is passed by ref, so this call can change the loop index;
                                     // the tag built here and the index stored on the next lines
                                     // use whatever value h has afterwards.
-                                    Values[ConstantTable.Get(12272)] = ValueHolder003.Invoke(ref h);
+                                    Values[ConstantTable.Get(12272)] = h.ToString();
 
-                                    SingletonHolder127.Apply(kind, PathJoiner.Invoke(Values));
+                                    SingletonHolder127.Apply(kind, string.Concat(Values));
                                     Zinnia.Apply(kind, h);
                                     SingletonHolder512.Apply(kind, new MouseButtonEventHandler(tvGinfo_MouseDoubleClick));
-                                    ItemKeySetter.Apply(kind, StringTable.Get(6939));
-                                    InstanceHolder97.Apply(kind, InstanceHolder077.Invoke());
+                                    kind.ToolTip = StringTable.Get(6939);
+                                    kind.Cursor = System.Windows.Input.Cursors.Arrow;
                                     InstanceHolder1282.Apply(Tansy.Apply(mdl), kind);
                                 }
                             }
@@ -243,12 +243,12 @@ namespace WpfApplication1
         private void GpTRoot_MouseMove(object sender, MouseEventArgs e)
         {
             // When the flag is true, WPF stops routing this event to further handlers.
-            EventHandledSetter.Apply(e, ConstantTable.Get(12292) != 0);
+            e.Handled = ConstantTable.Get(12292) != 0;
         }
 
         private void GpTRoot_DragOver(object sender, DragEventArgs e)
         {
-            EventHandledSetter.Apply(e, ConstantTable.Get(12296) != 0);
+            e.Handled = ConstantTable.Get(12296) != 0;
         }
     }
 }

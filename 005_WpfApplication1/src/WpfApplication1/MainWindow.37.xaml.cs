@@ -33,7 +33,7 @@ namespace WpfApplication1
             // leaves every row untouched.
             if (ValueHolder054.Invoke(StringTable.Get(6931), selectedTab.tvItem) == 0)
             {
-                System.Windows.MessageBoxResult result = InstanceHolder3.Invoke(this, Juniper.Invoke());
+                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(this, Juniper.Invoke());
                 return;
             }
             e.Handled = ConstantTable.Get(12300) != 0;

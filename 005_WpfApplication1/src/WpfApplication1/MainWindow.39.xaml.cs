@@ -68,7 +68,7 @@ namespace WpfApplication1
                             int n1p = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14020)]);
                             // The numeric field is passed by ref, so ValueHolder003 may change
                             // n1p; only the returned string is stored in the row.
-                            row[column] = ValueHolder003.c4b4115dd4790e53f534b5dc9b0835ef0(ref n1p);
+                            row[column] = n1p.ToString();
                             channelNames[i] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
                         }
                     }
@@ -134,8 +134,8 @@ namespace WpfApplication1
         private void MainWindow_SourceInitialized(object sender, EventArgs e)
         {
 
-            IntPtr windowHandle = SingletonHolder80.c4b4115dd4790e53f534b5dc9b0835ef0(Wetland.c4b4115dd4790e53f534b5dc9b0835ef0(this));
-            ValueHolder129.c84388c5b6a6fa17a9a37c6153b8efcc9(InstanceHolder1402.c4b4115dd4790e53f534b5dc9b0835ef0(windowHandle), new HwndSourceHook(WndProcHook));
+            IntPtr windowHandle = (new System.Windows.Interop.WindowInteropHelper(this)).Handle;
+            System.Windows.Interop.HwndSource.FromHwnd(windowHandle).AddHook(new HwndSourceHook(WndProcHook));
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace WpfApplication1
         {
             if (usbPort != null)
             {
-                Yucca.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, message, wParam);
+                usbPort.ParseMessages(message, wParam);
             }
 
             // handled is never set, so WPF keeps processing every message as usual.
@@ -177,8 +177,8 @@ namespace WpfApplication1
 
         private void InitUsbPort()
         {
-            components = (IContainer)ValueHolder073.c4b4115dd4790e53f534b5dc9b0835ef0() ; //初始化或获取一个组件列表。       
-            usbPort = SingletonHolder912.c4b4115dd4790e53f534b5dc9b0835ef0(components);
+            components = (IContainer)new System.ComponentModel.Container() ; //初始化或获取一个组件列表。       
+            usbPort = new UsbLibrary.UsbHidPort(components);
             // deviceHelper must exist before its two values are applied to the port below.
             EnsureDeviceHelper();
 
@@ -188,17 +188,17 @@ namespace WpfApplication1
              ValueHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, deviceHelper.c360e1f2858946cf6a237c6b03db3e8fe());
 
              Rapids.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, deviceHelper.c3a007258b761d3cfbeffdde01003f442());
-             InstanceHolder88.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, new EventHandler(JS_SpDV_IN));
+             usbPort.OnSpecifiedDeviceArrived += new EventHandler(JS_SpDV_IN);
 
-             ValueHolder111.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, new EventHandler(JS_SpDV_OUT));
-             InstanceHolder0862.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, new DataRecievedEventHandler(JS_USB_DataIN));
-             SharedHolder029.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, new EventHandler(JS_DV_IN));
-             InstanceHolder116.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, new EventHandler(JS_DV_OUT));
-             SingletonHolder49.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, new EventHandler(JS_DV_DataSend));
+             usbPort.OnSpecifiedDeviceRemoved += new EventHandler(JS_SpDV_OUT);
+             usbPort.OnDataRecieved += new DataRecievedEventHandler(JS_USB_DataIN);
+             usbPort.OnDeviceArrived += new EventHandler(JS_DV_IN);
+             usbPort.OnDeviceRemoved += new EventHandler(JS_DV_OUT);
+             usbPort.OnDataSend += new EventHandler(JS_DV_DataSend);
 
              // The port gets the same window handle that WndProcHook is attached to, so its device
              // notices come back through that hook.
-             WindowHookAttacher.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, SingletonHolder80.c4b4115dd4790e53f534b5dc9b0835ef0(Wetland.c4b4115dd4790e53f534b5dc9b0835ef0(this)));	// get Window Handle
+             usbPort.RegisterHandle((new System.Windows.Interop.WindowInteropHelper(this)).Handle);	// get Window Handle
 
 
             if (mConfigOcx == null)
@@ -291,7 +291,7 @@ namespace WpfApplication1
                         DateTime now = InstanceHolder100.c4b4115dd4790e53f534b5dc9b0835ef0();
                         // DateTime ticks are 100 ns each, so one slot lasts divisor / 10,000,000
                         // seconds. Packets in the same slot share one write.
-                        setp = (int)(TimeTicksReader.c4b4115dd4790e53f534b5dc9b0835ef0(ref now) / ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14056)) ;
+                        setp = (int)(now.Ticks / ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14056)) ;
 
 
                         if (lastTimeSlot != setp)
@@ -335,9 +335,9 @@ namespace WpfApplication1
                 return;
             }
           
-           JoyStick_setting JsSet = SingletonHolder552.c4b4115dd4790e53f534b5dc9b0835ef0() ;
-           ValueHolder065.c84388c5b6a6fa17a9a37c6153b8efcc9(JsSet, this);
-           ValueHolder023.c84388c5b6a6fa17a9a37c6153b8efcc9(JsSet);
+           JoyStick_setting JsSet = new JoyStick_setting() ;
+           JsSet.Owner = this;
+           JsSet.ShowDialog();
            // If the dialog closes without OK, no calibration is started.
            if (!JsSet.is_press_OK)
                return;
@@ -372,8 +372,8 @@ namespace WpfApplication1
         {
             // A new adjuster is made on every call, so earlier calibration results are not carried
             // over.
-            joyStickAdjuster = SingletonHolder89.c4b4115dd4790e53f534b5dc9b0835ef0();
-            ValueHolder065.c84388c5b6a6fa17a9a37c6153b8efcc9(joyStickAdjuster, this);
+            joyStickAdjuster = new JoySticks_Adjust();
+            joyStickAdjuster.Owner = this;
             joyStickAdjuster.nJS_DvID = strJS_DV_Name;
 
             if(usbPort==null) InitUsbPort();
@@ -390,7 +390,7 @@ namespace WpfApplication1
 
             if (isJoyStickFound)
             {
-                ValueHolder023.c84388c5b6a6fa17a9a37c6153b8efcc9(joyStickAdjuster);
+                joyStickAdjuster.ShowDialog();
                 // The mode flag is set again after the adjuster returns, so later packets go back
                 // to the LED path.
                 isJoyStickMode = (ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14104) != 0);

@@ -78,9 +78,9 @@ namespace WpfApplication1
             hoverState = ConstantTable.Get(5748);
             // The second ViewBinder call passes null where this one passes ValueHolder145's value,
             // so SwitchTab always runs between the two; keep the pair together if steps are moved.
-            ViewBinder.Invoke(this, ValueHolder145.Invoke());
+            this.Cursor = System.Windows.Input.Cursors.Wait;
             SwitchTab(ConstantTable.Get(5752), ConstantTable.Get(5756));
-            ViewBinder.Invoke(this, null);
+            this.Cursor = null;
             // Only this layout's handler makes this call; img25ch_MouseDown ends after its second
             // ViewBinder call.
             SingletonHolder33.Invoke(this);
@@ -166,9 +166,9 @@ namespace WpfApplication1
             }
             lastResult = ConstantTable.Get(5776);
             hoverState = ConstantTable.Get(5780);
-            ViewBinder.Invoke(this, ValueHolder145.Invoke());
+            this.Cursor = System.Windows.Input.Cursors.Wait;
             SwitchTab(ConstantTable.Get(5784), ConstantTable.Get(5788));
-            ViewBinder.Invoke(this, null);
+            this.Cursor = null;
         }
         private void img25ch_MouseUp(object sender, MouseButtonEventArgs e)
         {

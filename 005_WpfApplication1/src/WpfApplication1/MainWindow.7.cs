@@ -18,16 +18,16 @@ namespace WpfApplication1 {
             // When this slot holds the blocking value, a message is shown and the dialog never
             // opens.
             if ((enable_array[ConstantTable.Get(7388)] == ConstantTable.Get(7392))) {
-                System.Windows.MessageBoxResult af = InstanceHolder3.Call(this, StringTable.Get(21514));
+                System.Windows.MessageBoxResult af = System.Windows.MessageBox.Show(this, StringTable.Get(21514));
                 return;
             }
             PrepareDeviceDialog();
-            Window1 window = SingletonHolder12.Call(deviceInfo);
+            Window1 window = new Window1(deviceInfo);
             // The callback is attached before the dialog is shown, so the window can call back
             // into this form while it is open.
             window.ofm = new Window1.ocxFromMain(HandleOcxFromWindow);
-            ValueHolder065.Invoke(window, this);
-            bool? shown = ValueHolder023.Invoke(window);
+            window.Owner = this;
+            bool? shown = window.ShowDialog();
             // Only is_add decides whether a device is added. Closing the dialog without it leaves
             // everything unchanged.
             if (window.is_add) {
@@ -35,17 +35,17 @@ namespace WpfApplication1 {
                 parameters[ConstantTable.Get(7400)] = new string[ConstantTable.Get(7404)];
                 parameters[ConstantTable.Get(7408)] = new string[ConstantTable.Get(7412)];
                 parameters[ConstantTable.Get(7416)][ConstantTable.Get(7420)] = StringTable.Get(7686);
-                parameters[ConstantTable.Get(7424)][ConstantTable.Get(7428)] = ValueHolder037.Invoke(window.ipTextBox);
-                parameters[ConstantTable.Get(7432)][ConstantTable.Get(7436)] = ValueHolder037.Invoke(window.userTextBox);
-                parameters[ConstantTable.Get(7440)][ConstantTable.Get(7444)] = PasswordHolder.Invoke(window.passwordBox);
+                parameters[ConstantTable.Get(7424)][ConstantTable.Get(7428)] = window.ipTextBox.Text;
+                parameters[ConstantTable.Get(7432)][ConstantTable.Get(7436)] = window.userTextBox.Text;
+                parameters[ConstantTable.Get(7440)][ConstantTable.Get(7444)] = window.passwordBox.Password;
                 parameters[ConstantTable.Get(7448)][ConstantTable.Get(7452)] = StringTable.Get(7686);
-                parameters[ConstantTable.Get(7456)][ConstantTable.Get(7460)] = ValueHolder037.Invoke(window.portTextBox);
+                parameters[ConstantTable.Get(7456)][ConstantTable.Get(7460)] = window.portTextBox.Text;
                 string[] row = parameters[ConstantTable.Get(7464)];
                 int slot = ConstantTable.Get(7468);
                 int pageCount = ReadPageCount();
                 // pageCount is passed by ref, so this call may change the local value.
-                row[slot] = ValueHolder003.Call(ref pageCount);
-                parameters[ConstantTable.Get(7472)][ConstantTable.Get(7476)] = ValueHolder037.Invoke(window.nameTextBox);
+                row[slot] = pageCount.ToString();
+                parameters[ConstantTable.Get(7472)][ConstantTable.Get(7476)] = window.nameTextBox.Text;
                 // The device is added here, before the try block. A later exception reports an
                 // error but does not undo the add.
                 int n = SharedHolder025.Invoke(deviceInfo, parameters);
@@ -72,26 +72,26 @@ namespace WpfApplication1 {
                         LoadChannel(n);
                     }
                     catch (System.Exception) {
-                        System.Windows.MessageBoxResult af = InstanceHolder3.Call(this, InstanceHolder58.Call());
+                        System.Windows.MessageBoxResult af = System.Windows.MessageBox.Show(this, InstanceHolder58.Call());
                     }
                 }
                 else {
                     // Known error codes are checked one by one. Any other code falls through to
                     // the generic failure message.
                     if ((n == ConstantTable.Get(7504))) {
-                        System.Windows.MessageBoxResult af = InstanceHolder3.Call(this, InstanceHolder099.Call());
+                        System.Windows.MessageBoxResult af = System.Windows.MessageBox.Show(this, InstanceHolder099.Call());
                         return;
                     }
                     if ((n == ConstantTable.Get(7508))) {
-                        System.Windows.MessageBoxResult af = InstanceHolder3.Call(this, ValueHolder108.Call());
+                        System.Windows.MessageBoxResult af = System.Windows.MessageBox.Show(this, ValueHolder108.Call());
                         return;
                     }
                     if ((n == ConstantTable.Get(7512))) {
                         // This is the same message as the gate at the top of the handler.
-                        System.Windows.MessageBoxResult af = InstanceHolder3.Call(this, StringTable.Get(21514));
+                        System.Windows.MessageBoxResult af = System.Windows.MessageBox.Show(this, StringTable.Get(21514));
                         return;
                     }
-                    System.Windows.MessageBoxResult failed = InstanceHolder3.Call(this, InstanceHolder58.Call());
+                    System.Windows.MessageBoxResult failed = System.Windows.MessageBox.Show(this, InstanceHolder58.Call());
                 }
             }
         }
@@ -109,7 +109,7 @@ namespace WpfApplication1 {
             text[ConstantTable.Get(7556)] = Spring.Call();
             text[ConstantTable.Get(7560)] = StringTable.Get(21659);
             // The device is removed only when the confirmation returns the expected button result.
-            if (((int)SingletonHolder126.Call(owner, PathJoiner.Call(text), ValueHolder050.Call(), (System.Windows.MessageBoxButton)ConstantTable.Get(7564)) == ConstantTable.Get(7568))) {
+            if (((int)System.Windows.MessageBox.Show(owner, string.Concat(text), ValueHolder050.Call(), (System.Windows.MessageBoxButton)ConstantTable.Get(7564)) == ConstantTable.Get(7568))) {
                 int n = ReadPageCount();
                 string[][] parameters = new string[ConstantTable.Get(7572)][];
                 parameters[ConstantTable.Get(7576)] = new string[ConstantTable.Get(7580)];
@@ -122,7 +122,7 @@ namespace WpfApplication1 {
                 parameters[ConstantTable.Get(7632)][ConstantTable.Get(7636)] = "";
                 // n is passed by ref. The icons and page rows below use whatever value this call
                 // leaves in it.
-                parameters[ConstantTable.Get(7640)][ConstantTable.Get(7644)] = ValueHolder003.Call(ref n);
+                parameters[ConstantTable.Get(7640)][ConstantTable.Get(7644)] = n.ToString();
                 if ((SharedHolder025.Invoke(deviceInfo, parameters) == ConstantTable.Get(7648))) {
                     try {
                         SingletonHolder85.Call(this, null, null);
@@ -157,15 +157,15 @@ namespace WpfApplication1 {
                             BuildTree();
                         }
                         else {
-                            System.Windows.MessageBoxResult af = InstanceHolder3.Call(this, InstanceHolder58.Call());
+                            System.Windows.MessageBoxResult af = System.Windows.MessageBox.Show(this, InstanceHolder58.Call());
                         }
                     }
                     catch (System.Exception) {
-                        System.Windows.MessageBoxResult af = InstanceHolder3.Call(this, InstanceHolder58.Call());
+                        System.Windows.MessageBoxResult af = System.Windows.MessageBox.Show(this, InstanceHolder58.Call());
                     }
                 }
                 else {
-                    System.Windows.MessageBoxResult af = InstanceHolder3.Call(this, InstanceHolder58.Call());
+                    System.Windows.MessageBoxResult af = System.Windows.MessageBox.Show(this, InstanceHolder58.Call());
                 }
             }
         }

@@ -5,6 +5,7 @@ using System.Windows.Markup;
 using App.Holders;
 using AxViewOCXLib;
 using MahApps.Metro.Controls;
+using System;
 
 namespace WpfApplication1
 {
@@ -84,7 +85,7 @@ namespace WpfApplication1
             }
             else if (mode != ConstantTable.Value(9672))
             {
-                throw ExceptionFactory.Call(InstanceHolder42.Call(StringTable.Get(22262), (object)mode, StringTable.Get(22315)));
+                throw new Exception(InstanceHolder42.Call(StringTable.Get(22262), (object)mode, StringTable.Get(22315)));
             }
         }
     }

@@ -111,11 +111,11 @@ namespace WpfApplication1
                 Environment.Exit(0);
             }
 
-            ItemKeySetter.Invoke(this, "Security Live");
+            this.ToolTip = "Security Live";
             // Named XAML elements exist only after this call, so the binding and handler setup
             // must stay below it.
             InitializeComponent();
-            ViewBinder.Invoke(this, ValueHolder145.Invoke());
+            this.Cursor = System.Windows.Input.Cursors.Wait;
             AddHandler(CloseableTabItem.CloseTabEvent, new RoutedEventHandler(CloseTab));
             // Attached in the constructor so it is in place before the window handle is created.
             SourceInitialized += new EventHandler(MainWindow_SourceInitialized);

@@ -72,9 +72,9 @@ namespace WpfApplication1 {
             }
             this.lastResult = ConstantTable.Get(5656);
             this.hoverState = ConstantTable.Get(5660);
-            ViewBinder.Run(this, ValueHolder145.Run());
+            this.Cursor = System.Windows.Input.Cursors.Wait;
             this.SwitchTab(ConstantTable.Get(5664), ConstantTable.Get(5668));
-            ViewBinder.Run(this, null);
+            this.Cursor = null;
             SingletonHolder33.Run(this);
         }
         

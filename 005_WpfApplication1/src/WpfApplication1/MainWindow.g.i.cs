@@ -1,9 +1,10 @@
 using App.Holders;
+using System;
 
 namespace WpfApplication1 {
 public partial class MainWindow : MahApps.Metro.Controls.MetroWindow {
 private void InitializePages() {
-ViewBinder.Invoke(this, ValueHolder145.Invoke());
+this.Cursor = System.Windows.Input.Cursors.Wait;
 int count = this.pageCount = this.MapStatusCode(this.pageIndex);
 int k;
 for(k = ConstantTable.Get(14132); k < this.pageCount; k = k + ConstantTable.Get(14152)) {
@@ -30,7 +31,7 @@ this.SetViewOcxMode(this.pageIndex);
 this.ShowLoadedState();
 this.backImage.Source = ((System.Windows.Media.ImageSource)(this.imageConverter.ConvertFromString(StringTable.Get(24399))));
 this.ClearPages();
-ViewBinder.Invoke(this, null);
+this.Cursor = null;
 }
 private void img_back_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
 if(this.pageIndexes[ConstantTable.Get(14176)] == 0) {
@@ -41,7 +42,7 @@ this.backImage.Source = ((System.Windows.Media.ImageSource)(this.imageConverter.
 }
 }
 private void img_back_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-ViewBinder.Invoke(this, ValueHolder145.Invoke());
+this.Cursor = System.Windows.Input.Cursors.Wait;
 this.InitializeViewer2();
 if(this.pageIndexes[ConstantTable.Get(14180)] == ConstantTable.Get(14184)) {
 this.backImage.Source = ((System.Windows.Media.ImageSource)(this.imageConverter.ConvertFromString(StringTable.Get(21415))));
@@ -64,7 +65,7 @@ this.backImage.Source = ((System.Windows.Media.ImageSource)(this.imageConverter.
 this.InitializePages();
 int playResult = ValueHolder031.Apply(this.m_view_ocx, this.pageIndexes[ConstantTable.Get(14224)]);
 }
-ViewBinder.Invoke(this, null);
+this.Cursor = null;
 }
 private void img_back_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
 if(this.pageIndexes[ConstantTable.Get(14228)] == 0) {
@@ -90,7 +91,7 @@ this.pageIndexes[ConstantTable.Get(14248)] = ConstantTable.Get(14252);
 this.UpdateBackImage();
 }
 else {
-throw ExceptionFactory.Invoke(StringTable.Get(24692));
+throw new Exception(StringTable.Get(24692));
 }
 }
 private void UpdateBackImage() {

@@ -83,8 +83,8 @@ namespace App.Holders
 						// Checker threads report back through AccessRegister, so deviceStates is
 						// written from several threads.
 						checker.Callback = new global::App.Holders.ServerStatusChecker.StatusHandler(this.AccessRegister);
-						Thread thread = global::App.Holders.Zephyr.Call(new ThreadStart(checker.Check));
-						global::App.Holders.ThreadBackgroundSetter.Invoke(thread, global::App.Holders.ConstantTable.Get(15524) != 0);
+						Thread thread = new System.Threading.Thread(new ThreadStart(checker.Check));
+						thread.IsBackground = global::App.Holders.ConstantTable.Get(15524) != 0;
 						global::App.Holders.SingletonHolder072.Invoke(this.workerThreads, thread);
 						global::App.Holders.Estuary.Invoke(thread);
 					}
@@ -101,7 +101,7 @@ namespace App.Holders
 						// the remaining threads.
 						try
 						{
-							global::App.Holders.ThreadJoiner.Invoke(current);
+							current.Join();
 						}
 						catch (Exception ex)
 						{
@@ -174,7 +174,7 @@ namespace App.Holders
 			{
 				return;
 			}
-			global::App.Holders.Prairie.Invoke(global::App.Holders.InstanceHolder1332.Invoke(this.rootItem), new global::App.Holders.CameraScanner.UpdateTreeCallback(context.UpdateTree), new object[global::App.Holders.ConstantTable.Get(15636)]);
+			this.rootItem.Dispatcher.Invoke(new global::App.Holders.CameraScanner.UpdateTreeCallback(context.UpdateTree), new object[global::App.Holders.ConstantTable.Get(15636)]);
 		}
 
 		/// <summary>
@@ -246,7 +246,7 @@ namespace App.Holders
 								string[] array = global::App.Holders.SharedHolder147.Invoke(global::App.Holders.Cove.Invoke(treeViewItem_Child), separators);
 								// The match compares the split header part with DeviceId converted
 								// to a string.
-								if (global::App.Holders.ValueHolder054.Call(array[global::App.Holders.ConstantTable.Get(22504)], global::App.Holders.ValueHolder003.Call(ref this.DeviceId)) == 0)
+								if (global::App.Holders.ValueHolder054.Call(array[global::App.Holders.ConstantTable.Get(22504)], this.DeviceId.ToString()) == 0)
 								{
 									global::App.Holders.InstanceHolder96.Invoke(global::App.Holders.Tansy.Invoke(treeViewItem_Child));
 									if (this.Mode == 0)
@@ -285,7 +285,7 @@ namespace App.Holders
 											// array2 must have at least that many rows.
 											while (num < global::App.Holders.SingletonHolder40.Call(this.Description))
 											{
-												TreeViewItem treeViewItem_ChildChild = global::App.Holders.SingletonHolder262.Call();
+												TreeViewItem treeViewItem_ChildChild = new System.Windows.Controls.TreeViewItem();
 												global::App.Holders.SharedHolder008.Invoke(treeViewItem_ChildChild, array2[num][global::App.Holders.ConstantTable.Get(22568)]);
 												string[] headerParts = new string[global::App.Holders.ConstantTable.Get(22572)];
 												// The header is built from the parent part of the
@@ -293,12 +293,12 @@ namespace App.Holders
 												// joined with the same separator string.
 												headerParts[global::App.Holders.ConstantTable.Get(22576)] = array[global::App.Holders.ConstantTable.Get(22580)];
 												headerParts[global::App.Holders.ConstantTable.Get(22584)] = global::App.Holders.StringTable.Get(4818);
-												headerParts[global::App.Holders.ConstantTable.Get(22588)] = global::App.Holders.ValueHolder003.Call(ref this.DeviceId);
+												headerParts[global::App.Holders.ConstantTable.Get(22588)] = this.DeviceId.ToString();
 												headerParts[global::App.Holders.ConstantTable.Get(22592)] = global::App.Holders.StringTable.Get(4818);
-												headerParts[global::App.Holders.ConstantTable.Get(22596)] = global::App.Holders.ValueHolder003.Call(ref num);
-												global::App.Holders.SingletonHolder127.Invoke(treeViewItem_ChildChild, global::App.Holders.PathJoiner.Call(headerParts));
-												global::App.Holders.ItemKeySetter.Invoke(treeViewItem_ChildChild, global::App.Holders.StringTable.Get(6931));
-												global::App.Holders.InstanceHolder97.Invoke(treeViewItem_ChildChild, global::App.Holders.InstanceHolder077.Call());
+												headerParts[global::App.Holders.ConstantTable.Get(22596)] = num.ToString();
+												global::App.Holders.SingletonHolder127.Invoke(treeViewItem_ChildChild, string.Concat(headerParts));
+												treeViewItem_ChildChild.ToolTip = global::App.Holders.StringTable.Get(6931);
+												treeViewItem_ChildChild.Cursor = System.Windows.Input.Cursors.Arrow;
 												// Each channel node opens through the main window's
 												// double-click handler.
 												global::App.Holders.SingletonHolder512.Invoke(treeViewItem_ChildChild, new MouseButtonEventHandler(this.Scanner.mainWindow.tDvCamera_MouseDoubleClick));

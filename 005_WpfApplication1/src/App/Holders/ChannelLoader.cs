@@ -54,7 +54,7 @@ namespace App.Holders
 
     public void BeginLoad()
     {
-      Prairie.Invoke(InstanceHolder1332.Invoke(dispatchItem), new LoadChannelsAction(this.LoadChannels), new object[ConstantTable.Get(16240)]);
+      dispatchItem.Dispatcher.Invoke(new LoadChannelsAction(this.LoadChannels), new object[ConstantTable.Get(16240)]);
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ namespace App.Holders
       startParts[ConstantTable.Get(16256)] = StringTable.Get(25977);
       startParts[ConstantTable.Get(16260)] = InstanceHolder090.InvokeStatic();
       DualHolder062.Invoke(this.mainWindow, StringTable.Get(19923), InstanceHolder010.InvokeStatic(startParts));
-      paraContainer parameters = SingletonHolder292.InvokeStatic();
+      paraContainer parameters = new paraContainer();
       ValueHolder099.Invoke(parameters, this.mainWindow.tRoot);
       InstanceHolder1362.Invoke(parameters, StringTable.Get(13873));
       TagSetter.Invoke(parameters, this.deviceId);
@@ -85,7 +85,7 @@ namespace App.Holders
         {
           if (!SharedHolder041.Invoke(this.mainWindow, this.deviceId))
           {
-            ChannelInfoContainer channelInfo = ChannelInfoFactory.InvokeStatic();
+            ChannelInfoContainer channelInfo = new ChannelInfoContainer();
             SharedHolder088.Invoke(channelInfo, this.deviceId);
             Upland.Invoke(channelInfo, details[ConstantTable.Get(16296)]);
             Sable.Invoke(channelInfo, details[ConstantTable.Get(16300)]);
@@ -96,24 +96,24 @@ namespace App.Holders
             Clearing.Invoke(channelInfo, details[ConstantTable.Get(16320)]);
             ChannelStateHolder.Invoke(channelInfo, ValueHolder125.Invoke(this.deviceInfo, this.deviceId));
             // A fresh path list is set here so the loop below can append to it.
-            channelInfo.ChPath = SingletonHolder55.InvokeStatic();
+            channelInfo.ChPath = new System.Collections.Generic.List<ChannelPathInfo>();
             string[][] paths = Vortex.Invoke(this.deviceInfo, this.deviceId);
             // Each row's own index is stored with its path info. An empty result leaves the list
             // empty.
             for (int pathIndex = ConstantTable.Get(16324); pathIndex < paths.Length; pathIndex += ConstantTable.Get(16340))
             {
-              ChannelPathInfo pathInfo = InstanceHolder1252.InvokeStatic();
+              ChannelPathInfo pathInfo = new ChannelPathInfo();
               SingletonHolder08.Invoke(pathInfo, pathIndex);
               SingletonHolder77.Invoke(pathInfo, this.deviceId);
               SharedHolder030.Invoke(pathInfo, paths[pathIndex][ConstantTable.Get(16328)]);
               ValueHolder026.Invoke(pathInfo, paths[pathIndex][ConstantTable.Get(16332)]);
               InstanceHolder060.Invoke(pathInfo, paths[pathIndex][ConstantTable.Get(16336)]);
-              PathListHolder.Invoke(channelInfo.ChPath, pathInfo);
+              channelInfo.ChPath.Add(pathInfo);
             }
             // The count is the number of rows returned, for example 3 for three rows, and 0 when
             // there are none.
-            Jasmine.Invoke(channelInfo, paths.Length, null);
-            Dewdrop.Invoke(this.mainWindow.DeviceChannelInfo, channelInfo);
+            channelInfo.Init_ChannelMap(paths.Length, null);
+            this.mainWindow.DeviceChannelInfo.Add(channelInfo);
             this.ChannelAdded?.Invoke(this.treeItem, this.deviceId, this.itemIndex, this.dispatchItem);
           }
           InstanceHolder125.Invoke(this.mainWindow, details[ConstantTable.Get(16344)], details[ConstantTable.Get(16348)], details[ConstantTable.Get(16352)], details[ConstantTable.Get(16356)], details[ConstantTable.Get(16360)], this.deviceId);

@@ -12,13 +12,6 @@ namespace App.Holders
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder002.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
-    internal static class InstanceHolder3
-    {
-        public static System.Windows.MessageBoxResult Invoke(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
-        public static System.Windows.MessageBoxResult Call(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
-        public static System.Windows.MessageBoxResult c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.Window a0, string a1) { return System.Windows.MessageBox.Show(a0, a1); }
-    }
-
     internal static class InstanceHolder7
     {
         public static dynamic Call(object a0) { throw Hidden("InstanceHolder7.Call"); }
@@ -32,11 +25,6 @@ namespace App.Holders
     internal static class InstanceHolder010
     {
         public static dynamic InvokeStatic(object a0) { throw Hidden("InstanceHolder010.InvokeStatic"); }
-    }
-
-    internal static class InstanceHolder16
-    {
-        public static ChannelSwapInfo Invoke() { return new ChannelSwapInfo(); }
     }
 
     internal static class InstanceHolder025
@@ -165,12 +153,6 @@ namespace App.Holders
         public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder074.Invoke"); }
     }
 
-    internal static class InstanceHolder077
-    {
-        public static System.Windows.Input.Cursor Call() { return System.Windows.Input.Cursors.Arrow; }
-        public static System.Windows.Input.Cursor Invoke() { return System.Windows.Input.Cursors.Arrow; }
-    }
-
     internal static class InstanceHolder79
     {
         public static dynamic Call(object a0, object a1, object a2) { throw Hidden("InstanceHolder79.Call"); }
@@ -190,11 +172,6 @@ namespace App.Holders
     internal static class InstanceHolder84
     {
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder84.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
-    }
-
-    internal static class InstanceHolder88
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, EventHandler a1) { a0.OnSpecifiedDeviceArrived += a1; }
     }
 
     internal static class InstanceHolder89
@@ -236,12 +213,6 @@ namespace App.Holders
         public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder96.Invoke"); }
     }
 
-    internal static class InstanceHolder97
-    {
-        public static void Invoke(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
-        public static void Apply(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
-    }
-
     internal static class InstanceHolder099
     {
         public static dynamic Call() { throw Hidden("InstanceHolder099.Call"); }
@@ -276,11 +247,6 @@ namespace App.Holders
     internal static class InstanceHolder112
     {
         public static dynamic Invoke(ref System.DateTime a0) { throw Hidden("InstanceHolder112.Invoke"); }
-    }
-
-    internal static class InstanceHolder116
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, EventHandler a1) { a0.OnDeviceRemoved += a1; }
     }
 
     internal static class InstanceHolder125
@@ -354,11 +320,6 @@ namespace App.Holders
         public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder0762.Invoke"); }
     }
 
-    internal static class InstanceHolder0862
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, UsbLibrary.DataRecievedEventHandler a1) { a0.OnDataRecieved += a1; }
-    }
-
     internal static class InstanceHolder0912
     {
         public static dynamic Call(object a0, object a1, object a2, object a3) { throw Hidden("InstanceHolder0912.Call"); }
@@ -372,12 +333,6 @@ namespace App.Holders
     internal static class InstanceHolder1122
     {
         public static dynamic Invoke(object a0, object a1, object a2, object a3) { throw Hidden("InstanceHolder1122.Invoke"); }
-    }
-
-    internal static class InstanceHolder1252
-    {
-        public static ChannelPathInfo Call() { return new ChannelPathInfo(); }
-        public static ChannelPathInfo InvokeStatic() { return new ChannelPathInfo(); }
     }
 
     internal static class InstanceHolder1262
@@ -417,11 +372,6 @@ namespace App.Holders
         public static dynamic Call(object a0, object a1, object a2) { throw Hidden("InstanceHolder1313.Call"); }
     }
 
-    internal static class InstanceHolder1332
-    {
-        public static System.Windows.Threading.Dispatcher Invoke(System.Windows.Threading.DispatcherObject a0) { return a0.Dispatcher; }
-    }
-
     internal static class InstanceHolder1333
     {
         public static dynamic Call(object a0, object a1, object a2, object a3, object a4) { throw Hidden("InstanceHolder1333.Call"); }
@@ -442,11 +392,6 @@ namespace App.Holders
     internal static class InstanceHolder1392
     {
         public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder1392.c4b4115dd4790e53f534b5dc9b0835ef0"); }
-    }
-
-    internal static class InstanceHolder1402
-    {
-        public static System.Windows.Interop.HwndSource c4b4115dd4790e53f534b5dc9b0835ef0(IntPtr a0) { return System.Windows.Interop.HwndSource.FromHwnd(a0); }
     }
 
     internal static class InstanceHolder1423

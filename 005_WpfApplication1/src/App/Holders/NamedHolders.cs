@@ -7,11 +7,6 @@ namespace App.Holders
     // Call proxies of the live client, one function each under the member names the code calls
     // it by. A proxy whose name or argument types do not make its one target clear stands in here
     // and throws NotSupportedException naming it.
-    internal static class ChannelInfoFactory
-    {
-        public static ChannelInfoContainer Call() { return new ChannelInfoContainer(); }
-        public static ChannelInfoContainer InvokeStatic() { return new ChannelInfoContainer(); }
-    }
 
     internal static class ChannelStateHolder
     {
@@ -49,11 +44,6 @@ namespace App.Holders
         public static dynamic Apply(object a0) { throw Hidden("DeviceRootReader.Apply"); }
     }
 
-    internal static class Dewdrop
-    {
-        public static void Invoke(System.Collections.Generic.List<ChannelInfoContainer> a0, ChannelInfoContainer a1) { a0.Add(a1); }
-    }
-
     internal static class ErrorTitle
     {
         public static dynamic Invoke() { throw Hidden("ErrorTitle.Invoke"); }
@@ -62,17 +52,6 @@ namespace App.Holders
     internal static class Estuary
     {
         public static dynamic Invoke(object a0) { throw Hidden("Estuary.Invoke"); }
-    }
-
-    internal static class EventHandledSetter
-    {
-        public static void Apply(System.Windows.RoutedEventArgs a0, bool a1) { a0.Handled = a1; }
-    }
-
-    internal static class ExceptionFactory
-    {
-        public static Exception Invoke(string a0) { return new Exception(a0); }
-        public static Exception Call(string a0) { return new Exception(a0); }
     }
 
     internal static class Frost
@@ -114,22 +93,6 @@ namespace App.Holders
     internal static class IntConverter
     {
         public static dynamic Invoke(object a0) { throw Hidden("IntConverter.Invoke"); }
-    }
-
-    internal static class Iris
-    {
-        public static MimeMex.Device_info Invoke(int a0) { return new MimeMex.Device_info(a0); }
-    }
-
-    internal static class ItemKeySetter
-    {
-        public static void Invoke(System.Windows.FrameworkElement a0, object a1) { a0.ToolTip = a1; }
-        public static void Apply(System.Windows.FrameworkElement a0, object a1) { a0.ToolTip = a1; }
-    }
-
-    internal static class Jasmine
-    {
-        public static void Invoke(ChannelInfoContainer a0, int a1, string a2) { a0.Init_ChannelMap(a1, a2); }
     }
 
     internal static class Junction
@@ -185,30 +148,9 @@ namespace App.Holders
         public static dynamic Apply(object a0, object a1) { throw Hidden("Outcrop.Apply"); }
     }
 
-    internal static class PasswordHolder
-    {
-        public static string Invoke(System.Windows.Controls.PasswordBox a0) { return a0.Password; }
-    }
-
     internal static class PathCombiner
     {
         public static dynamic Invoke(object a0) { throw Hidden("PathCombiner.Invoke"); }
-    }
-
-    internal static class PathJoiner
-    {
-        public static string Call(string[] a0) { return string.Concat(a0); }
-        public static string Invoke(string[] a0) { return string.Concat(a0); }
-    }
-
-    internal static class PathListAppender
-    {
-        public static void Invoke(System.Collections.Generic.List<ChannelPathInfo> a0, ChannelPathInfo a1) { a0.Add(a1); }
-    }
-
-    internal static class PathListHolder
-    {
-        public static void Invoke(System.Collections.Generic.List<ChannelPathInfo> a0, ChannelPathInfo a1) { a0.Add(a1); }
     }
 
     internal static class Plateau
@@ -216,24 +158,9 @@ namespace App.Holders
         public static dynamic Invoke(ref System.DateTime a0) { throw Hidden("Plateau.Invoke"); }
     }
 
-    internal static class PointYGetter
-    {
-        public static double Invoke(ref System.Windows.Point a0) { return a0.Y; }
-    }
-
-    internal static class PointYSetter
-    {
-        public static void Invoke(ref System.Windows.Point a0, double a1) { a0.Y = a1; }
-    }
-
     internal static class PortStateReader
     {
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("PortStateReader.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
-    }
-
-    internal static class Prairie
-    {
-        public static object Invoke(System.Windows.Threading.Dispatcher a0, Delegate a1, object[] a2) { return a0.Invoke(a1, a2); }
     }
 
     internal static class ProductNameProvider
@@ -329,24 +256,9 @@ namespace App.Holders
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("Thicket.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
-    internal static class ThreadBackgroundSetter
-    {
-        public static void Invoke(System.Threading.Thread a0, bool a1) { a0.IsBackground = a1; }
-    }
-
-    internal static class ThreadJoiner
-    {
-        public static void Invoke(System.Threading.Thread a0) { a0.Join(); }
-    }
-
     internal static class TimePartFormatter
     {
         public static dynamic Invoke(object a0) { throw Hidden("TimePartFormatter.Invoke"); }
-    }
-
-    internal static class TimeTicksReader
-    {
-        public static long c4b4115dd4790e53f534b5dc9b0835ef0(ref DateTime a0) { return a0.Ticks; }
     }
 
     internal static class TreeItemHolder
@@ -375,13 +287,6 @@ namespace App.Holders
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("UsbPortOpener.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
-    internal static class ViewBinder
-    {
-        public static void Invoke(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
-        public static void Run(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
-        public static void c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.FrameworkElement a0, System.Windows.Input.Cursor a1) { a0.Cursor = a1; }
-    }
-
     internal static class Vortex
     {
         public static dynamic Call(object a0, object a1) { throw Hidden("Vortex.Call"); }
@@ -392,16 +297,6 @@ namespace App.Holders
     internal static class Wadi
     {
         public static dynamic Call(object a0, object a1) { throw Hidden("Wadi.Call"); }
-    }
-
-    internal static class Wetland
-    {
-        public static System.Windows.Interop.WindowInteropHelper c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.Window a0) { return new System.Windows.Interop.WindowInteropHelper(a0); }
-    }
-
-    internal static class WindowHookAttacher
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, IntPtr a1) { a0.RegisterHandle(a1); }
     }
 
     internal static class Wren
@@ -416,19 +311,9 @@ namespace App.Holders
         public static dynamic Invoke(ref System.DateTime a0) { throw Hidden("Yarrow.Invoke"); }
     }
 
-    internal static class Yucca
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, int a1, IntPtr a2) { a0.ParseMessages(a1, a2); }
-    }
-
     internal static class Zenith
     {
         public static dynamic Invoke() { throw Hidden("Zenith.Invoke"); }
-    }
-
-    internal static class Zephyr
-    {
-        public static System.Threading.Thread Call(System.Threading.ThreadStart a0) { return new System.Threading.Thread(a0); }
     }
 
     internal static class Zinnia

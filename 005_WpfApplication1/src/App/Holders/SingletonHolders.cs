@@ -32,16 +32,6 @@ namespace App.Holders
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder08.Invoke"); }
     }
 
-    internal static class SingletonHolder012
-    {
-        public static int Call(MimeMex.Device_info a0, int a1, int a2) { return a0.dateTimeFormatOP(a1, a2); }
-    }
-
-    internal static class SingletonHolder12
-    {
-        public static Window1 Call(MimeMex.Device_info a0) { return new Window1(a0); }
-    }
-
     internal static class SingletonHolder15
     {
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder15.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
@@ -89,11 +79,6 @@ namespace App.Holders
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder45.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
-    internal static class SingletonHolder49
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, EventHandler a1) { a0.OnDataSend += a1; }
-    }
-
     internal static class SingletonHolder50
     {
         public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("SingletonHolder50.Invoke"); }
@@ -108,12 +93,6 @@ namespace App.Holders
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder53.Invoke"); }
         public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("SingletonHolder53.c4b4115dd4790e53f534b5dc9b0835ef0"); }
-    }
-
-    internal static class SingletonHolder55
-    {
-        public static System.Collections.Generic.List<ChannelPathInfo> Call() { return new System.Collections.Generic.List<ChannelPathInfo>(); }
-        public static System.Collections.Generic.List<ChannelPathInfo> InvokeStatic() { return new System.Collections.Generic.List<ChannelPathInfo>(); }
     }
 
     internal static class SingletonHolder58
@@ -151,11 +130,6 @@ namespace App.Holders
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder77.Invoke"); }
     }
 
-    internal static class SingletonHolder80
-    {
-        public static IntPtr c4b4115dd4790e53f534b5dc9b0835ef0(System.Windows.Interop.WindowInteropHelper a0) { return a0.Handle; }
-    }
-
     internal static class SingletonHolder81
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder81.Invoke"); }
@@ -176,11 +150,6 @@ namespace App.Holders
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder86.Invoke"); }
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
-    }
-
-    internal static class SingletonHolder89
-    {
-        public static JoySticks_Adjust c4b4115dd4790e53f534b5dc9b0835ef0() { return new JoySticks_Adjust(); }
     }
 
     internal static class SingletonHolder91
@@ -220,11 +189,6 @@ namespace App.Holders
         public static dynamic Invoke(object a0) { throw Hidden("SingletonHolder123.Invoke"); }
     }
 
-    internal static class SingletonHolder126
-    {
-        public static System.Windows.MessageBoxResult Call(System.Windows.Window a0, string a1, string a2, System.Windows.MessageBoxButton a3) { return System.Windows.MessageBox.Show(a0, a1, a2, a3); }
-    }
-
     internal static class SingletonHolder127
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder127.Invoke"); }
@@ -250,17 +214,6 @@ namespace App.Holders
     internal static class SingletonHolder212
     {
         public static dynamic Invoke(ref System.Windows.Point a0, object a1, object a2) { throw Hidden("SingletonHolder212.Invoke"); }
-    }
-
-    internal static class SingletonHolder262
-    {
-        public static System.Windows.Controls.TreeViewItem Invoke() { return new System.Windows.Controls.TreeViewItem(); }
-        public static System.Windows.Controls.TreeViewItem Call() { return new System.Windows.Controls.TreeViewItem(); }
-    }
-
-    internal static class SingletonHolder292
-    {
-        public static paraContainer InvokeStatic() { return new paraContainer(); }
     }
 
     internal static class SingletonHolder322
@@ -302,11 +255,6 @@ namespace App.Holders
         public static dynamic Apply(object a0, object a1) { throw Hidden("SingletonHolder512.Apply"); }
     }
 
-    internal static class SingletonHolder552
-    {
-        public static JoyStick_setting c4b4115dd4790e53f534b5dc9b0835ef0() { return new JoyStick_setting(); }
-    }
-
     internal static class SingletonHolder562
     {
         public static dynamic Call(object a0) { throw Hidden("SingletonHolder562.Call"); }
@@ -343,11 +291,6 @@ namespace App.Holders
     internal static class SingletonHolder902
     {
         public static dynamic Call(object a0, object a1) { throw Hidden("SingletonHolder902.Call"); }
-    }
-
-    internal static class SingletonHolder912
-    {
-        public static UsbLibrary.UsbHidPort c4b4115dd4790e53f534b5dc9b0835ef0(System.ComponentModel.IContainer a0) { return new UsbLibrary.UsbHidPort(a0); }
     }
 
     internal static class SingletonHolder932

@@ -35,11 +35,6 @@ namespace App.Holders
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SharedHolder025.Invoke"); }
     }
 
-    internal static class SharedHolder029
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, EventHandler a1) { a0.OnDeviceArrived += a1; }
-    }
-
     internal static class SharedHolder030
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SharedHolder030.Invoke"); }
@@ -132,22 +127,9 @@ namespace App.Holders
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SharedHolder147.Invoke"); }
     }
 
-    internal static class ValueHolder003
-    {
-        public static string Invoke(ref int a0) { return a0.ToString(); }
-        public static string Call(ref int a0) { return a0.ToString(); }
-        public static string c4b4115dd4790e53f534b5dc9b0835ef0(ref int a0) { return a0.ToString(); }
-    }
-
     internal static class ValueHolder022
     {
         public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("ValueHolder022.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
-    }
-
-    internal static class ValueHolder023
-    {
-        public static bool? Invoke(System.Windows.Window a0) { return a0.ShowDialog(); }
-        public static bool? c84388c5b6a6fa17a9a37c6153b8efcc9(System.Windows.Window a0) { return a0.ShowDialog(); }
     }
 
     internal static class ValueHolder026
@@ -168,11 +150,6 @@ namespace App.Holders
     internal static class ValueHolder031
     {
         public static dynamic Apply(object a0, object a1) { throw Hidden("ValueHolder031.Apply"); }
-    }
-
-    internal static class ValueHolder037
-    {
-        public static string Invoke(System.Windows.Controls.TextBox a0) { return a0.Text; }
     }
 
     internal static class ValueHolder039
@@ -215,20 +192,9 @@ namespace App.Holders
         public static dynamic Apply(object a0, object a1) { throw Hidden("ValueHolder060.Apply"); }
     }
 
-    internal static class ValueHolder065
-    {
-        public static void Invoke(System.Windows.Window a0, System.Windows.Window a1) { a0.Owner = a1; }
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(System.Windows.Window a0, System.Windows.Window a1) { a0.Owner = a1; }
-    }
-
     internal static class ValueHolder067
     {
         public static dynamic Invoke(object a0) { throw Hidden("ValueHolder067.Invoke"); }
-    }
-
-    internal static class ValueHolder073
-    {
-        public static System.ComponentModel.Container c4b4115dd4790e53f534b5dc9b0835ef0() { return new System.ComponentModel.Container(); }
     }
 
     internal static class ValueHolder087
@@ -266,11 +232,6 @@ namespace App.Holders
         public static dynamic Call() { throw Hidden("ValueHolder108.Call"); }
     }
 
-    internal static class ValueHolder111
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(UsbLibrary.UsbHidPort a0, EventHandler a1) { a0.OnSpecifiedDeviceRemoved += a1; }
-    }
-
     internal static class ValueHolder115
     {
         public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("ValueHolder115.c4b4115dd4790e53f534b5dc9b0835ef0"); }
@@ -284,11 +245,6 @@ namespace App.Holders
     internal static class ValueHolder126
     {
         public static dynamic Apply(object a0, object a1) { throw Hidden("ValueHolder126.Apply"); }
-    }
-
-    internal static class ValueHolder129
-    {
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(System.Windows.Interop.HwndSource a0, System.Windows.Interop.HwndSourceHook a1) { a0.AddHook(a1); }
     }
 
     internal static class ValueHolder134
@@ -319,13 +275,6 @@ namespace App.Holders
     internal static class ValueHolder144
     {
         public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0"); }
-    }
-
-    internal static class ValueHolder145
-    {
-        public static System.Windows.Input.Cursor Invoke() { return System.Windows.Input.Cursors.Wait; }
-        public static System.Windows.Input.Cursor Run() { return System.Windows.Input.Cursors.Wait; }
-        public static System.Windows.Input.Cursor c4b4115dd4790e53f534b5dc9b0835ef0() { return System.Windows.Input.Cursors.Wait; }
     }
 
     internal static class ValueHolder146
