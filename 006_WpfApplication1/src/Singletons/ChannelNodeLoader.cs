@@ -3,6 +3,8 @@ using MimeMex;
 using WpfApplication1;
 using System.Windows;
 using System.Windows.Interop;
+using System.Collections.Generic;
+using System;
 
 namespace Singletons
 {
@@ -39,7 +41,7 @@ namespace Singletons
             // LoadChannel reads and changes mainWindow members. WPF objects may only be used from
             // the thread that owns them, so the call goes through UiDispatcher rather than running
             // directly.
-            UiDispatcher.Invoke(VioletSentinel.Invoke(targetNode), new ChannelNodeLoader.LoadAction(LoadChannel), new object[IntConstants.Value(17572)]);
+            targetNode.Dispatcher.Invoke(new ChannelNodeLoader.LoadAction(LoadChannel), new object[IntConstants.Value(17572)]);
         }
 
         /// <summary>
@@ -61,22 +63,22 @@ namespace Singletons
             details[IntConstants.Value(17584)] = dvrId;
             details[IntConstants.Value(17588)] = "dvrName";
             details[IntConstants.Value(17592)] = deviceInfo.get_device_info(dvrId)[1];
-            Vortex.Invoke(owner, title, SingletonHolder041.Get(details));
-            para = PineBeacon.Get();
-            SingletonHolder99.Invoke(para, mainWindow.tRoot);
+            Vortex.Invoke(owner, title, string.Concat(details));
+            para = new paraContainer();
+            para.parent = mainWindow.tRoot;
             SingletonHolder85.Invoke(para, "NVR Access");
             PineAnchor.Invoke(para, dvrId);
             result = ParaLoader.Invoke(mainWindow, null, IntConstants.Value(17596), para);
             // A result of 0 against "ASSIGN" skips building the channel entirely. A null or too
             // short result throws here.
-            if (SingletonHolder0272.Get(result[IntConstants.Value(17600)], "ASSIGN") == 0)
+            if (string.Compare(result[IntConstants.Value(17600)], "ASSIGN") == 0)
                 Vortex.Invoke(mainWindow, "Channel Name Already Assigned", "WARNING.....");
             else
             {
                 // The indexes read below must all exist in channelData, or an
                 // IndexOutOfRangeException ends the load before the closing log.
-                channelData = ArchiveReader.Invoke(deviceInfo, dvrId, IntConstants.Value(17604), IntConstants.Value(17608) != 0);
-                channel = SingletonHolder020.Get();
+                channelData = deviceInfo.get_device_info(Convert.ToInt32(dvrId), Convert.ToInt32(IntConstants.Value(17604)), IntConstants.Value(17608) != 0);
+                channel = new ChannelInfoContainer();
                 NimbusBeacon.Invoke(channel, dvrId);
                 SingletonHolder46.Invoke(channel, channelData[IntConstants.Value(17612)]);
                 SingletonHolder136.Invoke(channel, channelData[IntConstants.Value(17616)]);
@@ -85,9 +87,9 @@ namespace Singletons
                 SingletonHolder0712.Invoke(channel, channelData[IntConstants.Value(17628)]);
                 ChannelOwnerSetter.Invoke(channel, channelData[IntConstants.Value(17632)]);
                 FlintSentinel.Invoke(channel, channelData[IntConstants.Value(17636)]);
-                ChannelPathSetter.Invoke(channel, ChannelPathResolver.Invoke(deviceInfo, dvrId));
+                channel.ChPath = (List<ChannelPathInfo>)ChannelPathResolver.Invoke(deviceInfo, dvrId);
                 // Gives the channel a fresh path list before the entries below are added to it.
-                channel.ChPath = ChannelPathFactory.Get();
+                channel.ChPath = new List<ChannelPathInfo>();
                 paths = KestrelBeacon.Invoke(deviceInfo, dvrId);
                 if (paths != null)
                 {
@@ -97,20 +99,20 @@ namespace Singletons
                         // its index. Indexes can therefore have gaps.
                         if (paths[i] != null)
                         {
-                            path = MapleSentinel.Get();
+                            path = new ChannelPathInfo();
                             PathIndexSetter.Invoke(path, i);
-                            PathChannelIdSetter.Invoke(path, dvrId);
+                            path.ChID = dvrId;
                             SingletonHolder070.Invoke(path, paths[i][IntConstants.Value(17644)]);
                             PathValueSetter.Invoke(path, paths[i][IntConstants.Value(17648)]);
                             Lantern.Invoke(path, paths[i][IntConstants.Value(17652)]);
-                            SingletonHolder1352.Invoke(channel.ChPath, path);
+                            channel.ChPath.Add(path);
                         }
                     }
                 }
                 // Passes the full array length, null rows included. It passes 0 when no path array
                 // came back.
                 SingletonHolder23.Invoke(channel, paths == null ? 0 : paths.Length, null);
-                SingletonHolder107.Invoke(mainWindow.DeviceChannelInfo, channel);
+                mainWindow.DeviceChannelInfo.Add(channel);
             }
             MainWindow closingOwner = mainWindow;
             string closingTitle = "Add New Channel";
@@ -119,7 +121,7 @@ namespace Singletons
             closingDetails[IntConstants.Value(17668)] = dvrId;
             closingDetails[IntConstants.Value(17672)] = "dvrName";
             closingDetails[IntConstants.Value(17676)] = deviceInfo.get_device_info(dvrId)[1];
-            Vortex.Invoke(closingOwner, closingTitle, SingletonHolder041.Get(closingDetails));
+            Vortex.Invoke(closingOwner, closingTitle, string.Concat(closingDetails));
         }
 
         private delegate void LoadAction();

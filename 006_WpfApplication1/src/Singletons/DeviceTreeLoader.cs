@@ -42,7 +42,7 @@ namespace Singletons
             this.rootItem = rootItem;
             // The array is sized from the device count at construction, so later growth is
             // measured from this number.
-            int deviceCount = DeviceLimitReader.Invoke(this.deviceInfo);
+            int deviceCount = this.deviceInfo.getDeviceCountInReg();
             this.deviceStates = new int[deviceCount];
             for (int i = IntConstants.Get(16976); i < deviceCount; i += IntConstants.Get(16984))
             {
@@ -58,13 +58,13 @@ namespace Singletons
         public void PollDevices()
         {
             RefreshDelegate rebuildHandler = null;
-            SingletonHolder0702.Call(IntConstants.Get(16728));
+            Thread.Sleep(IntConstants.Get(16728));
             while (true)
             {
-                SingletonHolder0702.Call(this.pollInterval);
+                Thread.Sleep(this.pollInterval);
                 // If the count shrinks, nothing is resized and the state loop below only visits
                 // indexes under the new count.
-                int deviceCount = DeviceLimitReader.Invoke(this.deviceInfo);
+                int deviceCount = this.deviceInfo.getDeviceCountInReg();
                 if (deviceCount > this.deviceStates.Length)
                 {
                     // The size of the growth decides the path: AddDevice inserts nodes for the
@@ -99,14 +99,14 @@ namespace Singletons
                     }
                     else
                     {
-                        Dispatcher dispatcher = VioletSentinel.Invoke(this.mainWindow);
+                        Dispatcher dispatcher = this.mainWindow.Dispatcher;
                         // Built once and reused by later passes of this call.
                         if (rebuildHandler == null)
                         {
                             rebuildHandler = new RefreshDelegate(this.OnRebuildTree);
                         }
 
-                        object obj = UiDispatcher.Invoke(dispatcher, rebuildHandler, new object[IntConstants.Get(16780)]);
+                        object obj = dispatcher.Invoke(rebuildHandler, new object[IntConstants.Get(16780)]);
                     }
                 }
 
@@ -122,11 +122,11 @@ namespace Singletons
                     }
                     else
                     {
-                        string[] deviceRow = ArchiveReader.Invoke(this.deviceInfo, i, IntConstants.Get(16804), IntConstants.Get(16808) != 0);
+                        string[] deviceRow = this.deviceInfo.get_device_info(Convert.ToInt32(i), Convert.ToInt32(IntConstants.Get(16804)), IntConstants.Get(16808) != 0);
                         // Only when this row field equals the resource string are the address and
                         // name taken from the row. Otherwise the state is still updated, with a
                         // null name.
-                        if (SingletonHolder0272.Call(deviceRow[IntConstants.Get(16812)], ResourceLookup.GetString(8995)) == 0)
+                        if (string.Compare(deviceRow[IntConstants.Get(16812)], ResourceLookup.GetString(8995)) == 0)
                         {
                             this.UpdateDeviceIp(i, deviceRow[IntConstants.Get(16816)]);
                             this.UpdateDeviceState(i, state, deviceRow[IntConstants.Get(16820)]);
@@ -152,18 +152,18 @@ namespace Singletons
             indexContext.deviceIndex = deviceIndex;
             indexContext.owner = this;
             string previousIp = this.mainWindow.deviceIpStat[indexContext.deviceIndex];
-            if (SingletonHolder0272.Call(previousIp, deviceIp) == 0)
+            if (string.Compare(previousIp, deviceIp) == 0)
             {
                 return;
             }
 
-            Dispatcher dispatcher = VioletSentinel.Invoke(this.mainWindow);
+            Dispatcher dispatcher = this.mainWindow.Dispatcher;
             if (resetHandler == null)
             {
                 resetHandler = new RefreshDelegate(indexContext.ResetDeviceStat);
             }
 
-            object obj = UiDispatcher.Invoke(dispatcher, resetHandler, new object[IntConstants.Get(16828)]);
+            object obj = dispatcher.Invoke(resetHandler, new object[IntConstants.Get(16828)]);
             // Stored after the rebuild call, so the rebuild still sees the previous address in
             // deviceIpStat.
             this.mainWindow.deviceIpStat[indexContext.deviceIndex] = deviceIp;
@@ -180,7 +180,7 @@ namespace Singletons
             int previousState = this.mainWindow.deviceStat[deviceIndex];
             if (previousState == state)
             {
-                if (SingletonHolder0272.Call(previousName, deviceName) != 0)
+                if (string.Compare(previousName, deviceName) != 0)
                 {
                     if (state == IntConstants.Get(16832))
                     {
@@ -231,13 +231,13 @@ namespace Singletons
             itemContext.owner = this;
             try
             {
-                Dispatcher dispatcher = VioletSentinel.Invoke(this.rootItem);
+                Dispatcher dispatcher = this.rootItem.Dispatcher;
                 if (bindHandler == null)
                 {
                     bindHandler = new RefreshDelegate(itemContext.BindTreeItems);
                 }
 
-                object obj = UiDispatcher.Invoke(dispatcher, bindHandler, new object[IntConstants.Get(16880)]);
+                object obj = dispatcher.Invoke(bindHandler, new object[IntConstants.Get(16880)]);
             }
             catch (Exception)
             {
@@ -255,8 +255,8 @@ namespace Singletons
             lookupContext.rowContext = new DeviceRowContext();
             lookupContext.rowContext.deviceIndex = deviceIndex;
             lookupContext.rowContext.owner = this;
-            lookupContext.rowContext.deviceRow = ArchiveReader.Invoke(this.deviceInfo, lookupContext.rowContext.deviceIndex, IntConstants.Get(16884), IntConstants.Get(16888) != 0);
-            if (SingletonHolder1422.Call(lookupContext.rowContext.deviceRow[IntConstants.Get(16892)]) == 0)
+            lookupContext.rowContext.deviceRow = this.deviceInfo.get_device_info(Convert.ToInt32(lookupContext.rowContext.deviceIndex), Convert.ToInt32(IntConstants.Get(16884)), IntConstants.Get(16888) != 0);
+            if (Convert.ToInt32(lookupContext.rowContext.deviceRow[IntConstants.Get(16892)]) == 0)
             {
                 return;
             }
@@ -267,13 +267,13 @@ namespace Singletons
             lookupContext.matchedItem = null;
             try
             {
-                Dispatcher dispatcher = VioletSentinel.Invoke(this.rootItem);
+                Dispatcher dispatcher = this.rootItem.Dispatcher;
                 if (addHandler == null)
                 {
                     addHandler = new RefreshDelegate(lookupContext.AddDeviceItems);
                 }
 
-                object obj = UiDispatcher.Invoke(dispatcher, addHandler, new object[IntConstants.Get(16900)]);
+                object obj = dispatcher.Invoke(addHandler, new object[IntConstants.Get(16900)]);
             }
             catch (Exception)
             {
@@ -287,12 +287,12 @@ namespace Singletons
         private string GetHeaderName(StackPanel header)
         {
             string result = null;
-            IEnumerator enumerator = SingletonHolder81.Invoke(SingletonHolder0802.Invoke(header));
+            IEnumerator enumerator = ((IEnumerable)((Panel)header).Children).GetEnumerator();
             try
             {
-                while (SingletonHolder45.Invoke(enumerator))
+                while (enumerator.MoveNext())
                 {
-                    object obj = EmberAnchor.Invoke(enumerator);
+                    object obj = enumerator.Current;
                     if (SingletonHolder08.Invoke(WillowToken.Invoke(obj), ResourceLookup.GetString(423)) > IntConstants.Get(16904))
                     {
                         result = SingletonHolder1292.Invoke((TextBlock)obj);
@@ -304,7 +304,7 @@ namespace Singletons
                 IDisposable disposable = enumerator as IDisposable;
                 if (disposable != null)
                 {
-                    OnyxSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
 
@@ -329,38 +329,38 @@ namespace Singletons
                 lastSelectedItemUid = null;
             }
 
-            SingletonHolder57.Invoke(HarborMarker.Invoke(this.rootItem));
+            ((ItemCollection)((ItemsControl)this.rootItem).Items).Clear();
             // Captured before the clear above and handed to the window afterwards, because the
             // selected item no longer exists once the items are cleared.
             this.mainWindow.lastSelectedItemUid = lastSelectedItemUid;
             Device_info[] channelInfos;
-            string[][][] deviceGroups = SingletonHolder094.Invoke(this.deviceInfo);
+            string[][][] deviceGroups = this.deviceInfo.get_device_type_list();
             int i = IntConstants.Get(16908);
             int j = IntConstants.Get(16912);
             i = IntConstants.Get(16916);
             for (; i < deviceGroups.Length; i += IntConstants.Get(16972))
             {
-                TreeViewItem treeViewItem = JuniperBeacon.Call();
+                TreeViewItem treeViewItem = new TreeViewItem();
                 SingletonHolder0022.Invoke(this.mainWindow, treeViewItem, deviceGroups[i][IntConstants.Get(16920)][IntConstants.Get(16924)], IntConstants.Get(16928), IntConstants.Get(16932) != 0);
                 // A group's uid is its index i in deviceGroups, as text. AddDeviceItems instead
                 // gives a new group the current root item count.
-                SingletonHolder60.Invoke(treeViewItem, IntToString.Call(ref i));
+                SingletonHolder60.Invoke(treeViewItem, i.ToString());
                 SingletonHolder1232.Invoke(treeViewItem, deviceGroups[i][IntConstants.Get(16936)][IntConstants.Get(16940)]);
                 channelInfos = new Device_info[deviceGroups[i][IntConstants.Get(16944)].Length];
                 j = IntConstants.Get(16948);
                 for (; j < deviceGroups[i][IntConstants.Get(16964)].Length; j += IntConstants.Get(16960))
                 {
-                    channelInfos[j] = DeviceInfoFactory.Call(IntConstants.Get(16952));
-                    int count = DeviceCounter.Invoke(channelInfos[j]);
-                    ChannelNodeLoader loader = new ChannelNodeLoader(treeViewItem, channelInfos[j], SingletonHolder1422.Call(deviceGroups[i][IntConstants.Get(16956)][j]), i, this.mainWindow, JuniperBeacon.Call());
+                    channelInfos[j] = new MimeMex.Device_info(Convert.ToInt32(IntConstants.Get(16952)));
+                    int count = channelInfos[j].getDeviceCountInReg();
+                    ChannelNodeLoader loader = new ChannelNodeLoader(treeViewItem, channelInfos[j], Convert.ToInt32(deviceGroups[i][IntConstants.Get(16956)][j]), i, this.mainWindow, new TreeViewItem());
                     // Every ChannelNodeLoader runs on its own thread, so channel nodes of a group
                     // can appear after this method returns.
-                    Thread thread = SingletonHolder28.Call(new ThreadStart(loader.DispatchLoad));
-                    ThreadStarter.Invoke(thread);
+                    Thread thread = new Thread(new ThreadStart(loader.DispatchLoad));
+                    thread.Start();
                 }
 
-                int index = SingletonHolder76.Invoke(HarborMarker.Invoke(this.rootItem), treeViewItem);
-                TreeSortApplier.Invoke(SingletonHolder84.Invoke(HarborMarker.Invoke(this.rootItem)), new SortDescription(ResourceLookup.GetString(8980), (ListSortDirection)IntConstants.Get(16968)));
+                int index = ((ItemCollection)((ItemsControl)this.rootItem).Items).Add(treeViewItem);
+                ((SortDescriptionCollection)((ItemCollection)((ItemsControl)this.rootItem).Items).SortDescriptions).Add(new SortDescription(ResourceLookup.GetString(8980), (ListSortDirection)IntConstants.Get(16968)));
             }
         }
 
@@ -414,33 +414,33 @@ namespace Singletons
                 TreeViewItem rootItem = this.owner.rootItem;
                 TreeViewItem childItem = null;
                 TreeViewItem parentItem = null;
-                IEnumerator enumerator = EnumeratorSource.Invoke(HarborMarker.Invoke(rootItem));
+                IEnumerator enumerator = ((IEnumerable)((ItemsControl)rootItem).Items).GetEnumerator();
                 try
                 {
-                    while (SingletonHolder45.Invoke(enumerator))
+                    while (enumerator.MoveNext())
                     {
-                        TreeViewItem groupItem = (TreeViewItem)EmberAnchor.Invoke(enumerator);
-                        IEnumerator enumerator2 = EnumeratorSource.Invoke(HarborMarker.Invoke(groupItem));
+                        TreeViewItem groupItem = (TreeViewItem)enumerator.Current;
+                        IEnumerator enumerator2 = ((IEnumerable)((ItemsControl)groupItem).Items).GetEnumerator();
                         try
                         {
-                            while (SingletonHolder45.Invoke(enumerator2))
+                            while (enumerator2.MoveNext())
                             {
-                                TreeViewItem deviceItem = (TreeViewItem)EmberAnchor.Invoke(enumerator2);
+                                TreeViewItem deviceItem = (TreeViewItem)enumerator2.Current;
                                 // Reads the same row for every device node, since deviceIndex does
                                 // not change during the walk.
-                                string[] deviceRow = ArchiveReader.Invoke(this.owner.deviceInfo, this.deviceIndex, IntConstants.Get(17740), IntConstants.Get(17744) != 0);
+                                string[] deviceRow = this.owner.deviceInfo.get_device_info(Convert.ToInt32(this.deviceIndex), Convert.ToInt32(IntConstants.Get(17740)), IntConstants.Get(17744) != 0);
                                 string itemUid = SingletonHolder0052.Invoke(deviceItem);
                                 char[] separators = new char[IntConstants.Get(17748)];
                                 separators[IntConstants.Get(17752)] = (char)IntConstants.Get(17756);
-                                string[] array = SingletonHolder1373.Invoke(itemUid, separators);
+                                string[] array = itemUid.Split(separators);
                                 // When this row field converts to 0, mode is overwritten for the
                                 // rest of the walk, whatever the caller asked for.
-                                if (SingletonHolder1422.Call(deviceRow[IntConstants.Get(17760)]) == 0)
+                                if (Convert.ToInt32(deviceRow[IntConstants.Get(17760)]) == 0)
                                 {
                                     this.mode = IntConstants.Get(17764);
                                 }
 
-                                if (SingletonHolder1422.Call(array[IntConstants.Get(17768)]) == this.deviceIndex)
+                                if (Convert.ToInt32(array[IntConstants.Get(17768)]) == this.deviceIndex)
                                 {
                                     // In this mode the match is only recorded. It is acted on
                                     // after both enumerators are closed, so the items collection
@@ -461,7 +461,7 @@ namespace Singletons
                                                 SingletonHolder0572.Invoke(deviceItem, new MouseButtonEventHandler(this.owner.mainWindow.tDvt_MouseDoubleClick));
                                                 SingletonHolder1232.Invoke(deviceItem, ResourceLookup.GetString(15285));
                                                 SingletonHolder0022.Invoke(this.owner.mainWindow, deviceItem, deviceRow[IntConstants.Get(17776)], IntConstants.Get(17780), IntConstants.Get(17784) != 0);
-                                                SingletonHolder57.Invoke(HarborMarker.Invoke(deviceItem));
+                                                ((ItemCollection)((ItemsControl)deviceItem).Items).Clear();
                                                 continue;
                                             }
                                             catch (Exception)
@@ -472,10 +472,10 @@ namespace Singletons
 
                                         if (this.mode == IntConstants.Get(17788))
                                         {
-                                            SingletonHolder1382.Invoke(deviceItem, new MouseButtonEventHandler(this.owner.mainWindow.tDvt_MouseDoubleClick));
+                                            ((Control)deviceItem).MouseDoubleClick += new MouseButtonEventHandler(this.owner.mainWindow.tDvt_MouseDoubleClick);
                                             SingletonHolder1232.Invoke(deviceItem, deviceRow[IntConstants.Get(17792)]);
                                             SingletonHolder0022.Invoke(this.owner.mainWindow, deviceItem, deviceRow[IntConstants.Get(17796)], IntConstants.Get(17800), IntConstants.Get(17804) != 0);
-                                            SingletonHolder57.Invoke(HarborMarker.Invoke(deviceItem));
+                                            ((ItemCollection)((ItemsControl)deviceItem).Items).Clear();
                                             string[][] channels = KestrelBeacon.Invoke(this.owner.deviceInfo, this.deviceIndex);
                                             // Channel nodes are built only when the first channel
                                             // entry is not null. The loop runs up to a count read
@@ -483,18 +483,18 @@ namespace Singletons
                                             // many entries.
                                             if (channels[IntConstants.Get(17808)] != null)
                                             {
-                                                for (int i = IntConstants.Get(17812); i < SingletonHolder1422.Call(deviceRow[IntConstants.Get(17824)]); i += IntConstants.Get(17820))
+                                                for (int i = IntConstants.Get(17812); i < Convert.ToInt32(deviceRow[IntConstants.Get(17824)]); i += IntConstants.Get(17820))
                                                 {
-                                                    TreeViewItem channelItem = JuniperBeacon.Call();
+                                                    TreeViewItem channelItem = new TreeViewItem();
                                                     WillowSentinel.Invoke(channelItem, channels[i][IntConstants.Get(17816)]);
                                                     // The channel uid carries both the device index and
                                                     // the channel index i, separated by the same
                                                     // resource string used in AddDeviceItems.
-                                                    SingletonHolder60.Invoke(channelItem, OnyxMarker.Call(ResourceLookup.GetString(19549), IntToString.Call(ref this.deviceIndex), ResourceLookup.GetString(10129), IntToString.Call(ref i)));
+                                                    SingletonHolder60.Invoke(channelItem, OnyxMarker.Call(ResourceLookup.GetString(19549), this.deviceIndex.ToString(), ResourceLookup.GetString(10129), i.ToString()));
                                                     SingletonHolder044.Invoke(channelItem, ResourceLookup.GetString(15267));
                                                     SingletonHolder1153.Invoke(channelItem, SingletonHolder36.Call());
-                                                    SingletonHolder1382.Invoke(channelItem, new MouseButtonEventHandler(this.owner.mainWindow.tDvCamera_MouseDoubleClick));
-                                                    int index = SingletonHolder76.Invoke(HarborMarker.Invoke(deviceItem), channelItem);
+                                                    ((Control)channelItem).MouseDoubleClick += new MouseButtonEventHandler(this.owner.mainWindow.tDvCamera_MouseDoubleClick);
+                                                    int index = ((ItemCollection)((ItemsControl)deviceItem).Items).Add(channelItem);
                                                 }
                                             }
                                         }
@@ -511,7 +511,7 @@ namespace Singletons
                             IDisposable disposable = enumerator2 as IDisposable;
                             if (disposable != null)
                             {
-                                OnyxSlot.Invoke(disposable);
+                                disposable.Dispose();
                             }
                         }
                     }
@@ -521,7 +521,7 @@ namespace Singletons
                     IDisposable disposable2 = enumerator as IDisposable;
                     if (disposable2 != null)
                     {
-                        OnyxSlot.Invoke(disposable2);
+                        disposable2.Dispose();
                     }
                 }
 
@@ -531,7 +531,7 @@ namespace Singletons
                 {
                     try
                     {
-                        Pillar.Invoke(HarborMarker.Invoke(parentItem), childItem);
+                        Pillar.Invoke(((ItemsControl)parentItem).Items, childItem);
                     }
                     catch (Exception)
                     {
@@ -577,15 +577,15 @@ namespace Singletons
                 TreeViewItem deviceItem;
                 string[][] channels;
                 TreeViewItem channelItem;
-                IEnumerator enumerator = EnumeratorSource.Invoke(HarborMarker.Invoke(rootItem));
+                IEnumerator enumerator = ((IEnumerable)((ItemsControl)rootItem).Items).GetEnumerator();
                 try
                 {
-                    while (SingletonHolder45.Invoke(enumerator))
+                    while (enumerator.MoveNext())
                     {
-                        treeViewItem = (TreeViewItem)EmberAnchor.Invoke(enumerator);
+                        treeViewItem = (TreeViewItem)enumerator.Current;
                         // Every group is compared, so if several groups share the name, the last
                         // match is used.
-                        if (SingletonHolder0272.Call(this.rowContext.owner.GetHeaderName((StackPanel)SingletonHolder131.Invoke(treeViewItem)), this.deviceName) == 0)
+                        if (string.Compare(this.rowContext.owner.GetHeaderName((StackPanel)SingletonHolder131.Invoke(treeViewItem)), this.deviceName) == 0)
                         {
                             this.matchedItem = treeViewItem;
                         }
@@ -596,60 +596,60 @@ namespace Singletons
                     IDisposable disposable = enumerator as IDisposable;
                     if (disposable != null)
                     {
-                        OnyxSlot.Invoke(disposable);
+                        disposable.Dispose();
                     }
                 }
 
                 if (this.matchedItem == null)
                 {
-                    this.matchedItem = JuniperBeacon.Call();
+                    this.matchedItem = new TreeViewItem();
                     TreeViewItem newItem = this.matchedItem;
-                    int itemCount = RavenAnchor.Invoke(HarborMarker.Invoke(rootItem));
+                    int itemCount = ((ItemCollection)((ItemsControl)rootItem).Items).Count;
                     // The new group's uid is the number of root items before it is added. For
                     // example, with 4 groups present it gets the uid "4".
-                    SingletonHolder60.Invoke(newItem, IntToString.Call(ref itemCount));
+                    SingletonHolder60.Invoke(newItem, itemCount.ToString());
                     SingletonHolder0022.Invoke(this.rowContext.owner.mainWindow, this.matchedItem, this.deviceName, IntConstants.Get(17832), IntConstants.Get(17836) != 0);
                     SingletonHolder1232.Invoke(this.matchedItem, this.deviceName);
-                    int index = SingletonHolder76.Invoke(HarborMarker.Invoke(rootItem), this.matchedItem);
+                    int index = ((ItemCollection)((ItemsControl)rootItem).Items).Add(this.matchedItem);
                 }
 
                 i = IntConstants.Get(17840);
-                deviceItem = JuniperBeacon.Call();
+                deviceItem = new TreeViewItem();
                 SingletonHolder118.Invoke(this.rowContext.owner.mainWindow, this.rowContext.deviceIndex, IntConstants.Get(17844));
                 SingletonHolder0022.Invoke(this.rowContext.owner.mainWindow, deviceItem, this.rowContext.deviceRow[IntConstants.Get(17848)], IntConstants.Get(17852), IntConstants.Get(17856) != 0);
                 // Device uid is the group uid, the separator string and the device index, which is
                 // the form BindTreeItems splits and matches on.
-                SingletonHolder60.Invoke(deviceItem, SingletonHolder07.Call(SingletonHolder0052.Invoke(this.matchedItem), ResourceLookup.GetString(10129), IntToString.Call(ref this.rowContext.deviceIndex)));
+                SingletonHolder60.Invoke(deviceItem, string.Concat(SingletonHolder0052.Invoke(this.matchedItem), ResourceLookup.GetString(10129), this.rowContext.deviceIndex.ToString()));
                 SingletonHolder044.Invoke(deviceItem, ResourceLookup.GetString(15267));
                 SingletonHolder1232.Invoke(deviceItem, this.rowContext.deviceRow[IntConstants.Get(17860)]);
-                SingletonHolder1382.Invoke(deviceItem, new MouseButtonEventHandler(this.rowContext.owner.mainWindow.tDvt_MouseDoubleClick));
+                ((Control)deviceItem).MouseDoubleClick += new MouseButtonEventHandler(this.rowContext.owner.mainWindow.tDvt_MouseDoubleClick);
                 channels = KestrelBeacon.Invoke(this.rowContext.owner.deviceInfo, this.rowContext.deviceIndex);
                 i = IntConstants.Get(17864);
                 // The channel count is read from the row. The channels array must have at least
                 // that many entries, or indexing channels[i] throws and the exception is absorbed
                 // by AddDevice's catch.
-                while (i < SingletonHolder1422.Call(this.rowContext.deviceRow[IntConstants.Get(17900)]))
+                while (i < Convert.ToInt32(this.rowContext.deviceRow[IntConstants.Get(17900)]))
                 {
-                    channelItem = JuniperBeacon.Call();
+                    channelItem = new TreeViewItem();
                     WillowSentinel.Invoke(channelItem, channels[i][IntConstants.Get(17868)]);
                     TreeViewItem uidTarget = channelItem;
                     string[] uidParts = new string[IntConstants.Get(17872)];
                     uidParts[IntConstants.Get(17876)] = SingletonHolder0052.Invoke(this.matchedItem);
                     uidParts[IntConstants.Get(17880)] = ResourceLookup.GetString(10129);
-                    uidParts[IntConstants.Get(17884)] = IntToString.Call(ref this.rowContext.deviceIndex);
+                    uidParts[IntConstants.Get(17884)] = this.rowContext.deviceIndex.ToString();
                     uidParts[IntConstants.Get(17888)] = ResourceLookup.GetString(10129);
-                    uidParts[IntConstants.Get(17892)] = IntToString.Call(ref i);
-                    SingletonHolder60.Invoke(uidTarget, SingletonHolder102.Call(uidParts));
+                    uidParts[IntConstants.Get(17892)] = i.ToString();
+                    SingletonHolder60.Invoke(uidTarget, string.Concat(uidParts));
                     SingletonHolder044.Invoke(channelItem, ResourceLookup.GetString(15267));
-                    SingletonHolder1382.Invoke(channelItem, new MouseButtonEventHandler(this.rowContext.owner.mainWindow.tDvCamera_MouseDoubleClick));
-                    int index2 = SingletonHolder76.Invoke(HarborMarker.Invoke(deviceItem), channelItem);
+                    ((Control)channelItem).MouseDoubleClick += new MouseButtonEventHandler(this.rowContext.owner.mainWindow.tDvCamera_MouseDoubleClick);
+                    int index2 = ((ItemCollection)((ItemsControl)deviceItem).Items).Add(channelItem);
                     i += IntConstants.Get(17896);
                 }
 
                 // The device node is added to the group only after all its channels are attached.
                 // The sort then runs over the root items, which now include any new group.
-                int index3 = SingletonHolder76.Invoke(HarborMarker.Invoke(this.matchedItem), deviceItem);
-                TreeSortApplier.Invoke(SingletonHolder84.Invoke(HarborMarker.Invoke(rootItem)), new SortDescription(ResourceLookup.GetString(8980), (ListSortDirection)IntConstants.Get(17904)));
+                int index3 = ((ItemCollection)((ItemsControl)this.matchedItem).Items).Add(deviceItem);
+                ((SortDescriptionCollection)((ItemCollection)((ItemsControl)rootItem).Items).SortDescriptions).Add(new SortDescription(ResourceLookup.GetString(8980), (ListSortDirection)IntConstants.Get(17904)));
                 GraniteSlot.Invoke(this.matchedItem, IntConstants.Get(17908) != 0);
             }
         }

@@ -27,9 +27,9 @@ namespace Singletons
             // The binding must pass the TreeViewItem container itself. Any other object makes this
             // cast throw InvalidCastException, while null passes the cast unchanged.
             TreeViewItem container = (System.Windows.Controls.TreeViewItem)value;
-            ItemsControl control = ItemsControlLookup.Call(container);
+            ItemsControl control = ItemsControl.ItemsControlFromItemContainer(container);
             // The result is a boxed bool, so the binding target must accept a Boolean.
-            return ContainerIndexLookup.Invoke(SingletonHolder1462.Invoke(control), container) == RavenAnchor.Invoke(HarborMarker.Invoke(control)) - IntConstants.GetValue(16700);
+            return ((ItemContainerGenerator)control.ItemContainerGenerator).IndexFromContainer(container) == ((ItemCollection)((ItemsControl)control).Items).Count - IntConstants.GetValue(16700);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -1,3 +1,5 @@
+using System.Windows.Input;
+
 namespace WpfApplication1 {
     
     public partial class MainWindow : MahApps.Metro.Controls.MetroWindow {
@@ -11,33 +13,33 @@ namespace WpfApplication1 {
         private void img25ch_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             // Channel05/13/23 all take resource 8187 here. The 36-channel handler gives them 5874
             // instead.
-            Singletons.SingletonHolder1253.SetSource(Channel05Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8187)))));
-            Singletons.SingletonHolder1253.SetSource(Channel13Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8187)))));
-            Singletons.SingletonHolder1253.SetSource(Channel23Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8187)))));
-            Singletons.SingletonHolder1253.SetSource(Channel01Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4277)))));
-            Singletons.SingletonHolder1253.SetSource(Channel08Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4277)))));
-            Singletons.SingletonHolder1253.SetSource(Channel15Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4277)))));
-            Singletons.SingletonHolder1253.SetSource(Channel02Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4388)))));
-            Singletons.SingletonHolder1253.SetSource(Channel09Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4509)))));
-            Singletons.SingletonHolder1253.SetSource(Channel10Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4634)))));
-            Singletons.SingletonHolder1253.SetSource(Channel16Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4759)))));
-            Singletons.SingletonHolder1253.SetSource(Channel17Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4886)))));
-            Singletons.SingletonHolder1253.SetSource(Channel18Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5013)))));
-            Singletons.SingletonHolder1253.SetSource(Channel19Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5140)))));
-            Singletons.SingletonHolder1253.SetSource(Channel03Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5267)))));
-            Singletons.SingletonHolder1253.SetSource(Channel11Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5388)))));
-            Singletons.SingletonHolder1253.SetSource(Channel20Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5507)))));
-            Singletons.SingletonHolder1253.SetSource(Channel21Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5634)))));
-            Singletons.SingletonHolder1253.SetSource(Channel04Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5761)))));
-            Singletons.SingletonHolder1253.SetSource(Channel12Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5761)))));
-            Singletons.SingletonHolder1253.SetSource(Channel22Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5761)))));
+            Channel05Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8187))));
+            Channel13Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8187))));
+            Channel23Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8187))));
+            Channel01Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4277))));
+            Channel08Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4277))));
+            Channel15Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4277))));
+            Channel02Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4388))));
+            Channel09Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4509))));
+            Channel10Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4634))));
+            Channel16Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4759))));
+            Channel17Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4886))));
+            Channel18Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5013))));
+            Channel19Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5140))));
+            Channel03Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5267))));
+            Channel11Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5388))));
+            Channel20Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5507))));
+            Channel21Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5634))));
+            Channel04Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5761))));
+            Channel12Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5761))));
+            Channel22Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5761))));
             // Channel06/14/24 get 5987 in this layout. img36ch_MouseLeave falls back to the same
             // resource when hoverState does not match.
-            Singletons.SingletonHolder1253.SetSource(Channel06Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5987)))));
-            Singletons.SingletonHolder1253.SetSource(Channel14Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5987)))));
-            Singletons.SingletonHolder1253.SetSource(Channel24Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5987)))));
+            Channel06Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5987))));
+            Channel14Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5987))));
+            Channel24Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5987))));
             // Channel07Image gets 2974 in both layouts.
-            Singletons.SingletonHolder1253.SetSource(Channel07Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(2974)))));
+            Channel07Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(2974))));
             // The grid value, channelOffset and hoverState come from constants 4888, 4892 and
             // 4896. The 36-channel handler reads 4920, 4924 and 4928 in the same positions.
             ApplyChannel(Singletons.IntConstants.GetValue(4888));
@@ -47,13 +49,13 @@ namespace WpfApplication1 {
             hoverState = Singletons.IntConstants.GetValue(4896);
             // This call and the Apply(this, null) below bracket ReorderTabs, so the busy cursor
             // shows only while the tabs are reordered. Keep the two calls paired.
-            Singletons.ContentLoader.Apply(this, Singletons.SingletonHolder83.GetInstance());
+            this.Cursor = (Cursor)Cursors.Wait;
             // The third argument is an integer constant turned into a flag: any non-zero value
             // passes true.
             int cy = ReorderTabs(Singletons.IntConstants.GetValue(4900), Singletons.IntConstants.GetValue(4904), Singletons.IntConstants.GetValue(4908) != 0);
             
             // Passing null ends the state set before ReorderTabs.
-            Singletons.ContentLoader.Apply(this, null);
+            this.Cursor = (Cursor)null;
         }
         
         /// <summary>
@@ -63,7 +65,7 @@ namespace WpfApplication1 {
         private void img25ch_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             // These handlers expect an Image as sender. Any other sender gives null here.
             System.Windows.Controls.Image image = (sender as System.Windows.Controls.Image);
-            Singletons.SingletonHolder1253.SetSource(image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8300)))));
+            image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8300))));
         }
         
         /// <summary>
@@ -73,10 +75,10 @@ namespace WpfApplication1 {
         private void img25ch_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
             System.Windows.Controls.Image image = (sender as System.Windows.Controls.Image);
             if ((hoverState == Singletons.IntConstants.GetValue(4912))) {
-                Singletons.SingletonHolder1253.SetSource(image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8413)))));
+                image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8413))));
                 return;
             }
-            Singletons.SingletonHolder1253.SetSource(image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8300)))));
+            image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8300))));
         }
         
         /// <summary>
@@ -87,10 +89,10 @@ namespace WpfApplication1 {
         private void img36ch_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
             System.Windows.Controls.Image image = (sender as System.Windows.Controls.Image);
             if ((hoverState == Singletons.IntConstants.GetValue(4916))) {
-                Singletons.SingletonHolder1253.SetSource(image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8526)))));
+                image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8526))));
                 return;
             }
-            Singletons.SingletonHolder1253.SetSource(image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5987)))));
+            image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5987))));
         }
         
         /// <summary>
@@ -99,31 +101,31 @@ namespace WpfApplication1 {
         /// same resource in both handlers.
         /// </summary>
         private void img36ch_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            Singletons.SingletonHolder1253.SetSource(Channel06Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8526)))));
-            Singletons.SingletonHolder1253.SetSource(Channel14Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8526)))));
-            Singletons.SingletonHolder1253.SetSource(Channel24Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(8526)))));
-            Singletons.SingletonHolder1253.SetSource(Channel01Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4277)))));
-            Singletons.SingletonHolder1253.SetSource(Channel08Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4277)))));
-            Singletons.SingletonHolder1253.SetSource(Channel15Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4277)))));
-            Singletons.SingletonHolder1253.SetSource(Channel02Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4388)))));
-            Singletons.SingletonHolder1253.SetSource(Channel09Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4509)))));
-            Singletons.SingletonHolder1253.SetSource(Channel10Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4634)))));
-            Singletons.SingletonHolder1253.SetSource(Channel16Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4759)))));
-            Singletons.SingletonHolder1253.SetSource(Channel17Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(4886)))));
-            Singletons.SingletonHolder1253.SetSource(Channel18Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5013)))));
-            Singletons.SingletonHolder1253.SetSource(Channel19Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5140)))));
-            Singletons.SingletonHolder1253.SetSource(Channel03Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5267)))));
-            Singletons.SingletonHolder1253.SetSource(Channel11Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5388)))));
-            Singletons.SingletonHolder1253.SetSource(Channel20Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5507)))));
-            Singletons.SingletonHolder1253.SetSource(Channel21Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5634)))));
-            Singletons.SingletonHolder1253.SetSource(Channel04Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5761)))));
-            Singletons.SingletonHolder1253.SetSource(Channel12Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5761)))));
-            Singletons.SingletonHolder1253.SetSource(Channel22Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5761)))));
+            Channel06Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8526))));
+            Channel14Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8526))));
+            Channel24Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(8526))));
+            Channel01Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4277))));
+            Channel08Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4277))));
+            Channel15Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4277))));
+            Channel02Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4388))));
+            Channel09Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4509))));
+            Channel10Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4634))));
+            Channel16Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4759))));
+            Channel17Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(4886))));
+            Channel18Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5013))));
+            Channel19Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5140))));
+            Channel03Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5267))));
+            Channel11Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5388))));
+            Channel20Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5507))));
+            Channel21Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5634))));
+            Channel04Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5761))));
+            Channel12Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5761))));
+            Channel22Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5761))));
             // Channel05/13/23 take 5874 here instead of the 8187 used by the 25-channel grid.
-            Singletons.SingletonHolder1253.SetSource(Channel05Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5874)))));
-            Singletons.SingletonHolder1253.SetSource(Channel13Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5874)))));
-            Singletons.SingletonHolder1253.SetSource(Channel23Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(5874)))));
-            Singletons.SingletonHolder1253.SetSource(Channel07Image, ((System.Windows.Media.ImageSource)(Singletons.ImageLoader.ConvertFromString(imageConverter, Singletons.ResourceLookup.GetString(2974)))));
+            Channel05Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5874))));
+            Channel13Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5874))));
+            Channel23Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(5874))));
+            Channel07Image.Source = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFromString(Singletons.ResourceLookup.GetString(2974))));
             // Constants 4920, 4924 and 4928 fill the same roles as 4888, 4892 and 4896 in the
             // 25-channel handler.
             ApplyChannel(Singletons.IntConstants.GetValue(4920));
@@ -133,11 +135,11 @@ namespace WpfApplication1 {
             hoverState = Singletons.IntConstants.GetValue(4928);
             // This call and the Apply(this, null) below bracket ReorderTabs, as in the 25-channel
             // handler.
-            Singletons.ContentLoader.Apply(this, Singletons.SingletonHolder83.GetInstance());
+            this.Cursor = (Cursor)Cursors.Wait;
             // A non-zero value of constant 4940 passes true.
             int cy = ReorderTabs(Singletons.IntConstants.GetValue(4932), Singletons.IntConstants.GetValue(4936), Singletons.IntConstants.GetValue(4940) != 0);
             
-            Singletons.ContentLoader.Apply(this, null);
+            this.Cursor = (Cursor)null;
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Singletons;
+using System.Windows.Interop;
 
 namespace WpfApplication1
 {
@@ -30,9 +31,9 @@ namespace WpfApplication1
                 PageIndex = pageIndex;
 
                 int i = IntConstants.Get(5496);
-                while (i < RavenAnchor.Invoke(HarborMarker.Invoke(mainTabControl)))
+                while (i < ((ItemCollection)((ItemsControl)mainTabControl).Items).Count)
                 {
-                    CloseableTabItem cs = (CloseableTabItem)SingletonHolder0872.Invoke(HarborMarker.Invoke(mainTabControl), i);
+                    CloseableTabItem cs = (CloseableTabItem)((ItemCollection)((ItemsControl)mainTabControl).Items).GetItemAt(i);
                     if (TabItemCheck.Invoke(cs))
                     {
                         cs.layout = SingletonHolder004.Call(PageIndex);
@@ -108,7 +109,7 @@ namespace WpfApplication1
         /// </summary>
         private bool PlaceChildWindow(int index, uint flags)
         {
-            IntPtr hwnd = SingletonHolder073.Invoke(InteropHelpers[index]);
+            IntPtr hwnd = ((WindowInteropHelper)InteropHelpers[index]).Handle;
             IntPtr insertAfter = IntPtr.Zero;
             Point ptFirst = SingletonHolder0482.Call(ref Rects[index]);
             int x = Beacon.Call(SingletonHolder018.Call(ref ptFirst));
@@ -168,11 +169,11 @@ namespace WpfApplication1
         /// </summary>
         private void Window_LocationChanged(object sender, EventArgs e)
         {
-            if (WindowStateReader.Call(this) != IntConstants.GetState(5632) && SingletonHolder61.Call(this) != IntConstants.GetState(5640))
+            if (this.Left != IntConstants.GetState(5632) && this.Top != IntConstants.GetState(5640))
             {
-                if (WindowStateReader.Call(this) != IntConstants.GetState(5648))
+                if (this.Left != IntConstants.GetState(5648))
                 {
-                    if (SingletonHolder61.Call(this) != IntConstants.GetState(5656))
+                    if (this.Top != IntConstants.GetState(5656))
                     {
                         var EF = FindDropIndex();
                     }
@@ -182,7 +183,7 @@ namespace WpfApplication1
 
         private void treeView1_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            MouseButton mouse = SingletonHolder32.Invoke(e);
+            MouseButton mouse = e.ChangedButton;
         }
 
         private void treeView1_MouseMove(object sender, MouseEventArgs e)
@@ -191,11 +192,11 @@ namespace WpfApplication1
             // nothing.
             try
             {
-                if (MouseSourceReader.Invoke(e) is TreeViewItem)
+                if (e.Source is TreeViewItem)
                 {
                     if ((int)MouseActionReader.Invoke(e) == IntConstants.Get(5664))
                     {
-                        var efffect = SingletonHolder1473.Call(DeviceTree, SingletonHolder034.Invoke(DeviceTree), (DragDropEffects)IntConstants.Get(5668));
+                        var efffect = DragDrop.DoDragDrop(DeviceTree, SingletonHolder034.Invoke(DeviceTree), (DragDropEffects)IntConstants.Get(5668));
                     }
                 }
             }
@@ -206,17 +207,17 @@ namespace WpfApplication1
         {
             Window window = (Window)sender;
             // z is the first slot the drop fills.
-            int z = SingletonHolder1422.Call(WillowToken.Invoke(SenderWindowGetter.Invoke(window)));
-            if (SingletonHolder0272.Call(DeviceNames[IntConstants.Get(5672)], ResourceLookup.GetString(9822)) == 0)
+            int z = Convert.ToInt32(WillowToken.Invoke(SenderWindowGetter.Invoke(window)));
+            if (string.Compare(DeviceNames[IntConstants.Get(5672)], ResourceLookup.GetString(9822)) == 0)
             {
-                String[] views = ArchiveReader.Invoke(deviceInfo, SingletonHolder1422.Call(DeviceNames[IntConstants.Get(5676)]), IntConstants.Get(5680), IntConstants.Get(5684) != 0);
-                String[][] views1 = KestrelBeacon.Invoke(deviceInfo, SingletonHolder1422.Call(DeviceNames[IntConstants.Get(5688)]));
+                String[] views = deviceInfo.get_device_info(Convert.ToInt32(Convert.ToInt32(DeviceNames[IntConstants.Get(5676)])), Convert.ToInt32(IntConstants.Get(5680)), IntConstants.Get(5684) != 0);
+                String[][] views1 = KestrelBeacon.Invoke(deviceInfo, Convert.ToInt32(DeviceNames[IntConstants.Get(5688)]));
 
                 int i = IntConstants.Get(5692);
                 // Each entry fills the next consecutive slot from z on; the second bound stops at
                 // a fixed limit, so a long list is cut short instead of running past the last
                 // slot.
-                while (i < SingletonHolder1422.Call(views[IntConstants.Get(5728)]) && i + z < IntConstants.Get(5732))
+                while (i < Convert.ToInt32(views[IntConstants.Get(5728)]) && i + z < IntConstants.Get(5732))
                 {
                     // pageRows, TitleBlocks, ValueBlocks and Labels are parallel per slot and must
                     // be written at the same index.
@@ -224,26 +225,26 @@ namespace WpfApplication1
                     pageRows[z + i][IntConstants.Get(5700)] = ResourceLookup.GetString(9845);
                     pageRows[z + i][IntConstants.Get(5704)] = DeviceNames[IntConstants.Get(5708)];
                     // The third field stores the entry's position within the dropped item as text.
-                    pageRows[z + i][IntConstants.Get(5712)] = IntToString.Call(ref i);
-                    SableMarker.Invoke(TitleBlocks[z + i], DeviceNames[IntConstants.Get(5716)]);
-                    SableMarker.Invoke(ValueBlocks[z + i], views1[i][IntConstants.Get(5720)]);
+                    pageRows[z + i][IntConstants.Get(5712)] = i.ToString();
+                    TitleBlocks[z + i].Text = DeviceNames[IntConstants.Get(5716)];
+                    ValueBlocks[z + i].Text = views1[i][IntConstants.Get(5720)];
                     Labels[z + i] = ResourceLookup.GetString(9845);
                     i += IntConstants.Get(5724);
                 }
             }
-            else if (SingletonHolder0272.Call(DeviceNames[IntConstants.Get(5736)], null) != 0)
+            else if (string.Compare(DeviceNames[IntConstants.Get(5736)], null) != 0)
             {
                 // Otherwise only the single slot z is filled.
                 pageRows[z] = new String[IntConstants.Get(5740)];
-                SableMarker.Invoke(TitleBlocks[z], DeviceNames[IntConstants.Get(5744)]);
-                SableMarker.Invoke(ValueBlocks[z], DeviceNames[IntConstants.Get(5748)]);
+                TitleBlocks[z].Text = DeviceNames[IntConstants.Get(5744)];
+                ValueBlocks[z].Text = DeviceNames[IntConstants.Get(5748)];
                 Labels[z] = DeviceNames[IntConstants.Get(5752)];
                 pageRows[z][IntConstants.Get(5756)] = DeviceNames[IntConstants.Get(5760)];
                 pageRows[z][IntConstants.Get(5764)] = DeviceNames[IntConstants.Get(5768)];
                 pageRows[z][IntConstants.Get(5772)] = DeviceNames[IntConstants.Get(5776)];
             }
             // The drop effect is set on both paths, including when neither branch ran.
-            DragCompleter.Invoke(e, (DragDropEffects)IntConstants.Get(5780));
+            e.Effects = (DragDropEffects)IntConstants.Get(5780);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace WpfApplication1
         {
             CloseViewIfOpen();
 
-            SingletonHolder1253.Invoke(ImgBack, (ImageSource)ImageLoader.Invoke(imageConverter, ResourceLookup.GetString(9850)));
+            ImgBack.Source = (ImageSource)imageConverter.ConvertFrom(ResourceLookup.GetString(9850));
 
             string address = null;
             string userName = null;
@@ -39,25 +39,25 @@ namespace WpfApplication1
             }
             else
             {
-                int deviceIndex = SingletonHolder1422.Call(pageRows[ChannelFlags[IntConstants.Get(6204)]][IntConstants.Get(6208)]);
-                string[] device = ArchiveReader.Invoke(deviceInfo, deviceIndex, IntConstants.Get(6212), IntConstants.Get(6216) != 0);
+                int deviceIndex = Convert.ToInt32(pageRows[ChannelFlags[IntConstants.Get(6204)]][IntConstants.Get(6208)]);
+                string[] device = deviceInfo.get_device_info(Convert.ToInt32(deviceIndex), Convert.ToInt32(IntConstants.Get(6212)), IntConstants.Get(6216) != 0);
 
-                int channelDevice = SingletonHolder1422.Call(pageRows[ChannelFlags[IntConstants.Get(6220)]][IntConstants.Get(6224)]);
+                int channelDevice = Convert.ToInt32(pageRows[ChannelFlags[IntConstants.Get(6220)]][IntConstants.Get(6224)]);
                 string[][] channels = KestrelBeacon.Invoke(deviceInfo, channelDevice);
 
                 address = device[IntConstants.Get(6228)];
-                port = SingletonHolder1422.Call(device[IntConstants.Get(6232)]);
+                port = Convert.ToInt32(device[IntConstants.Get(6232)]);
                 userName = device[IntConstants.Get(6236)];
                 password = device[IntConstants.Get(6240)];
 
-                int channelIndex = SingletonHolder1422.Call(pageRows[ChannelFlags[IntConstants.Get(6244)]][IntConstants.Get(6248)]);
+                int channelIndex = Convert.ToInt32(pageRows[ChannelFlags[IntConstants.Get(6244)]][IntConstants.Get(6248)]);
                 // The stream URL is split and rebuilt with the current page text in the middle, so
                 // the channel entry itself is not changed.
                 streamUrl = channels[channelIndex][IntConstants.Get(6252)];
 
                 char[] separators = new char[IntConstants.Get(6256)];
                 separators[IntConstants.Get(6260)] = (char)IntConstants.Get(6264);
-                string[] urlParts = SingletonHolder1373.Invoke(streamUrl, separators);
+                string[] urlParts = streamUrl.Split(separators);
 
                 string[] pieces = new string[IntConstants.Get(6268)];
                 pieces[IntConstants.Get(6272)] = urlParts[IntConstants.Get(6276)];
@@ -66,7 +66,7 @@ namespace WpfApplication1
                 pieces[IntConstants.Get(6292)] = ResourceLookup.GetString(9966);
                 pieces[IntConstants.Get(6296)] = CurrentPageText;
                 pieces[IntConstants.Get(6300)] = ResourceLookup.GetString(9954);
-                streamUrl = SingletonHolder102.Call(pieces);
+                streamUrl = string.Concat(pieces);
             }
 
             // Both fields always take the same flag value here.
@@ -106,7 +106,7 @@ namespace WpfApplication1
                 statusText = "异常.jpg";
 
                 // The follow-up runs after a delay instead of inside the status event.
-                DelayedInvoker.Call(IntConstants.GetDelay(6344), new Action(DispatchPendingCommand));
+                MainWindow.setTimeout(Convert.ToDouble(IntConstants.GetDelay(6344)), new Action(DispatchPendingCommand));
             }
             else if (e.nType == 13)
             {
@@ -131,7 +131,7 @@ namespace WpfApplication1
 
                 closure.item = FindOrAddItem();
 
-                UiDispatcher.Invoke(VioletSentinel.Call(this), new StatusCallback(closure.Execute), new object[IntConstants.Get(6368)]);
+                this.Dispatcher.Invoke(new StatusCallback(closure.Execute), new object[IntConstants.Get(6368)]);
 
                 // Read from the item stored in the closure, the same one handed to the dispatched
                 // callback.
@@ -141,31 +141,31 @@ namespace WpfApplication1
 
             if (e.nType == IntConstants.Get(6372))
             {
-                ContentSetter.Invoke(LblInfoOne, "");
+                LblInfoOne.Content = "";
                 return;
             }
 
             if (e.nType == IntConstants.Get(6376))
             {
-                string bits = SingletonHolder0922.Call(e.nData, IntConstants.Get(6380));
-                string suffix = Mosaic.Call(ResourceLookup.GetString(227), QuartzAnchor.Call());
+                string bits = Convert.ToString(Convert.ToInt32(e.nData), Convert.ToInt32(IntConstants.Get(6380)));
+                string suffix = string.Concat(ResourceLookup.GetString(227), QuartzAnchor.Call());
 
-                ContentSetter.Invoke(LblInfoOne, Mosaic.Call(BuildDelimitedText(SingletonHolder67.Invoke(bits), IntConstants.Get(6384)), suffix));
+                LblInfoOne.Content = string.Concat(BuildDelimitedText(bits.ToCharArray(), IntConstants.Get(6384)), suffix);
                 return;
             }
 
             if (e.nType == IntConstants.Get(6388))
             {
-                string bits = SingletonHolder0922.Call(e.nData, IntConstants.Get(6392));
+                string bits = Convert.ToString(Convert.ToInt32(e.nData), Convert.ToInt32(IntConstants.Get(6392)));
                 string prefix = ResourceLookup.GetString(9992);
 
-                ContentSetter.Invoke(ErrorLabel, Mosaic.Call(prefix, BuildDelimitedText(SingletonHolder67.Invoke(bits), IntConstants.Get(6396))));
+                ErrorLabel.Content = string.Concat(prefix, BuildDelimitedText(bits.ToCharArray(), IntConstants.Get(6396)));
                 return;
             }
 
             if (e.nType == IntConstants.Get(6400))
             {
-                ContentSetter.Invoke(ErrorLabel, "");
+                ErrorLabel.Content = "";
                 return;
             }
 
@@ -178,7 +178,7 @@ namespace WpfApplication1
             if (e.nType == IntConstants.Get(6408))
             {
                 // The content is set before the layout switch and cleared again afterwards.
-                ContentLoader.Call(this, SingletonHolder83.Call());
+                this.Cursor = (Cursor)Cursors.Wait;
 
                 if (ChannelFlags[IntConstants.Get(6412)] == 0)
                 {
@@ -190,7 +190,7 @@ namespace WpfApplication1
                     SwitchLayout(SelectedIndex);
                 }
 
-                ContentLoader.Call(this, null);
+                this.Cursor = (Cursor)null;
             }
         }
 
@@ -210,15 +210,15 @@ namespace WpfApplication1
 
                 for (int i = bits.Length - IntConstants.Get(6428); i >= IntConstants.Get(6452); i -= IntConstants.Get(6448))
                 {
-                    if (SingletonHolder1422.Call(PineToken.Call(bits[i])) == IntConstants.Get(6432))
+                    if (Convert.ToInt32(bits[i].ToString()) == IntConstants.Get(6432))
                     {
-                        text = SingletonHolder07.Call(text, prefix, SingletonHolder142.Call(ResourceLookup.GetString(635), (object)number));
+                        text = string.Concat(text, prefix, SingletonHolder142.Call(ResourceLookup.GetString(635), (object)number));
 
                         // The separator depends only on the position, not on whether a later bit
                         // is set.
                         if (i - IntConstants.Get(6436) >= IntConstants.Get(6440))
                         {
-                            text = Mosaic.Call(text, ResourceLookup.GetString(10050));
+                            text = string.Concat(text, ResourceLookup.GetString(10050));
                         }
                     }
 
@@ -231,13 +231,13 @@ namespace WpfApplication1
                 // offset.
                 for (int i = IntConstants.Get(6456); i < bits.Length; i += IntConstants.Get(6472))
                 {
-                    if (SingletonHolder1422.Call(PineToken.Call(bits[i])) == IntConstants.Get(6460))
+                    if (Convert.ToInt32(bits[i].ToString()) == IntConstants.Get(6460))
                     {
-                        text = SingletonHolder07.Call(text, prefix, SingletonHolder142.Call(ResourceLookup.GetString(635), (object)(i + IntConstants.Get(6464))));
+                        text = string.Concat(text, prefix, SingletonHolder142.Call(ResourceLookup.GetString(635), (object)(i + IntConstants.Get(6464))));
 
                         if (i < bits.Length - IntConstants.Get(6468))
                         {
-                            text = Mosaic.Call(text, ResourceLookup.GetString(10050));
+                            text = string.Concat(text, ResourceLookup.GetString(10050));
                         }
                     }
                 }
@@ -283,14 +283,14 @@ namespace WpfApplication1
             // A sender that is not a Window throws InvalidCastException here.
             Window window = (Window)sender;
 
-            int index = SingletonHolder1422.Call(SenderWindowGetter.Invoke(window));
+            int index = Convert.ToInt32(SenderWindowGetter.Invoke(window));
 
             // The row gets a fresh empty array instead of being set to null, so the row for this
             // tile is not null.
             pageRows[index] = new string[IntConstants.Get(6488)];
 
-            SableMarker.Invoke(TitleBlocks[index], null);
-            SableMarker.Invoke(ValueBlocks[index], null);
+            TitleBlocks[index].Text = null;
+            ValueBlocks[index].Text = null;
             Labels[index] = null;
 
             bool sucess = SingletonHolder01.Call(this);

@@ -6,6 +6,7 @@ using MahApps.Metro.Controls;
 using System.Windows.Controls;
 using System.Windows.Forms.Integration;
 using Singletons;
+using System;
 
 namespace WpfApplication1
 {
@@ -35,9 +36,9 @@ namespace WpfApplication1
 						break;
 					// A row matches only when both its uid part and its url part equal those of
 					// the last selected item.
-					if (SingletonHolder0272.Invoke(pageRows[i][IntConstants.Get(6628)], uid1) == 0)
+					if (string.Compare(pageRows[i][IntConstants.Get(6628)], uid1) == 0)
 					{
-						if (SingletonHolder0272.Invoke(pageRows[i][IntConstants.Get(6632)], url1) == 0)
+						if (string.Compare(pageRows[i][IntConstants.Get(6632)], url1) == 0)
 						{
 							// A matching row at or below the current page's status icon id goes to
 							// one group, and a later row goes to another.
@@ -72,12 +73,12 @@ namespace WpfApplication1
 				if (index == IntConstants.Get(6608))
 					return;
 
-				string[] aDeviceIDs = ArchiveReader.Execute(deviceInfo, SingletonHolder1422.Invoke(uid1), IntConstants.Get(6668), IntConstants.Get(6672) != 0);
-				string[][] aDeviceURLUIDForGroup = KestrelBeacon.Execute(deviceInfo, SingletonHolder1422.Invoke(uid1));
+				string[] aDeviceIDs = deviceInfo.get_device_info(Convert.ToInt32(Convert.ToInt32(uid1)), Convert.ToInt32(IntConstants.Get(6668)), IntConstants.Get(6672) != 0);
+				string[][] aDeviceURLUIDForGroup = KestrelBeacon.Execute(deviceInfo, Convert.ToInt32(uid1));
 
 				// Only the first num_items entries are rejoined, so any extra entries from the
 				// split are dropped from the stored layout.
-				int num_items = SingletonHolder1422.Invoke(aDeviceIDs[IntConstants.Get(6676)]);
+				int num_items = Convert.ToInt32(aDeviceIDs[IntConstants.Get(6676)]);
 
 				char[] sep = new char[IntConstants.Get(6680)];
 				sep[IntConstants.Get(6684)] = (char)IntConstants.Get(6688);
@@ -87,7 +88,7 @@ namespace WpfApplication1
 				// page's layout string, writes it back and sets status.
 				if (PageIndex == IntConstants.Get(6696))
 				{
-					string[] Items_new = SingletonHolder1373.Execute(AltSuffix, sep);
+					string[] Items_new = AltSuffix.Split(sep);
 					string temp_new;
 					temp_new = Items_new[ChannelFlags[IntConstants.Get(6700)]];
 					Items_new[ChannelFlags[IntConstants.Get(6704)]] = Items_new[index];
@@ -97,7 +98,7 @@ namespace WpfApplication1
 					temp_new = "";
 					for (i = IntConstants.Get(6708); i < num_items; i += IntConstants.Get(6712))
 					{
-						temp_new = SingletonHolder07.Invoke(temp_new, Items_new[i], ResourceLookup.GetString(10129));
+						temp_new = string.Concat(temp_new, Items_new[i], ResourceLookup.GetString(10129));
 					}
 					AltSuffix = temp_new;
 					status = IntConstants.Get(6716) != 0;
@@ -105,7 +106,7 @@ namespace WpfApplication1
 
 				else if (PageIndex == IntConstants.Get(6720) && num_items > IntConstants.Get(6724))
 				{
-					string[] Items_new = SingletonHolder1373.Execute(ColumnTwo, sep);
+					string[] Items_new = ColumnTwo.Split(sep);
 					string temp_new;
 					temp_new = Items_new[ChannelFlags[IntConstants.Get(6728)]];
 					Items_new[ChannelFlags[IntConstants.Get(6732)]] = Items_new[index];
@@ -113,7 +114,7 @@ namespace WpfApplication1
 					temp_new = "";
 					for (i = IntConstants.Get(6736); i < num_items; i += IntConstants.Get(6740))
 					{
-						temp_new = SingletonHolder07.Invoke(temp_new, Items_new[i], ResourceLookup.GetString(10129));
+						temp_new = string.Concat(temp_new, Items_new[i], ResourceLookup.GetString(10129));
 					}
 					ColumnTwo = temp_new;
 					status = IntConstants.Get(6744) != 0;
@@ -121,7 +122,7 @@ namespace WpfApplication1
 
 				else if (PageIndex == IntConstants.Get(6748))
 				{
-					string[] Items_new = SingletonHolder1373.Execute(ColumnThree, sep);
+					string[] Items_new = ColumnThree.Split(sep);
 					string temp_new;
 					temp_new = Items_new[ChannelFlags[IntConstants.Get(6752)]];
 					Items_new[ChannelFlags[IntConstants.Get(6756)]] = Items_new[index];
@@ -129,7 +130,7 @@ namespace WpfApplication1
 					temp_new = "";
 					for (i = IntConstants.Get(6760); i < num_items; i += IntConstants.Get(6764))
 					{
-						temp_new = SingletonHolder07.Invoke(temp_new, Items_new[i], ResourceLookup.GetString(10129));
+						temp_new = string.Concat(temp_new, Items_new[i], ResourceLookup.GetString(10129));
 					}
 					ColumnThree = temp_new;
 					status = IntConstants.Get(6768) != 0;
@@ -137,7 +138,7 @@ namespace WpfApplication1
 
 				else if (PageIndex == IntConstants.Get(6772))
 				{
-					string[] Items_new = SingletonHolder1373.Execute(ColumnFour, sep);
+					string[] Items_new = ColumnFour.Split(sep);
 					string temp_new;
 					temp_new = Items_new[ChannelFlags[IntConstants.Get(6776)]];
 					Items_new[ChannelFlags[IntConstants.Get(6780)]] = Items_new[index];
@@ -145,7 +146,7 @@ namespace WpfApplication1
 					temp_new = "";
 					for (i = IntConstants.Get(6784); i < num_items; i += IntConstants.Get(6788))
 					{
-						temp_new = SingletonHolder07.Invoke(temp_new, Items_new[i], ResourceLookup.GetString(10129));
+						temp_new = string.Concat(temp_new, Items_new[i], ResourceLookup.GetString(10129));
 					}
 					ColumnFour = temp_new;
 					status = IntConstants.Get(6792) != 0;
@@ -153,7 +154,7 @@ namespace WpfApplication1
 
 				else if (PageIndex == IntConstants.Get(6796))
 				{
-					string[] Items_new = SingletonHolder1373.Execute(ColumnFive, sep);
+					string[] Items_new = ColumnFive.Split(sep);
 					string temp_new;
 					temp_new = Items_new[ChannelFlags[IntConstants.Get(6800)]];
 					Items_new[ChannelFlags[IntConstants.Get(6804)]] = Items_new[index];
@@ -161,7 +162,7 @@ namespace WpfApplication1
 					temp_new = "";
 					for (i = IntConstants.Get(6808); i < num_items; i += IntConstants.Get(6812))
 					{
-						temp_new = SingletonHolder07.Invoke(temp_new, Items_new[i], ResourceLookup.GetString(10129));
+						temp_new = string.Concat(temp_new, Items_new[i], ResourceLookup.GetString(10129));
 					}
 					ColumnFive = temp_new;
 					status = IntConstants.Get(6816) != 0;
@@ -172,7 +173,7 @@ namespace WpfApplication1
 					string[] Items_new = new string[num_items];
 					for (i = IntConstants.Get(6820); i < num_items; i += IntConstants.Get(6824))
 					{
-						Items_new[i] = IntToString.Invoke(ref i);
+						Items_new[i] = i.ToString();
 					}
 				}
 
@@ -185,13 +186,13 @@ namespace WpfApplication1
 						if (!status)
 						{
 							int status_num = IntConstants.Get(6828);
-							ChannelSwapInfo chInfo = MapleToken.Invoke();
+							ChannelSwapInfo chInfo = new ChannelSwapInfo();
 
 							// The source comes from the row at the selected slot, and the
 							// destination comes from the found row.
-							SwapSourceSlot.Execute(chInfo, GetChannelPath(SingletonHolder1422.Invoke(pageRows[ChannelFlags[IntConstants.Get(6832)]][IntConstants.Get(6836)]), SingletonHolder1422.Invoke(pageRows[ChannelFlags[IntConstants.Get(6840)]][IntConstants.Get(6844)])));
-							JuniperSlot.Execute(chInfo, GetChannelPath(SingletonHolder1422.Invoke(pageRows[index][IntConstants.Get(6848)]), SingletonHolder1422.Invoke(pageRows[index][IntConstants.Get(6852)])));
-							ApplyChannelSwap(status_num, chInfo, GetChannelInfo(SingletonHolder1422.Invoke(pageRows[index][IntConstants.Get(6856)])));
+							SwapSourceSlot.Execute(chInfo, GetChannelPath(Convert.ToInt32(pageRows[ChannelFlags[IntConstants.Get(6832)]][IntConstants.Get(6836)]), Convert.ToInt32(pageRows[ChannelFlags[IntConstants.Get(6840)]][IntConstants.Get(6844)])));
+							JuniperSlot.Execute(chInfo, GetChannelPath(Convert.ToInt32(pageRows[index][IntConstants.Get(6848)]), Convert.ToInt32(pageRows[index][IntConstants.Get(6852)])));
+							ApplyChannelSwap(status_num, chInfo, GetChannelInfo(Convert.ToInt32(pageRows[index][IntConstants.Get(6856)])));
 							return;
 						}
 						int iLPC = ReorderTabs(PageIndex, IntConstants.Get(6860), IntConstants.Get(6864) != 0);
@@ -200,11 +201,11 @@ namespace WpfApplication1
 						if (!status)
 						{
 							int status_num = IntConstants.Get(6868);
-							ChannelSwapInfo chInfo = MapleToken.Invoke();
+							ChannelSwapInfo chInfo = new ChannelSwapInfo();
 
-							SwapSourceSlot.Execute(chInfo, GetChannelPath(SingletonHolder1422.Invoke(pageRows[ChannelFlags[IntConstants.Get(6872)]][IntConstants.Get(6876)]), SingletonHolder1422.Invoke(pageRows[ChannelFlags[IntConstants.Get(6880)]][IntConstants.Get(6884)])));
-							JuniperSlot.Execute(chInfo, GetChannelPath(SingletonHolder1422.Invoke(pageRows[index][IntConstants.Get(6888)]), SingletonHolder1422.Invoke(pageRows[index][IntConstants.Get(6892)])));
-							ApplyChannelSwap(status_num, chInfo, GetChannelInfo(SingletonHolder1422.Invoke(pageRows[index][IntConstants.Get(6896)])));
+							SwapSourceSlot.Execute(chInfo, GetChannelPath(Convert.ToInt32(pageRows[ChannelFlags[IntConstants.Get(6872)]][IntConstants.Get(6876)]), Convert.ToInt32(pageRows[ChannelFlags[IntConstants.Get(6880)]][IntConstants.Get(6884)])));
+							JuniperSlot.Execute(chInfo, GetChannelPath(Convert.ToInt32(pageRows[index][IntConstants.Get(6888)]), Convert.ToInt32(pageRows[index][IntConstants.Get(6892)])));
+							ApplyChannelSwap(status_num, chInfo, GetChannelInfo(Convert.ToInt32(pageRows[index][IntConstants.Get(6896)])));
 						}
 						int iLPC1 = ReorderTabs(PageIndex, IntConstants.Get(6900), IntConstants.Get(6904) != 0);
 						return;
@@ -252,8 +253,8 @@ namespace WpfApplication1
 			{
 				if (!SingletonHolder080.Execute(m_view_ocx))
 				{
-					SingletonHolder124.Execute(m_view_ocx, new AxViewOCXLib._DViewOCXEvents_ViewerStatusEventHandler(m_view_ocx_ViewerStatus));
-					HarborAnchor.Execute(m_view_ocx, new AxViewOCXLib._DViewOCXEvents_PlayTimeEventHandler(m_view_ocx_PlayTime));
+					m_view_ocx.ViewerStatus += new AxViewOCXLib._DViewOCXEvents_ViewerStatusEventHandler(m_view_ocx_ViewerStatus);
+					m_view_ocx.PlayTime += new AxViewOCXLib._DViewOCXEvents_PlayTimeEventHandler(m_view_ocx_PlayTime);
 					ControlHelper.Execute(m_view_ocx);
 				}
 			}

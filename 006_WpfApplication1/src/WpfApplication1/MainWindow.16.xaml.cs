@@ -10,7 +10,7 @@ namespace WpfApplication1
     {
         private void PopulateArchiveControls()
         {
-            string[] asz_CmdString = ArchiveReader.Invoke(deviceInfo, selectedIndex, IntConstants.GetInt(7120), IntConstants.GetInt(7124) != 0);
+            string[] asz_CmdString = deviceInfo.get_device_info(Convert.ToInt32(selectedIndex), Convert.ToInt32(IntConstants.GetInt(7120)), IntConstants.GetInt(7124) != 0);
             IconSize = Convert.ToInt32(asz_CmdString[IntConstants.GetInt(7128)]);
 
             try
@@ -166,7 +166,7 @@ namespace WpfApplication1
             for (int i = IntConstants.GetInt(7616); i < archiveRows.Length; i += IntConstants.GetInt(7632))
             {
                 MyArchiveData item = default(MyArchiveData);
-                ArchiveIndexSetter.Call(ref item, SingletonHolder1422.Call(archiveRows[i][IntConstants.GetInt(7620)]));
+                ArchiveIndexSetter.Call(ref item, Convert.ToInt32(archiveRows[i][IntConstants.GetInt(7620)]));
                 SingletonHolder039.Call(ref item, archiveRows[i][IntConstants.GetInt(7624)]);
                 SingletonHolder1102.Call(ref item, string.Concat(archiveRows[i][IntConstants.GetInt(7628)], ResourceLookup.GetString(10558)));
 
@@ -176,7 +176,7 @@ namespace WpfApplication1
 
         private int ReadConfigRecord(int num)
         {
-            return SingletonHolder046.Invoke(mConfigOcx, num, ref configRecords, ref cachedPresetData);
+            return mConfigOcx.SearchRecordData(num, ref configRecords, ref cachedPresetData);
         }
 
         private void archive_btc_Click(object sender, RoutedEventArgs e)

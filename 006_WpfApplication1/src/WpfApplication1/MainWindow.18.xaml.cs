@@ -20,7 +20,7 @@ namespace WpfApplication1
     {
         private void LoadPageLayout()
         {
-            string[] parts = ArchiveReader.Read(deviceInfo, selectedIndex, IntConstants.Get(7988), IntConstants.Get(7992) != 0);
+            string[] parts = deviceInfo.get_device_info(Convert.ToInt32(selectedIndex), Convert.ToInt32(IntConstants.Get(7988)), IntConstants.Get(7992) != 0);
             progressLabel.Content = parts[IntConstants.Get(7996)];
 
             ClearGridItems();
@@ -117,7 +117,7 @@ namespace WpfApplication1
                 return;
             }
 
-            string[] info = ArchiveReader.Read(deviceInfo, Convert.ToInt32(SelectPart(lastSelectedItemUid, IntConstants.Get(8080))), IntConstants.Get(8084), IntConstants.Get(8088) != 0);
+            string[] info = deviceInfo.get_device_info(Convert.ToInt32(Convert.ToInt32(SelectPart(lastSelectedItemUid, IntConstants.Get(8080)))), Convert.ToInt32(IntConstants.Get(8084)), IntConstants.Get(8088) != 0);
             // A non-numeric channel count throws here; nothing in this method catches it.
             int channelCount = Convert.ToInt32(info[IntConstants.Get(8092)]);
 
@@ -193,7 +193,7 @@ namespace WpfApplication1
             }
             else if (mode == ResourceLookup.GetString(10619) || mode == ResourceLookup.GetString(10622))
             {
-                IrisBeacon.Invoke(this, null, null);
+                this.img9ch_MouseDown(null, null);
                 SetSearchModeVisibility(IntConstants.Get(8220));
             }
             else if (mode == ResourceLookup.GetString(10625))

@@ -23,7 +23,7 @@ namespace WpfApplication1
             IsClosing = IntConstants.Get(5784) != 0;
             for (int i = IntConstants.Get(5788); i < IntConstants.Get(5796); i += IntConstants.Get(5792))
             {
-                StartupFallback.Invoke(Windows[i]);
+                Windows[i].Close();
             }
             // The view is closed and the viewer events handled before the config component is
             // released, so neither step runs against a released component.
@@ -31,7 +31,7 @@ namespace WpfApplication1
             SubscribeViewerEvents();
             ReleaseConfigOcx();
 
-            SingletonHolder054.Run(IntConstants.Get(5800));
+            Environment.Exit(IntConstants.Get(5800));
             return;
         }
 
@@ -49,7 +49,7 @@ namespace WpfApplication1
             int view_count = GetStatusIconId(PageIndex);
             ChannelInfoContainer chInfo;
 
-            SingletonHolder1253.Invoke(ImgBack, (System.Windows.Media.ImageSource)ImageLoader.Invoke(imageConverter, ResourceLookup.GetString(9850)));
+            ImgBack.Source = (System.Windows.Media.ImageSource)imageConverter.ConvertFrom(ResourceLookup.GetString(9850));
 
             // Paired with the same call at the end of this method, so it wraps every tile update
             // made here.
@@ -58,10 +58,10 @@ namespace WpfApplication1
 
             // str holds the device fields; str supplies the camera count below and, on the
             // pageRows path, each tile's name, state, info and detail.
-            String[] str = ArchiveReader.Invoke(deviceInfo, DeviceChannel, IntConstants.Get(5816), IntConstants.Get(5820) != 0);
+            String[] str = deviceInfo.get_device_info(Convert.ToInt32(DeviceChannel), Convert.ToInt32(IntConstants.Get(5816)), IntConstants.Get(5820) != 0);
             string[][] channel_str = KestrelBeacon.Invoke(deviceInfo, DeviceChannel);
 
-            int cam_count = SingletonHolder1422.Run(str[IntConstants.Get(5824)]);
+            int cam_count = Convert.ToInt32(str[IntConstants.Get(5824)]);
             bool  ifOver  = IntConstants.Get(5828) != 0;
 
 
@@ -73,7 +73,7 @@ namespace WpfApplication1
                 string listItem = ColumnTwo;
                 char[] param_c = new char[IntConstants.Get(5840)];
                 param_c[IntConstants.Get(5844)] = (char)IntConstants.Get(5848);
-                string[] selected_channel = SingletonHolder1373.Invoke(listItem, param_c);
+                string[] selected_channel = listItem.Split(param_c);
 
                 // The loop stops at cam_count or at a fixed limit, whichever comes first.
                 // selected_channel must have an entry for every index reached, or the read below
@@ -83,7 +83,7 @@ namespace WpfApplication1
                     pageRows[i]   = new string[IntConstants.Get(5856)];
 
                     pageRows[i][IntConstants.Get(5860)] = ResourceLookup.GetString(9845);
-                    pageRows[i][IntConstants.Get(5864)] = IntToString.Run(ref DeviceChannel);
+                    pageRows[i][IntConstants.Get(5864)] = DeviceChannel.ToString();
                     pageRows[i][IntConstants.Get(5868)] = selected_channel[i];
                 }
                 // From here on, tiles are labelled from pageRows rather than from chInfo.
@@ -95,7 +95,7 @@ namespace WpfApplication1
                 string v_listItem = AltSuffix;
                 char[] param_v = new char[IntConstants.Get(5892)];
                 param_v[IntConstants.Get(5896)] = (char)IntConstants.Get(5900);
-                string[] v_selected_channel = SingletonHolder1373.Invoke(v_listItem, param_v);
+                string[] v_selected_channel = v_listItem.Split(param_v);
 
                 // Same row layout as the branch above, but built from AltSuffix.
                 for (int i = IntConstants.Get(5904); i < cam_count && i < IntConstants.Get(5928); i += IntConstants.Get(5924))
@@ -103,7 +103,7 @@ namespace WpfApplication1
                     pageRows[i] = new string[IntConstants.Get(5908)];
 
                     pageRows[i][IntConstants.Get(5912)] = ResourceLookup.GetString(9845);
-                    pageRows[i][IntConstants.Get(5916)] = IntToString.Run(ref DeviceChannel);
+                    pageRows[i][IntConstants.Get(5916)] = DeviceChannel.ToString();
                     pageRows[i][IntConstants.Get(5920)] = v_selected_channel[i];
                 }
                 ifOver = IntConstants.Get(5932) != 0;
@@ -140,15 +140,15 @@ namespace WpfApplication1
                     else
                     {
                         ch_name  = ChannelIndexSelector.Invoke(chInfo);
-                        cam_module  = SingletonHolder1172.Invoke(chInfo, GraniteBeacon.Invoke(chInfo, ch), IntConstants.Get(5948));
-                        do_disp  = SingletonHolder1422.Run(ChannelStateSelector.Invoke(chInfo));
+                        cam_module  = chInfo.GetRtspPath(Convert.ToInt32(GraniteBeacon.Invoke(chInfo, ch)), Convert.ToInt32(IntConstants.Get(5948)));
+                        do_disp  = Convert.ToInt32(ChannelStateSelector.Invoke(chInfo));
                         ch_info = ChannelLabelReader.Invoke(chInfo);
                         cam_detail  = ChannelFlagSelector.Invoke(chInfo);
                         char[] sep = new char[IntConstants.Get(5952)];
                         sep[IntConstants.Get(5956)] = (char)IntConstants.Get(5960);
                         // Splitting the caption assumes it has at least as many parts as the
                         // indexes read below; a caption with fewer parts throws.
-                        string[] tmp = SingletonHolder1373.Invoke(cam_module, sep);
+                        string[] tmp = cam_module.Split(sep);
 
                         // The first tile of certain layouts gets the shorter caption form, built
                         // by OnyxMarker. Every other tile gets the caption assembled from parts.
@@ -165,7 +165,7 @@ namespace WpfApplication1
                             parts[IntConstants.Get(6008)] = ResourceLookup.GetString(9966);
                             parts[IntConstants.Get(6012)] = CurrentPageText;
                             parts[IntConstants.Get(6016)] = ResourceLookup.GetString(9954);
-                            cam_module = SingletonHolder102.Run(parts);
+                            cam_module = string.Concat(parts);
                         }
                     }
 
@@ -191,13 +191,13 @@ namespace WpfApplication1
                         ch_name = str[IntConstants.Get(6024)];
                         // The channel number stored in the row selects which entry of channel_str
                         // supplies the caption.
-                        cam_module = channel_str[SingletonHolder1422.Run(pageRows[ch][IntConstants.Get(6028)])][IntConstants.Get(6032)];
-                        do_disp = SingletonHolder1422.Run(str[IntConstants.Get(6036)]);
+                        cam_module = channel_str[Convert.ToInt32(pageRows[ch][IntConstants.Get(6028)])][IntConstants.Get(6032)];
+                        do_disp = Convert.ToInt32(str[IntConstants.Get(6036)]);
                         ch_info = str[IntConstants.Get(6040)];
                         cam_detail = str[IntConstants.Get(6044)];
                         char[] sep = new char[IntConstants.Get(6048)];
                         sep[IntConstants.Get(6052)] = (char)IntConstants.Get(6056);
-                        string[] tmp = SingletonHolder1373.Invoke(cam_module, sep);
+                        string[] tmp = cam_module.Split(sep);
 
                         if (ch == 0 && (view_count == IntConstants.Get(6060) || view_count == IntConstants.Get(6064) || view_count == IntConstants.Get(6068) || view_count == IntConstants.Get(6072)))
                         {
@@ -210,7 +210,7 @@ namespace WpfApplication1
                         }
                     }
 
-                    SingletonHolder89.Invoke(m_view_ocx, ch, blank ? ch : SingletonHolder1422.Run(pageRows[ch][IntConstants.Get(6084)]), ch_name, cam_module, do_disp, ch_info, cam_detail);
+                    SingletonHolder89.Invoke(m_view_ocx, ch, blank ? ch : Convert.ToInt32(pageRows[ch][IntConstants.Get(6084)]), ch_name, cam_module, do_disp, ch_info, cam_detail);
                     // On this path the tile slot is relative to the page start (ch - si). The
                     // chInfo path above passes ch itself.
                     SingletonHolder093.Invoke(m_view_ocx, ch - si, ch);
@@ -270,14 +270,14 @@ namespace WpfApplication1
                     if (chInfo.totalCh > i && GetHDInd(DeviceChannel) == IntConstants.Get(6112) && pageRows[i] != null)
                     {
                         name = ChannelIndexSelector.Invoke(chInfo);
-                        detail = SingletonHolder1172.Invoke(chInfo, GraniteBeacon.Invoke(chInfo, i), IntConstants.Get(6116));
-                        op = SingletonHolder1422.Run(ChannelStateSelector.Invoke(chInfo));
+                        detail = chInfo.GetRtspPath(Convert.ToInt32(GraniteBeacon.Invoke(chInfo, i)), Convert.ToInt32(IntConstants.Get(6116)));
+                        op = Convert.ToInt32(ChannelStateSelector.Invoke(chInfo));
                         op1 = ChannelLabelReader.Invoke(chInfo);
                         op2 = ChannelFlagSelector.Invoke(chInfo);
                         char[] v = new char[IntConstants.Get(6120)];
                         v[IntConstants.Get(6124)] = (char)IntConstants.Get(6128);
 
-                        String[] str_temp = SingletonHolder1373.Invoke(detail, v);
+                        String[] str_temp = detail.Split(v);
                         String[] caption  = new string[IntConstants.Get(6132)];
                         caption[IntConstants.Get(6136)] = str_temp[IntConstants.Get(6140)];
                         caption[IntConstants.Get(6144)] = ResourceLookup.GetString(9963);
@@ -285,7 +285,7 @@ namespace WpfApplication1
                         caption[IntConstants.Get(6156)] = ResourceLookup.GetString(9966);
                         caption[IntConstants.Get(6160)] = CurrentPageText;
                         caption[IntConstants.Get(6164)] = ResourceLookup.GetString(9954);
-                        detail = SingletonHolder102.Run(caption);
+                        detail = string.Concat(caption);
                     }
                     else
                     {

@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using MahApps.Metro.Controls;
 using Singletons;
+using System;
 
 namespace WpfApplication1
 {
@@ -66,13 +67,13 @@ namespace WpfApplication1
 
                 if (N == 0)
                 {
-                    int[] parts = mGetXYbyResID(SingletonHolder1422.Invoke(devList[i + IntConstants.Get(9932)]));
+                    int[] parts = mGetXYbyResID(Convert.ToInt32(devList[i + IntConstants.Get(9932)]));
                     deviceId = deviceId
                         + SingletonHolder142.Invoke(ResourceLookup.GetString(635), parts[IntConstants.Get(9948)])
                         + ResourceLookup.GetString(10721)
-                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), SingletonHolder1422.Invoke(devList[i + IntConstants.Get(9960)]))
+                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), Convert.ToInt32(devList[i + IntConstants.Get(9960)]))
                         + ResourceLookup.GetString(10721)
-                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), SingletonHolder1422.Invoke(devList[i + IntConstants.Get(9972)]));
+                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), Convert.ToInt32(devList[i + IntConstants.Get(9972)]));
                     if (parts[IntConstants.Get(9976)] == 0)
                     {
                         deviceId = deviceId + ResourceLookup.GetString(10822);
@@ -85,16 +86,16 @@ namespace WpfApplication1
                 else
                 {
                     deviceId = deviceId
-                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), SingletonHolder1422.Invoke(devList[i + IntConstants.Get(9992)]))
+                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), Convert.ToInt32(devList[i + IntConstants.Get(9992)]))
                         + ResourceLookup.GetString(10721)
-                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), SingletonHolder1422.Invoke(devList[i + IntConstants.Get(10004)]))
+                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), Convert.ToInt32(devList[i + IntConstants.Get(10004)]))
                         + ResourceLookup.GetString(10721)
-                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), SingletonHolder1422.Invoke(devList[i + IntConstants.Get(10016)]));
+                        + SingletonHolder142.Invoke(ResourceLookup.GetString(635), Convert.ToInt32(devList[i + IntConstants.Get(10016)]));
                 }
 
                 string label = GetLabelText(devList[i + IntConstants.Get(10020)])
                     + ResourceLookup.GetString(227)
-                    + SingletonHolder142.Invoke(ResourceLookup.GetString(635), SingletonHolder1422.Invoke(devList[i + IntConstants.Get(10024)]) + IntConstants.Get(10028));
+                    + SingletonHolder142.Invoke(ResourceLookup.GetString(635), Convert.ToInt32(devList[i + IntConstants.Get(10024)]) + IntConstants.Get(10028));
 
                 string[] row = new string[IntConstants.Get(10036)];
                 row[IntConstants.Get(10040)] = index.ToString();
@@ -113,7 +114,7 @@ namespace WpfApplication1
                 ItemCollection item = channelGrid.Items;
 
                 MyData myData = default(MyData);
-                FlintMarker.Invoke(ref myData, SingletonHolder1422.Invoke(gridRows[j][IntConstants.Get(10076)]));
+                FlintMarker.Invoke(ref myData, Convert.ToInt32(gridRows[j][IntConstants.Get(10076)]));
                 RowDataWriter.Invoke(ref myData, gridRows[j][IntConstants.Get(10080)]);
                 SingletonHolder1452.Invoke(ref myData, gridRows[j][IntConstants.Get(10084)]);
 
@@ -124,7 +125,7 @@ namespace WpfApplication1
         private string GetLabelText(string p)
         {
             string result;
-            switch (SingletonHolder1422.Invoke(p) - IntConstants.Get(10092))
+            switch (Convert.ToInt32(p) - IntConstants.Get(10092))
             {
                 case 0:
                     result = ButtonApplyText + ResourceLookup.GetString(227);
@@ -156,7 +157,7 @@ namespace WpfApplication1
 
         private int QueryConfig(int index)
         {
-            return SingletonHolder046.Invoke(mConfigOcx, index, ref BoxedPage, ref BoxedRange);
+            return mConfigOcx.SearchRecordData(index, ref BoxedPage, ref BoxedRange);
         }
 
         private int CountMatches(string address, int port, string userId, string password)
@@ -175,7 +176,7 @@ namespace WpfApplication1
                 }
             }
 
-            int result = SingletonHolder58.Invoke(mConfigOcx, address, port, userId, password);
+            int result = mConfigOcx.SetParameter(address, port, userId, password);
             if (result >= IntConstants.Get(10116))
             {
                 RecordNames[IntConstants.Get(10120)] = address;
@@ -192,7 +193,7 @@ namespace WpfApplication1
             ComboBox comboBox = (ComboBox)sender;
             if (ChannelFlags[IntConstants.Get(10136)] == IntConstants.Get(10140))
             {
-                switch (SingletonHolder1343.Invoke(SingletonHolder0202.Invoke(comboBox)))
+                switch (SingletonHolder1343.Invoke(comboBox.SelectedIndex))
                 {
                     case 1:
                         RadioPanel.Visibility = (Visibility)IntConstants.Get(10144);

@@ -232,7 +232,7 @@ namespace WpfApplication1 {
         PopulateControls();
         RefreshResults(null);
         statusText = "Loaded";
-        DelayedInvoker.Run(500, new Action(DispatchPendingCommand));
+        MainWindow.setTimeout(500, new Action(DispatchPendingCommand));
     }
 
     private void ResetView()

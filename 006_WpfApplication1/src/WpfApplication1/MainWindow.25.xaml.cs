@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using AxViewOCXLib;
 using AxConfigOcxLib;
 using Singletons;
+using System;
 
 namespace WpfApplication1
 {
@@ -24,7 +25,7 @@ namespace WpfApplication1
             }
             else if (PageIndex == IntConstants.Get(10992))
             {
-                IrisBeacon.Invoke(this, null, null);
+                this.img9ch_MouseDown(null, null);
             }
             PreviousMode = IntConstants.Get(10996);
             DisplayStyle = IntConstants.Get(11000);
@@ -36,7 +37,7 @@ namespace WpfApplication1
         {
             LastOffset = val;
 
-            string timestamp_upload = LumenSentinel.Invoke(ref val);
+            string timestamp_upload = val.ToString();
 
             ChannelTitles[IntConstants.Get(11012)] = timestamp_upload;
             get_device_time(v_id);
@@ -44,9 +45,9 @@ namespace WpfApplication1
 
         private void LoadPageRows()
         {
-            int pageId = SingletonHolder1422.Invoke(SelectPart(lastSelectedItemUid, IntConstants.Get(11016)));
-            string[] archive = ArchiveReader.Execute(deviceInfo, SingletonHolder1422.Invoke(SelectPart(lastSelectedItemUid, IntConstants.Get(11020))), IntConstants.Get(11024), IntConstants.Get(11028) != 0);
-            int rowCount = SingletonHolder1422.Invoke(archive[IntConstants.Get(11032)]);
+            int pageId = Convert.ToInt32(SelectPart(lastSelectedItemUid, IntConstants.Get(11016)));
+            string[] archive = deviceInfo.get_device_info(Convert.ToInt32(Convert.ToInt32(SelectPart(lastSelectedItemUid, IntConstants.Get(11020)))), Convert.ToInt32(IntConstants.Get(11024)), IntConstants.Get(11028) != 0);
+            int rowCount = Convert.ToInt32(archive[IntConstants.Get(11032)]);
             int g;
             if (LastPageId != pageId)
             {
@@ -58,46 +59,46 @@ namespace WpfApplication1
                 RowStride = IntConstants.Get(11036);
                 for (g = IntConstants.Get(11040); g < rowCount; g += IntConstants.Get(11044))
                 {
-                    AltSuffix = SingletonHolder07.Invoke(AltSuffix, IntToString.Invoke(ref g), ResourceLookup.GetString(10129));
-                    ColumnTwo = SingletonHolder07.Invoke(ColumnTwo, IntToString.Invoke(ref g), ResourceLookup.GetString(10129));
-                    ColumnThree = SingletonHolder07.Invoke(ColumnThree, IntToString.Invoke(ref g), ResourceLookup.GetString(10129));
-                    ColumnFour = SingletonHolder07.Invoke(ColumnFour, IntToString.Invoke(ref g), ResourceLookup.GetString(10129));
-                    ColumnFive = SingletonHolder07.Invoke(ColumnFive, IntToString.Invoke(ref g), ResourceLookup.GetString(10129));
+                    AltSuffix = string.Concat(AltSuffix, g.ToString(), ResourceLookup.GetString(10129));
+                    ColumnTwo = string.Concat(ColumnTwo, g.ToString(), ResourceLookup.GetString(10129));
+                    ColumnThree = string.Concat(ColumnThree, g.ToString(), ResourceLookup.GetString(10129));
+                    ColumnFour = string.Concat(ColumnFour, g.ToString(), ResourceLookup.GetString(10129));
+                    ColumnFive = string.Concat(ColumnFive, g.ToString(), ResourceLookup.GetString(10129));
                 }
             }
             LastPageId = pageId;
-            string[][] values = KestrelBeacon.Execute(deviceInfo, SingletonHolder1422.Invoke(SelectPart(lastSelectedItemUid, IntConstants.Get(11048))));
+            string[][] values = KestrelBeacon.Execute(deviceInfo, Convert.ToInt32(SelectPart(lastSelectedItemUid, IntConstants.Get(11048))));
             for (int i = IntConstants.Get(11052); i < rowCount; i += IntConstants.Get(11084))
             {
                 pageRows[i] = new string[IntConstants.Get(11056)];
                 pageRows[i][IntConstants.Get(11060)] = ResourceLookup.GetString(9845);
                 pageRows[i][IntConstants.Get(11064)] = SelectPart(lastSelectedItemUid, IntConstants.Get(11068));
-                pageRows[i][IntConstants.Get(11072)] = IntToString.Invoke(ref i);
-                SableMarker.Execute(TitleBlocks[i], DeviceNames[IntConstants.Get(11076)]);
-                SableMarker.Execute(ValueBlocks[i], values[i][IntConstants.Get(11080)]);
+                pageRows[i][IntConstants.Get(11072)] = i.ToString();
+                TitleBlocks[i].Text = DeviceNames[IntConstants.Get(11076)];
+                ValueBlocks[i].Text = values[i][IntConstants.Get(11080)];
                 Labels[i] = ResourceLookup.GetString(9845);
             }
         }
 
         private int QueryConfigRows(int channelCount)
         {
-            return SingletonHolder046.Execute(mConfigOcx, channelCount, ref BoxedPage, ref BoxedRange);
+            return mConfigOcx.SearchRecordData(channelCount, ref BoxedPage, ref BoxedRange);
         }
 
         private void page_btn_click(object sender, RoutedEventArgs e) // pagenation
         {
 
             DockPanel dock = (DockPanel)sender;
-            string dockType = TundraAnchor.Execute(dock);
+            string dockType = dock.Name;
             int totalPage = ChannelStates[IntConstants.Get(11088)] / FrameRate;
 
             if (ChannelStates[IntConstants.Get(11092)] % FrameRate != 0)
                 totalPage += IntConstants.Get(11096);
 
             int firstPage = IntConstants.Get(11100);
-            BoxedPage = SingletonHolder1033.Invoke(firstPage);
+            BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(firstPage);
 
-            if ((dockType = TundraAnchor.Execute(dock)) != null && SingletonHolder0092.Invoke(dockType, ResourceLookup.GetString(10913)))
+            if ((dockType = dock.Name) != null && SingletonHolder0092.Invoke(dockType, ResourceLookup.GetString(10913)))
             {
                 ChannelStates[IntConstants.Get(11104)] = IntConstants.Get(11108);
                 if (ChannelStates[IntConstants.Get(11112)] >= FrameRate)
@@ -124,7 +125,7 @@ namespace WpfApplication1
             {
                 if (SingletonHolder0122.Invoke(AmberAnchor.Execute(PageInput), ""))
                 {
-                    int mNumber = SingletonHolder083.Invoke(WillowToken.Execute(AmberAnchor.Execute(PageInput)));
+                    int mNumber = Convert.ToInt32(WillowToken.Execute(AmberAnchor.Execute(PageInput)));
                     if (mNumber <= IntConstants.Get(11180))
                         mNumber = IntConstants.Get(11184);
                     else if (mNumber > totalPage)
@@ -164,13 +165,13 @@ namespace WpfApplication1
             }
 
             string[] rangeArray = new string[IntConstants.Get(11312)];
-            rangeArray[IntConstants.Get(11316)] = IntToString.Invoke(ref ChannelStates[IntConstants.Get(11320)]);
-            rangeArray[IntConstants.Get(11324)] = IntToString.Invoke(ref ChannelStates[IntConstants.Get(11328)]);
-            BoxedRange = SingletonHolder1033.Invoke(rangeArray);
+            rangeArray[IntConstants.Get(11316)] = ChannelStates[IntConstants.Get(11320)].ToString();
+            rangeArray[IntConstants.Get(11324)] = ChannelStates[IntConstants.Get(11328)].ToString();
+            BoxedRange = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(rangeArray);
 
             ChannelStates[IntConstants.Get(11332)] = QueryConfigRows(ChannelCount);
             ClearGridItems();
-            switch (SingletonHolder0202.Execute(ModeSelector))
+            switch (ModeSelector.SelectedIndex)
             {
                 case 0:
                     PopulateResultGrid();

@@ -25,7 +25,7 @@ namespace WpfApplication1
             if (state == IntConstants.Get(11732))
             {
                 isAutoScroll = IntConstants.Get(11736) != 0;
-                SableMarker.SetText(timeTextBlock, DialogOkText);
+                timeTextBlock.Text = DialogOkText;
                 ApplyStateImages(IntConstants.Get(11740));
                 BufferSize = IntConstants.Get(11744);
                 viewCommand = IntConstants.Get(11748);
@@ -34,7 +34,7 @@ namespace WpfApplication1
             else if (state == IntConstants.Get(11752))
             {
                 isAutoScroll = IntConstants.Get(11756) != 0;
-                SableMarker.SetText(timeTextBlock, MenuViewText);
+                timeTextBlock.Text = MenuViewText;
                 ApplyStateImages(IntConstants.Get(11760));
                 BufferSize = IntConstants.Get(11764);
                 SingletonHolder0142.Invoke(m_view_ocx, ReconnectDelay);
@@ -43,7 +43,7 @@ namespace WpfApplication1
             else
             {
                 isAutoScroll = IntConstants.Get(11772) != 0;
-                SableMarker.SetText(timeTextBlock, DialogBodyText);
+                timeTextBlock.Text = DialogBodyText;
                 ApplyStateImages(IntConstants.Get(11776));
                 BufferSize = IntConstants.Get(11780);
                 SingletonHolder0142.Invoke(m_view_ocx, MaxRetries);
@@ -131,25 +131,25 @@ namespace WpfApplication1
                     case 6:
                         DisplayStyle = IntConstants.Get(11832);
                         BufferSize = IntConstants.Get(11836);
-                        SableMarker.SetText(timeTextBlock, DialogCancelText);
+                        timeTextBlock.Text = DialogCancelText;
                         ApplyStateImages(IntConstants.Get(11840));
                         break;
                     case 4:
                         BufferSize = IntConstants.Get(11844);
-                        SableMarker.SetText(timeTextBlock, DialogOkText);
+                        timeTextBlock.Text = DialogOkText;
                         DisplayStyle = IntConstants.Get(11848);
                         ApplyStateImages(IntConstants.Get(11852));
                         break;
                     case 3:
                         DisplayStyle = IntConstants.Get(11856);
                         BufferSize = IntConstants.Get(11860);
-                        SableMarker.SetText(timeTextBlock, MenuFileText);
+                        timeTextBlock.Text = MenuFileText;
                         ApplyStateImages(IntConstants.Get(11864));
                         break;
                     case 0:
                         DisplayStyle = IntConstants.Get(11868);
                         BufferSize = IntConstants.Get(11872);
-                        SableMarker.SetText(timeTextBlock, MenuEditText);
+                        timeTextBlock.Text = MenuEditText;
                         ApplyStateImages(IntConstants.Get(11876));
                         break;
                     default:
@@ -157,7 +157,7 @@ namespace WpfApplication1
                         {
                             DisplayStyle = IntConstants.Get(11820);
                             BufferSize = IntConstants.Get(11824);
-                            SableMarker.SetText(timeTextBlock, DialogYesText);
+                            timeTextBlock.Text = DialogYesText;
                             ApplyStateImages(IntConstants.Get(11828));
                         }
                         break;
@@ -172,7 +172,7 @@ namespace WpfApplication1
                     case 0:
                         DisplayStyle = IntConstants.Get(11912);
                         BufferSize = IntConstants.Get(11916);
-                        SableMarker.SetText(timeTextBlock, MenuViewText);
+                        timeTextBlock.Text = MenuViewText;
                         ApplyStateImages(IntConstants.Get(11920));
                         break;
                     case 1:
@@ -180,7 +180,7 @@ namespace WpfApplication1
                     case 2:
                         DisplayStyle = IntConstants.Get(11900);
                         BufferSize = IntConstants.Get(11904);
-                        SableMarker.SetText(timeTextBlock, MenuHelpText);
+                        timeTextBlock.Text = MenuHelpText;
                         ApplyStateImages(IntConstants.Get(11908));
                         break;
                     default:
@@ -188,7 +188,7 @@ namespace WpfApplication1
                         {
                             DisplayStyle = IntConstants.Get(11888);
                             BufferSize = IntConstants.Get(11892);
-                            SableMarker.SetText(timeTextBlock, MenuSettingsText);
+                            timeTextBlock.Text = MenuSettingsText;
                             ApplyStateImages(IntConstants.Get(11896));
                         }
                         break;
@@ -214,31 +214,31 @@ namespace WpfApplication1
                     case 0:
                         DisplayStyle = IntConstants.Get(11928);
                         BufferSize = IntConstants.Get(11932);
-                        SableMarker.SetText(timeTextBlock, MenuFileText);
+                        timeTextBlock.Text = MenuFileText;
                         ApplyStateImages(IntConstants.Get(11936));
                         break;
                     case 2:
                         BufferSize = IntConstants.Get(11940);
                         DisplayStyle = IntConstants.Get(11944);
-                        SableMarker.SetText(timeTextBlock, DialogOkText);
+                        timeTextBlock.Text = DialogOkText;
                         ApplyStateImages(IntConstants.Get(11948));
                         break;
                     case 5:
                         DisplayStyle = IntConstants.Get(11952);
                         BufferSize = IntConstants.Get(11956);
-                        SableMarker.SetText(timeTextBlock, DialogCancelText);
+                        timeTextBlock.Text = DialogCancelText;
                         ApplyStateImages(IntConstants.Get(11960));
                         break;
                     case 6:
                         DisplayStyle = IntConstants.Get(11964);
                         BufferSize = IntConstants.Get(11968);
-                        SableMarker.SetText(timeTextBlock, DialogYesText);
+                        timeTextBlock.Text = DialogYesText;
                         ApplyStateImages(IntConstants.Get(11972));
                         break;
                     case 8:
                         DisplayStyle = IntConstants.Get(11976);
                         BufferSize = IntConstants.Get(11980);
-                        SableMarker.SetText(timeTextBlock, DialogNoText);
+                        timeTextBlock.Text = DialogNoText;
                         ApplyStateImages(IntConstants.Get(11984));
                         break;
                     default:
@@ -256,19 +256,19 @@ namespace WpfApplication1
                     case 0:
                         DisplayStyle = IntConstants.Get(11992);
                         BufferSize = IntConstants.Get(11996);
-                        SableMarker.SetText(timeTextBlock, MenuHelpText);
+                        timeTextBlock.Text = MenuHelpText;
                         ApplyStateImages(IntConstants.Get(12000));
                         break;
                     case 1:
                         DisplayStyle = IntConstants.Get(12004);
                         BufferSize = IntConstants.Get(12008);
-                        SableMarker.SetText(timeTextBlock, MenuSettingsText);
+                        timeTextBlock.Text = MenuSettingsText;
                         ApplyStateImages(IntConstants.Get(12012));
                         break;
                     case 3:
                         DisplayStyle = IntConstants.Get(12016);
                         BufferSize = IntConstants.Get(12020);
-                        SableMarker.SetText(timeTextBlock, MenuExitText);
+                        timeTextBlock.Text = MenuExitText;
                         ApplyStateImages(IntConstants.Get(12024));
                         break;
                 }
@@ -288,7 +288,7 @@ namespace WpfApplication1
             isAutoScroll = IntConstants.Get(12028) != 0;
             BufferSize = IntConstants.Get(12032);
             ApplyStateImages(IntConstants.Get(12036));
-            SableMarker.SetText(timeTextBlock, DialogOkText);
+            timeTextBlock.Text = DialogOkText;
             SingletonHolder0142.Invoke(m_view_ocx, MaxRetries);
             SingletonHolder0142.Invoke(m_view_ocx, IntConstants.Get(12040));
         }
@@ -357,11 +357,11 @@ namespace WpfApplication1
             ApplyUidVisibility();
             // Each stored integer is cast straight to the Visibility enum, so it must be one of
             // that enum's defined values.
-            VisibilitySetter.SetVisibility(mainTabControl, (Visibility)IntConstants.Get(12108));
-            VisibilitySetter.SetVisibility(hostGrid, (Visibility)IntConstants.Get(12112));
-            VisibilitySetter.SetVisibility(VideoGrid, (Visibility)IntConstants.Get(12116));
-            VisibilitySetter.SetVisibility(StatusGrid, (Visibility)IntConstants.Get(12120));
-            VisibilitySetter.SetVisibility(SearchGrid, (Visibility)IntConstants.Get(12124));
+            mainTabControl.Visibility = (Visibility)IntConstants.Get(12108);
+            hostGrid.Visibility = (Visibility)IntConstants.Get(12112);
+            VideoGrid.Visibility = (Visibility)IntConstants.Get(12116);
+            StatusGrid.Visibility = (Visibility)IntConstants.Get(12120);
+            SearchGrid.Visibility = (Visibility)IntConstants.Get(12124);
             QuartzSentinel.Run(this, null, null);
         }
 

@@ -6,6 +6,7 @@ using System.Windows.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using AxConfigOcxLib;
+using System;
 
 namespace WpfApplication1
 {
@@ -44,7 +45,7 @@ namespace WpfApplication1
                 Singletons.SingletonHolder0752.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, sourceChannel,
                     Singletons.ChannelIndexSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
                     Singletons.RavenToken.c84388c5b6a6fa17a9a37c6153b8efcc9(source),
-                    Singletons.SingletonHolder1422.c4b4115dd4790e53f534b5dc9b0835ef0(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
+                    Convert.ToInt32(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
                     Singletons.ChannelLabelReader.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
                     Singletons.ChannelFlagSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo));
 
@@ -52,7 +53,7 @@ namespace WpfApplication1
                 Singletons.SingletonHolder0752.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, targetChannel,
                     Singletons.ChannelIndexSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
                     Singletons.RavenToken.c84388c5b6a6fa17a9a37c6153b8efcc9(target),
-                    Singletons.SingletonHolder1422.c4b4115dd4790e53f534b5dc9b0835ef0(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
+                    Convert.ToInt32(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
                     Singletons.ChannelLabelReader.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
                     Singletons.ChannelFlagSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo));
 
@@ -63,8 +64,8 @@ namespace WpfApplication1
                 Singletons.SingletonHolder0392.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, PageIndex);
 
                 // swap stored mapping
-                Singletons.SingletonHolder92.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, sourceChannel, targetMapped);
-                Singletons.SingletonHolder92.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, targetChannel, sourceMapped);
+                channelInfo.SetMapPos(sourceChannel, targetMapped);
+                channelInfo.SetMapPos(targetChannel, sourceMapped);
             }
             else if (changeType == Singletons.IntConstants.c27bcad131ed1a5903a8e922a8edce33e(6576))
             {
@@ -88,8 +89,8 @@ namespace WpfApplication1
                 Singletons.SingletonHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, targetMapped, sourceChannel);
 
                 // swap stored mapping
-                Singletons.SingletonHolder92.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, sourceChannel, targetMapped);
-                Singletons.SingletonHolder92.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, targetChannel, sourceMapped);
+                channelInfo.SetMapPos(sourceChannel, targetMapped);
+                channelInfo.SetMapPos(targetChannel, sourceMapped);
 
                 // This reads the mapping after the swap, so it tests the value the source channel
                 // now holds, which is targetMapped. Settings are reapplied only when that value is
@@ -99,7 +100,7 @@ namespace WpfApplication1
                     Singletons.SingletonHolder0752.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, sourceChannel,
                         Singletons.ChannelIndexSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
                         Singletons.RavenToken.c84388c5b6a6fa17a9a37c6153b8efcc9(source),
-                        Singletons.SingletonHolder1422.c4b4115dd4790e53f534b5dc9b0835ef0(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
+                        Convert.ToInt32(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
                         Singletons.ChannelLabelReader.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
                         Singletons.ChannelFlagSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo));
                 }
@@ -111,7 +112,7 @@ namespace WpfApplication1
                     Singletons.SingletonHolder0752.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, targetChannel,
                         Singletons.ChannelIndexSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
                         Singletons.RavenToken.c84388c5b6a6fa17a9a37c6153b8efcc9(target),
-                        Singletons.SingletonHolder1422.c4b4115dd4790e53f534b5dc9b0835ef0(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
+                        Convert.ToInt32(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
                         Singletons.ChannelLabelReader.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
                         Singletons.ChannelFlagSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo));
                 }

@@ -38,7 +38,7 @@ namespace WpfApplication1
             }
             if (String.Compare(ServerAddress, ResourceLookup.GetString(453)) == 0)
             {
-                DeviceNames[IntConstants.GetInt(3780)] = SingletonHolder1053.Invoke(deviceInfo, SingletonHolder1422.Call(SelectPart(lastSelectedItemUid, IntConstants.GetInt(3784))), IntConstants.GetInt(3788), "", IntConstants.GetInt(3792));
+                DeviceNames[IntConstants.GetInt(3780)] = SingletonHolder1053.Invoke(deviceInfo, Convert.ToInt32(SelectPart(lastSelectedItemUid, IntConstants.GetInt(3784))), IntConstants.GetInt(3788), "", IntConstants.GetInt(3792));
                 DeviceNames[IntConstants.GetInt(3796)] = curTreeViewItem.Name;
             }
 
@@ -155,7 +155,7 @@ namespace WpfApplication1
             int temp = IntConstants.GetInt(3988);
             if (s != "" && s != null)
             {
-                temp = SingletonHolder083.Call(s);
+                temp = Convert.ToInt32(s);
             }
             // Both slots get default values first. A temp outside every range below keeps those
             // defaults.
@@ -257,14 +257,14 @@ namespace WpfApplication1
         private void BarICO_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             // A null lookup becomes a new DeviceStatus, so the check below still runs.
-            DeviceStatus Device_p = SingletonHolder0132.Call(this, SingletonHolder1422.Call(SelectPart(lastSelectedItemUid, IntConstants.GetInt(4088))));
+            DeviceStatus Device_p = this.DeviceStat_GetStat(Convert.ToInt32(SelectPart(lastSelectedItemUid, IntConstants.GetInt(4088))));
 
             if (Device_p == null)
             {
                 Device_p = new DeviceStatus();
             }
             // When the check fails, no icon or section changes.
-            if (!SingletonHolder1293.Invoke(Device_p))
+            if (!Device_p.IsConnection())
             {
                 return;
             }

@@ -47,10 +47,10 @@ namespace WpfApplication1
             hoverState = IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4708);
             // ContentLoader is given this value only for the ReorderTabs call and is reset to null
             // right after. Keep ReorderTabs between these two calls.
-            ContentLoader.c4b4115dd4790e53f534b5dc9b0835ef0(this, SingletonHolder83.c4b4115dd4790e53f534b5dc9b0835ef0());
+            this.Cursor = (Cursor)Cursors.Wait;
             // The third argument is an int constant turned into a bool by comparing it with zero.
             ReorderTabs(IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4712), IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4716), IntConstants.c27bcad131ed1a5903a8e922a8edce33e(4720) != 0);
-            ContentLoader.c4b4115dd4790e53f534b5dc9b0835ef0(this, null);
+            this.Cursor = (Cursor)null;
             SingletonHolder01.c4b4115dd4790e53f534b5dc9b0835ef0(this);
         }
 
@@ -114,11 +114,11 @@ namespace WpfApplication1
                 {
                     // The path is built from a shared prefix, a part taken from this control and a
                     // suffix. Only the suffix differs from the fallback below.
-                    ctrl.Source = (ImageSource)imageConverter.ConvertFromString(SingletonHolder07.c4b4115dd4790e53f534b5dc9b0835ef0(ResourceLookup.c463920c61e45c4f995c5e7001b509038(6322), TundraAnchor.c84388c5b6a6fa17a9a37c6153b8efcc9(ctrl), ResourceLookup.c463920c61e45c4f995c5e7001b509038(6415)));
+                    ctrl.Source = (ImageSource)imageConverter.ConvertFromString(string.Concat(ResourceLookup.c463920c61e45c4f995c5e7001b509038(6322), ctrl.Name, ResourceLookup.c463920c61e45c4f995c5e7001b509038(6415)));
                     return;
                 }
             }
-            ctrl.Source = (ImageSource)imageConverter.ConvertFromString(SingletonHolder07.c4b4115dd4790e53f534b5dc9b0835ef0(ResourceLookup.c463920c61e45c4f995c5e7001b509038(6322), TundraAnchor.c84388c5b6a6fa17a9a37c6153b8efcc9(ctrl), ResourceLookup.c463920c61e45c4f995c5e7001b509038(6430)));
+            ctrl.Source = (ImageSource)imageConverter.ConvertFromString(string.Concat(ResourceLookup.c463920c61e45c4f995c5e7001b509038(6322), ctrl.Name, ResourceLookup.c463920c61e45c4f995c5e7001b509038(6430)));
         }
         /// <summary>
         /// Each pN handler records its panel in RowStride before the shared image change.

@@ -1,3 +1,7 @@
+using System.Windows.Shapes;
+using System;
+using System.Windows.Interop;
+using System.Windows.Media;
 namespace WpfApplication1 {
     using System.Windows;
     using System.Windows.Automation;
@@ -19,7 +23,7 @@ namespace WpfApplication1 {
     public partial class MainWindow : MahApps.Metro.Controls.MetroWindow, System.Windows.Markup.IComponentConnector {
         
         private void VIDEO_AREA_SizeChanged(object sender, System.Windows.SizeChangedEventArgs e) {
-            VisibilitySetter.Invoke(VideoGrid, (Visibility)IntConstants.GetInt(3472));
+            VideoGrid.Visibility = (Visibility)IntConstants.GetInt(3472);
             EmberBeacon.Invoke(VideoGrid, SingletonHolder1103.Invoke(hostGrid));
             double size = GridSizeReader.Invoke(hostGrid);
             SingletonHolder1133.Invoke(VideoGrid, size);
@@ -28,7 +32,7 @@ namespace WpfApplication1 {
             SingletonHolder0502.Invoke(VideoGrid, otherSize);
             SableToken.Invoke(VideoGrid, otherSize);
             if (ChannelFlags[IntConstants.GetInt(3476)] == IntConstants.GetInt(3480)) {
-                VisibilitySetter.Invoke(VideoGrid, (Visibility)IntConstants.GetInt(3484));
+                VideoGrid.Visibility = (Visibility)IntConstants.GetInt(3484);
             }
             var aabb = FindDropIndex();
         }
@@ -41,7 +45,7 @@ namespace WpfApplication1 {
         /// </summary>
         private void m_VideoWnd_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             System.Windows.Window _wnd = (System.Windows.Window)sender;
-            int _view_model = SingletonHolder1422.Call(WillowToken.Invoke(SenderWindowGetter.Invoke(_wnd)));
+            int _view_model = Convert.ToInt32(WillowToken.Invoke(SenderWindowGetter.Invoke(_wnd)));
             if (PageIndex != IntConstants.GetInt(3488) && PageIndex != IntConstants.GetInt(3492)) {
                 LayoutColumns = PageIndex;
             }
@@ -67,7 +71,7 @@ namespace WpfApplication1 {
                     SingletonHolder05.Call(this, null, null);
                     break;
                 case 2:
-                    IrisBeacon.Call(this, null, null);
+                    this.img9ch_MouseDown(null, (MouseButtonEventArgs)null);
                     break;
                 case 3:
                     SingletonHolder1163.Call(this, null, null);
@@ -140,25 +144,25 @@ namespace WpfApplication1 {
         }
         
         private int CreateVideoWindows() {
-            interopHelper = SingletonHolder028.Call(this);
+            interopHelper = new WindowInteropHelper(this);
             for (int i = IntConstants.GetInt(3580); i < IntConstants.GetInt(3764); i += IntConstants.GetInt(3760)) {
-                Windows[i] = KestrelAnchor.Call();
-                SingletonHolder1372.Invoke(Windows[i], IntToString.Call(ref i));
-                JuniperMarker.Invoke(Windows[i], SingletonHolder1393.Call(SingletonHolder064.Call((byte)IntConstants.GetInt(3584), (byte)IntConstants.GetInt(3588), (byte)IntConstants.GetInt(3592))));
+                Windows[i] = new Window();
+                SingletonHolder1372.Invoke(Windows[i], i.ToString());
+                JuniperMarker.Invoke(Windows[i], SingletonHolder1393.Call(Color.FromRgb((byte)IntConstants.GetInt(3584), (byte)IntConstants.GetInt(3588), (byte)IntConstants.GetInt(3592))));
                 Rects[i] = new Rect();
-                Panels[i] = Aspen.Call();
-                TitleBlocks[i] = TextBlockFactory.Call();
-                ValueBlocks[i] = TextBlockFactory.Call();
-                Canvases[i] = SingletonHolder0552.Call();
+                Panels[i] = new StackPanel();
+                TitleBlocks[i] = new TextBlock();
+                ValueBlocks[i] = new TextBlock();
+                Canvases[i] = new Canvas();
                 Timber.Invoke(TitleBlocks[i], IntConstants.GetDouble(3596));
-                SingletonHolder143.Invoke(TitleBlocks[i], (HorizontalAlignment)IntConstants.GetInt(3604));
-                SingletonHolder063.Invoke(TitleBlocks[i], (VerticalAlignment)IntConstants.GetInt(3608));
+                TitleBlocks[i].HorizontalAlignment = (HorizontalAlignment)IntConstants.GetInt(3604);
+                TitleBlocks[i].VerticalAlignment = (VerticalAlignment)IntConstants.GetInt(3608);
                 SingletonHolder145.Invoke(TitleBlocks[i], SingletonHolder06.Call(ResourceLookup.GetString(442)));
                 SingletonHolder1062.Invoke(TitleBlocks[i], SingletonHolder1082.Call());
                 DuneToken.Invoke(TitleBlocks[i], SingletonHolder36.Call());
                 Timber.Invoke(ValueBlocks[i], IntConstants.GetDouble(3612));
-                SingletonHolder143.Invoke(ValueBlocks[i], (HorizontalAlignment)IntConstants.GetInt(3620));
-                SingletonHolder063.Invoke(ValueBlocks[i], (VerticalAlignment)IntConstants.GetInt(3624));
+                ValueBlocks[i].HorizontalAlignment = (HorizontalAlignment)IntConstants.GetInt(3620);
+                ValueBlocks[i].VerticalAlignment = (VerticalAlignment)IntConstants.GetInt(3624);
                 SingletonHolder145.Invoke(ValueBlocks[i], SingletonHolder06.Call(ResourceLookup.GetString(442)));
                 SingletonHolder1062.Invoke(ValueBlocks[i], SingletonHolder1082.Call());
                 DuneToken.Invoke(ValueBlocks[i], SingletonHolder36.Call());
@@ -166,37 +170,37 @@ namespace WpfApplication1 {
                 SingletonHolder09.Call(TitleBlocks[i], IntConstants.GetDouble(3636));
                 SingletonHolder129.Call(ValueBlocks[i], IntConstants.GetDouble(3644));
                 SingletonHolder09.Call(ValueBlocks[i], IntConstants.GetDouble(3652));
-                Borders[i] = SingletonHolder0692.Call();
+                Borders[i] = new Rectangle();
                 FontSizeSetter.Invoke(Borders[i], IntConstants.GetDouble(3660));
                 SingletonHolder0342.Invoke(Borders[i], IntConstants.GetDouble(3668));
                 SingletonHolder057.Invoke(Borders[i], SingletonHolder0292.Call());
                 SingletonHolder0442.Invoke(Borders[i], IntConstants.GetDouble(3676));
                 int j = IntConstants.GetInt(3688);
-                SingletonHolder35.Invoke(SingletonHolder0802.Invoke(Canvases[i]), j, TitleBlocks[i]);
+                ((UIElementCollection)((Panel)Canvases[i]).Children).Insert(j, (UIElement)TitleBlocks[i]);
                 j += IntConstants.GetInt(3692);
-                SingletonHolder35.Invoke(SingletonHolder0802.Invoke(Canvases[i]), j, ValueBlocks[i]);
+                ((UIElementCollection)((Panel)Canvases[i]).Children).Insert(j, (UIElement)ValueBlocks[i]);
                 j += IntConstants.GetInt(3696);
-                SingletonHolder35.Invoke(SingletonHolder0802.Invoke(Canvases[i]), j, Borders[i]);
-                Elm.Invoke(Windows[i], (ResizeMode)IntConstants.GetInt(3704));
-                LumenToken.Invoke(Windows[i], (System.Windows.WindowStyle)IntConstants.GetInt(3708));
-                EmberMarker.Invoke(Windows[i], WindowStateReader.Call(this) + IntConstants.GetDouble(3712));
-                Zephyr.Invoke(Windows[i], SingletonHolder61.Call(this) + IntConstants.GetDouble(3720));
+                ((UIElementCollection)((Panel)Canvases[i]).Children).Insert(j, (UIElement)Borders[i]);
+                Windows[i].ResizeMode = (ResizeMode)IntConstants.GetInt(3704);
+                Windows[i].WindowStyle = (System.Windows.WindowStyle)IntConstants.GetInt(3708);
+                EmberMarker.Invoke(Windows[i], this.Left + IntConstants.GetDouble(3712));
+                Zephyr.Invoke(Windows[i], this.Top + IntConstants.GetDouble(3720));
                 SingletonHolder0342.Invoke(Windows[i], IntConstants.GetDouble(3728));
                 FontSizeSetter.Invoke(Windows[i], IntConstants.GetDouble(3736));
-                ContentSetter.Invoke(Windows[i], Canvases[i]);
+                Windows[i].Content = Canvases[i];
                 CedarFlag.Invoke(Windows[i], IntConstants.GetInt(3744) != 0);
                 SingletonHolder0492.Invoke(Windows[i], IntConstants.GetInt(3748) != 0);
                 SingletonHolder035.Invoke(Windows[i], IntConstants.GetInt(3752) != 0);
                 SingletonHolder62.Invoke(Windows[i], new System.Windows.Input.MouseButtonEventHandler(MouseClick));
                 SingletonHolder15.Invoke(Windows[i], new System.Windows.Input.MouseButtonEventHandler(MouseRightClick));
-                SingletonHolder1382.Invoke(Windows[i], new System.Windows.Input.MouseButtonEventHandler(m_VideoWnd_MouseDoubleClick));
+                ((Control)Windows[i]).MouseDoubleClick += new System.Windows.Input.MouseButtonEventHandler(m_VideoWnd_MouseDoubleClick);
                 BirchSlot.Invoke(Windows[i], IntConstants.GetInt(3756) != 0);
-                SingletonHolder1372.Invoke(Windows[i], IntToString.Call(ref i));
-                XenonAnchor.Invoke(Windows[i], this);
-                InteropHelpers[i] = SingletonHolder028.Call(Windows[i]);
-                if (SingletonHolder0272.Call(ServerAddress, ResourceLookup.GetString(453)) == 0) {
-                    DragEnterHook.Invoke(Windows[i], new System.Windows.DragEventHandler(Child_Window_DragEnter));
-                    Pebble.Invoke(Windows[i], new System.Windows.DragEventHandler(Child_Window_Drop));
+                SingletonHolder1372.Invoke(Windows[i], i.ToString());
+                Windows[i].Owner = this;
+                InteropHelpers[i] = new WindowInteropHelper(Windows[i]);
+                if (string.Compare(ServerAddress, ResourceLookup.GetString(453)) == 0) {
+                    Windows[i].DragEnter += new System.Windows.DragEventHandler(Child_Window_DragEnter);
+                    Windows[i].Drop += new System.Windows.DragEventHandler(Child_Window_Drop);
                 }
             }
             return IntConstants.GetInt(3768);

@@ -1,3 +1,5 @@
+using System;
+
 namespace WpfApplication1 {
     
     
@@ -8,7 +10,7 @@ namespace WpfApplication1 {
         
         private void UpdateStatusLabel() {
             InitializeViewer();
-            int mode = Singletons.SingletonHolder0202.Apply(ModeSelector);
+            int mode = ModeSelector.SelectedIndex;
             string address;
             string user;
             string password;
@@ -19,14 +21,14 @@ namespace WpfApplication1 {
             string[] queryParts;
             string startText;
             string endText;
-            string[] configEntry = Singletons.ArchiveReader.Apply(deviceInfo, Singletons.SingletonHolder1422.Invoke(SelectPart(lastSelectedItemUid, Singletons.IntConstants.Value(8656))), Singletons.IntConstants.Value(8660), Singletons.IntConstants.Value(8664) != 0);
-            if ((Singletons.SingletonHolder0272.Invoke(configEntry[Singletons.IntConstants.Value(8668)], Singletons.ResourceLookup.Text(471)) == 0)) {
+            string[] configEntry = deviceInfo.get_device_info(Convert.ToInt32(Convert.ToInt32(SelectPart(lastSelectedItemUid, Singletons.IntConstants.Value(8656)))), Convert.ToInt32(Singletons.IntConstants.Value(8660)), Singletons.IntConstants.Value(8664) != 0);
+            if ((string.Compare(configEntry[Singletons.IntConstants.Value(8668)], Singletons.ResourceLookup.Text(471)) == 0)) {
                 return;
             }
             address = configEntry[Singletons.IntConstants.Value(8672)];
             user = configEntry[Singletons.IntConstants.Value(8676)];
             password = configEntry[Singletons.IntConstants.Value(8680)];
-            port = Singletons.SingletonHolder1422.Invoke(configEntry[Singletons.IntConstants.Value(8684)]);
+            port = Convert.ToInt32(configEntry[Singletons.IntConstants.Value(8684)]);
             if ((ConfirmLogin(CountMatches(address, port, user, password)) 
                         == 0)) {
                 return;
@@ -37,28 +39,28 @@ namespace WpfApplication1 {
             switch (selection) {
                 case 0:
                     pageValue = Singletons.IntConstants.Value(8688);
-                    BoxedPage = Singletons.SingletonHolder1033.Invoke(((object)(pageValue)));
+                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(((object)(pageValue)));
                     fields = new string[Singletons.IntConstants.Value(8692)];
                     string[] yearTarget = fields;
                     int yearIndex = Singletons.IntConstants.Value(8696);
-                    System.Nullable<System.DateTime> yearDate = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime yearValue = Singletons.SingletonHolder119.Invoke(ref yearDate);
-                    int year = Singletons.SingletonHolder050.Invoke(ref yearValue);
-                    yearTarget[yearIndex] = Singletons.IntToString.Invoke(ref year);
+                    System.Nullable<System.DateTime> yearDate = SearchCalendar.SelectedDate;
+                    System.DateTime yearValue = yearDate.Value;
+                    int year = yearValue.Year;
+                    yearTarget[yearIndex] = year.ToString();
                     string[] monthTarget = fields;
                     int monthIndex = Singletons.IntConstants.Value(8700);
-                    System.Nullable<System.DateTime> monthDate = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime monthValue = Singletons.SingletonHolder119.Invoke(ref monthDate);
-                    int month = Singletons.SingletonHolder14.Invoke(ref monthValue);
-                    monthTarget[monthIndex] = Singletons.IntToString.Invoke(ref month);
+                    System.Nullable<System.DateTime> monthDate = SearchCalendar.SelectedDate;
+                    System.DateTime monthValue = monthDate.Value;
+                    int month = monthValue.Month;
+                    monthTarget[monthIndex] = month.ToString();
                     string[] dayTarget = fields;
                     int dayIndex = Singletons.IntConstants.Value(8704);
-                    System.Nullable<System.DateTime> dayDate = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime dayValue = Singletons.SingletonHolder119.Invoke(ref dayDate);
-                    int day = Singletons.SingletonHolder150.Invoke(ref dayValue);
-                    dayTarget[dayIndex] = Singletons.IntToString.Invoke(ref day);
+                    System.Nullable<System.DateTime> dayDate = SearchCalendar.SelectedDate;
+                    System.DateTime dayValue = dayDate.Value;
+                    int day = dayValue.Day;
+                    dayTarget[dayIndex] = day.ToString();
                     queryParts = fields;
-                    BoxedRange = Singletons.SingletonHolder1033.Invoke(queryParts);
+                    BoxedRange = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(queryParts);
                     resultCount = QueryConfig(ZoomLevel);
                     if ((resultCount >= Singletons.IntConstants.Value(8708))) {
                         ChannelStates[Singletons.IntConstants.Value(8712)] = resultCount;
@@ -76,7 +78,7 @@ namespace WpfApplication1 {
                         labelParts[Singletons.IntConstants.Value(8752)] = Singletons.ResourceLookup.Text(10729);
                         labelParts[Singletons.IntConstants.Value(8756)] = ((object)(pageCount));
                         labelParts[Singletons.IntConstants.Value(8760)] = Singletons.ResourceLookup.Text(10738);
-                        Singletons.ContentSetter.Apply(hostLabel, Singletons.SingletonHolder041.Invoke(labelParts));
+                        hostLabel.Content = string.Concat(labelParts);
                         Singletons.SingletonHolder140.Apply(PageInput, Singletons.ResourceLookup.Text(8995));
                         PopulateResultGrid();
                     }
@@ -84,41 +86,41 @@ namespace WpfApplication1 {
                         ChannelStates[Singletons.IntConstants.Value(8764)] = Singletons.IntConstants.Value(8768);
                         ChannelStates[Singletons.IntConstants.Value(8772)] = Singletons.IntConstants.Value(8776);
                         ChannelStates[Singletons.IntConstants.Value(8780)] = Singletons.IntConstants.Value(8784);
-                        Singletons.ContentSetter.Apply(hostLabel, Singletons.ResourceLookup.Text(10741));
+                        hostLabel.Content = Singletons.ResourceLookup.Text(10741);
                         Singletons.SingletonHolder140.Apply(PageInput, Singletons.ResourceLookup.Text(8995));
                     }
                     break;
                 case 1:
                     pageValue = Singletons.IntConstants.Value(8788);
-                    BoxedPage = Singletons.SingletonHolder1033.Invoke(((object)(pageValue)));
-                    System.Nullable<System.DateTime> startYearDate1 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime startYearValue1 = Singletons.SingletonHolder119.Invoke(ref startYearDate1);
-                    int startYear1 = Singletons.SingletonHolder050.Invoke(ref startYearValue1);
-                    string startYearText1 = Singletons.IntToString.Invoke(ref startYear1);
+                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(((object)(pageValue)));
+                    System.Nullable<System.DateTime> startYearDate1 = SearchCalendar.SelectedDate;
+                    System.DateTime startYearValue1 = startYearDate1.Value;
+                    int startYear1 = startYearValue1.Year;
+                    string startYearText1 = startYear1.ToString();
                     string startMonthSeparator1 = Singletons.ResourceLookup.Text(635);
-                    System.Nullable<System.DateTime> startMonthDate1 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime startMonthValue1 = Singletons.SingletonHolder119.Invoke(ref startMonthDate1);
-                    int startMonth1 = Singletons.SingletonHolder14.Invoke(ref startMonthValue1);
-                    string startMonthText1 = Singletons.SingletonHolder142.Invoke(startMonthSeparator1, ((object)(Singletons.SingletonHolder1422.Invoke(Singletons.IntToString.Invoke(ref startMonth1)))));
+                    System.Nullable<System.DateTime> startMonthDate1 = SearchCalendar.SelectedDate;
+                    System.DateTime startMonthValue1 = startMonthDate1.Value;
+                    int startMonth1 = startMonthValue1.Month;
+                    string startMonthText1 = Singletons.SingletonHolder142.Invoke(startMonthSeparator1, ((object)(Convert.ToInt32(startMonth1.ToString()))));
                     string startDaySeparator1 = Singletons.ResourceLookup.Text(635);
-                    System.Nullable<System.DateTime> startDayDate1 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime startDayValue1 = Singletons.SingletonHolder119.Invoke(ref startDayDate1);
-                    int startDay1 = Singletons.SingletonHolder150.Invoke(ref startDayValue1);
-                    startText = Singletons.OnyxMarker.Invoke(startYearText1, startMonthText1, Singletons.SingletonHolder142.Invoke(startDaySeparator1, ((object)(Singletons.SingletonHolder1422.Invoke(Singletons.IntToString.Invoke(ref startDay1))))), Singletons.ResourceLookup.Text(10768));
-                    System.Nullable<System.DateTime> endYearDate1 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime endYearValue1 = Singletons.SingletonHolder119.Invoke(ref endYearDate1);
-                    int endYear1 = Singletons.SingletonHolder050.Invoke(ref endYearValue1);
-                    string endYearText1 = Singletons.IntToString.Invoke(ref endYear1);
+                    System.Nullable<System.DateTime> startDayDate1 = SearchCalendar.SelectedDate;
+                    System.DateTime startDayValue1 = startDayDate1.Value;
+                    int startDay1 = startDayValue1.Day;
+                    startText = Singletons.OnyxMarker.Invoke(startYearText1, startMonthText1, Singletons.SingletonHolder142.Invoke(startDaySeparator1, ((object)(Convert.ToInt32(startDay1.ToString())))), Singletons.ResourceLookup.Text(10768));
+                    System.Nullable<System.DateTime> endYearDate1 = SearchCalendar.SelectedDate;
+                    System.DateTime endYearValue1 = endYearDate1.Value;
+                    int endYear1 = endYearValue1.Year;
+                    string endYearText1 = endYear1.ToString();
                     string endMonthSeparator1 = Singletons.ResourceLookup.Text(635);
-                    System.Nullable<System.DateTime> endMonthDate1 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime endMonthValue1 = Singletons.SingletonHolder119.Invoke(ref endMonthDate1);
-                    int endMonth1 = Singletons.SingletonHolder14.Invoke(ref endMonthValue1);
-                    string endMonthText1 = Singletons.SingletonHolder142.Invoke(endMonthSeparator1, ((object)(Singletons.SingletonHolder1422.Invoke(Singletons.IntToString.Invoke(ref endMonth1)))));
+                    System.Nullable<System.DateTime> endMonthDate1 = SearchCalendar.SelectedDate;
+                    System.DateTime endMonthValue1 = endMonthDate1.Value;
+                    int endMonth1 = endMonthValue1.Month;
+                    string endMonthText1 = Singletons.SingletonHolder142.Invoke(endMonthSeparator1, ((object)(Convert.ToInt32(endMonth1.ToString()))));
                     string endDaySeparator1 = Singletons.ResourceLookup.Text(635);
-                    System.Nullable<System.DateTime> endDayDate1 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime endDayValue1 = Singletons.SingletonHolder119.Invoke(ref endDayDate1);
-                    int endDay1 = Singletons.SingletonHolder150.Invoke(ref endDayValue1);
-                    endText = Singletons.OnyxMarker.Invoke(endYearText1, endMonthText1, Singletons.SingletonHolder142.Invoke(endDaySeparator1, ((object)(Singletons.SingletonHolder1422.Invoke(Singletons.IntToString.Invoke(ref endDay1))))), Singletons.ResourceLookup.Text(10781));
+                    System.Nullable<System.DateTime> endDayDate1 = SearchCalendar.SelectedDate;
+                    System.DateTime endDayValue1 = endDayDate1.Value;
+                    int endDay1 = endDayValue1.Day;
+                    endText = Singletons.OnyxMarker.Invoke(endYearText1, endMonthText1, Singletons.SingletonHolder142.Invoke(endDaySeparator1, ((object)(Convert.ToInt32(endDay1.ToString())))), Singletons.ResourceLookup.Text(10781));
                     string[] request = new string[Singletons.IntConstants.Value(8792)];
                     request[Singletons.IntConstants.Value(8796)] = Singletons.ResourceLookup.Text(471);
                     request[Singletons.IntConstants.Value(8800)] = startText;
@@ -126,7 +128,7 @@ namespace WpfApplication1 {
                     request[Singletons.IntConstants.Value(8808)] = ChannelUrls[Singletons.IntConstants.Value(8812)];
                     request[Singletons.IntConstants.Value(8816)] = Singletons.ResourceLookup.Text(10794);
                     queryParts = request;
-                    BoxedRange = Singletons.SingletonHolder1033.Invoke(queryParts);
+                    BoxedRange = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(queryParts);
                     resultCount = QueryConfig(PanOffsetX);
                     if ((resultCount >= Singletons.IntConstants.Value(8820))) {
                         ChannelStates[Singletons.IntConstants.Value(8824)] = resultCount;
@@ -138,7 +140,7 @@ namespace WpfApplication1 {
                             pageCount = (pageCount 
                                         + Singletons.IntConstants.Value(8848));
                         }
-                        Singletons.ContentSetter.Apply(hostLabel, Singletons.SingletonHolder021.Invoke(Singletons.ResourceLookup.Text(10799), ((object)(pageCount)), Singletons.ResourceLookup.Text(10738)));
+                        hostLabel.Content = Singletons.SingletonHolder021.Invoke(Singletons.ResourceLookup.Text(10799), ((object)(pageCount)), Singletons.ResourceLookup.Text(10738));
                         Singletons.SingletonHolder140.Apply(PageInput, Singletons.ResourceLookup.Text(8995));
                         BuildPageTable();
                     }
@@ -146,46 +148,46 @@ namespace WpfApplication1 {
                         ChannelStates[Singletons.IntConstants.Value(8852)] = Singletons.IntConstants.Value(8856);
                         ChannelStates[Singletons.IntConstants.Value(8860)] = Singletons.IntConstants.Value(8864);
                         ChannelStates[Singletons.IntConstants.Value(8868)] = Singletons.IntConstants.Value(8872);
-                        Singletons.ContentSetter.Apply(hostLabel, Singletons.ResourceLookup.Text(10741));
+                        hostLabel.Content = Singletons.ResourceLookup.Text(10741);
                         Singletons.SingletonHolder140.Apply(PageInput, Singletons.ResourceLookup.Text(8995));
                     }
                     break;
                 case 2:
                     pageValue = Singletons.IntConstants.Value(8876);
-                    BoxedPage = Singletons.SingletonHolder1033.Invoke(((object)(pageValue)));
+                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(((object)(pageValue)));
                     string[] urls = ChannelUrls;
                     int urlIndex = Singletons.IntConstants.Value(8880);
                     int weightedTotal = ComputeWeightedTotal(PageNames);
-                    urls[urlIndex] = Singletons.IntToString.Invoke(ref weightedTotal);
+                    urls[urlIndex] = weightedTotal.ToString();
                     ChannelUrls[Singletons.IntConstants.Value(8884)] = GetSelectedChannels();
-                    System.Nullable<System.DateTime> startYearDate2 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime startYearValue2 = Singletons.SingletonHolder119.Invoke(ref startYearDate2);
-                    int startYear2 = Singletons.SingletonHolder050.Invoke(ref startYearValue2);
-                    string startYearText2 = Singletons.IntToString.Invoke(ref startYear2);
+                    System.Nullable<System.DateTime> startYearDate2 = SearchCalendar.SelectedDate;
+                    System.DateTime startYearValue2 = startYearDate2.Value;
+                    int startYear2 = startYearValue2.Year;
+                    string startYearText2 = startYear2.ToString();
                     string startMonthSeparator2 = Singletons.ResourceLookup.Text(635);
-                    System.Nullable<System.DateTime> startMonthDate2 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime startMonthValue2 = Singletons.SingletonHolder119.Invoke(ref startMonthDate2);
-                    int startMonth2 = Singletons.SingletonHolder14.Invoke(ref startMonthValue2);
-                    string startMonthText2 = Singletons.SingletonHolder142.Invoke(startMonthSeparator2, ((object)(Singletons.SingletonHolder1422.Invoke(Singletons.IntToString.Invoke(ref startMonth2)))));
+                    System.Nullable<System.DateTime> startMonthDate2 = SearchCalendar.SelectedDate;
+                    System.DateTime startMonthValue2 = startMonthDate2.Value;
+                    int startMonth2 = startMonthValue2.Month;
+                    string startMonthText2 = Singletons.SingletonHolder142.Invoke(startMonthSeparator2, ((object)(Convert.ToInt32(startMonth2.ToString()))));
                     string startDaySeparator2 = Singletons.ResourceLookup.Text(635);
-                    System.Nullable<System.DateTime> startDayDate2 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime startDayValue2 = Singletons.SingletonHolder119.Invoke(ref startDayDate2);
-                    int startDay2 = Singletons.SingletonHolder150.Invoke(ref startDayValue2);
-                    startText = Singletons.OnyxMarker.Invoke(startYearText2, startMonthText2, Singletons.SingletonHolder142.Invoke(startDaySeparator2, ((object)(Singletons.SingletonHolder1422.Invoke(Singletons.IntToString.Invoke(ref startDay2))))), Singletons.ResourceLookup.Text(10768));
-                    System.Nullable<System.DateTime> endYearDate2 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime endYearValue2 = Singletons.SingletonHolder119.Invoke(ref endYearDate2);
-                    int endYear2 = Singletons.SingletonHolder050.Invoke(ref endYearValue2);
-                    string endYearText2 = Singletons.IntToString.Invoke(ref endYear2);
+                    System.Nullable<System.DateTime> startDayDate2 = SearchCalendar.SelectedDate;
+                    System.DateTime startDayValue2 = startDayDate2.Value;
+                    int startDay2 = startDayValue2.Day;
+                    startText = Singletons.OnyxMarker.Invoke(startYearText2, startMonthText2, Singletons.SingletonHolder142.Invoke(startDaySeparator2, ((object)(Convert.ToInt32(startDay2.ToString())))), Singletons.ResourceLookup.Text(10768));
+                    System.Nullable<System.DateTime> endYearDate2 = SearchCalendar.SelectedDate;
+                    System.DateTime endYearValue2 = endYearDate2.Value;
+                    int endYear2 = endYearValue2.Year;
+                    string endYearText2 = endYear2.ToString();
                     string endMonthSeparator2 = Singletons.ResourceLookup.Text(635);
-                    System.Nullable<System.DateTime> endMonthDate2 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime endMonthValue2 = Singletons.SingletonHolder119.Invoke(ref endMonthDate2);
-                    int endMonth2 = Singletons.SingletonHolder14.Invoke(ref endMonthValue2);
-                    string endMonthText2 = Singletons.SingletonHolder142.Invoke(endMonthSeparator2, ((object)(Singletons.SingletonHolder1422.Invoke(Singletons.IntToString.Invoke(ref endMonth2)))));
+                    System.Nullable<System.DateTime> endMonthDate2 = SearchCalendar.SelectedDate;
+                    System.DateTime endMonthValue2 = endMonthDate2.Value;
+                    int endMonth2 = endMonthValue2.Month;
+                    string endMonthText2 = Singletons.SingletonHolder142.Invoke(endMonthSeparator2, ((object)(Convert.ToInt32(endMonth2.ToString()))));
                     string endDaySeparator2 = Singletons.ResourceLookup.Text(635);
-                    System.Nullable<System.DateTime> endDayDate2 = Singletons.NullableDates.Apply(SearchCalendar);
-                    System.DateTime endDayValue2 = Singletons.SingletonHolder119.Invoke(ref endDayDate2);
-                    selection = Singletons.SingletonHolder150.Invoke(ref endDayValue2);
-                    endText = Singletons.OnyxMarker.Invoke(endYearText2, endMonthText2, Singletons.SingletonHolder142.Invoke(endDaySeparator2, ((object)(Singletons.SingletonHolder1422.Invoke(Singletons.IntToString.Invoke(ref selection))))), Singletons.ResourceLookup.Text(10781));
+                    System.Nullable<System.DateTime> endDayDate2 = SearchCalendar.SelectedDate;
+                    System.DateTime endDayValue2 = endDayDate2.Value;
+                    selection = endDayValue2.Day;
+                    endText = Singletons.OnyxMarker.Invoke(endYearText2, endMonthText2, Singletons.SingletonHolder142.Invoke(endDaySeparator2, ((object)(Convert.ToInt32(selection.ToString())))), Singletons.ResourceLookup.Text(10781));
                     fields = new string[Singletons.IntConstants.Value(8888)];
                     fields[Singletons.IntConstants.Value(8892)] = Singletons.ResourceLookup.Text(8995);
                     fields[Singletons.IntConstants.Value(8896)] = startText;
@@ -193,7 +195,7 @@ namespace WpfApplication1 {
                     fields[Singletons.IntConstants.Value(8904)] = ChannelUrls[Singletons.IntConstants.Value(8908)];
                     fields[Singletons.IntConstants.Value(8912)] = ChannelUrls[Singletons.IntConstants.Value(8916)];
                     queryParts = fields;
-                    BoxedRange = Singletons.SingletonHolder1033.Invoke(queryParts);
+                    BoxedRange = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(queryParts);
                     resultCount = QueryConfig(PanOffsetX);
                     if ((resultCount >= Singletons.IntConstants.Value(8920))) {
                         ChannelStates[Singletons.IntConstants.Value(8924)] = resultCount;
@@ -205,7 +207,7 @@ namespace WpfApplication1 {
                             pageCount = (pageCount 
                                         + Singletons.IntConstants.Value(8948));
                         }
-                        Singletons.ContentSetter.Apply(hostLabel, Singletons.SingletonHolder021.Invoke(Singletons.ResourceLookup.Text(10799), ((object)(pageCount)), Singletons.ResourceLookup.Text(10738)));
+                        hostLabel.Content = Singletons.SingletonHolder021.Invoke(Singletons.ResourceLookup.Text(10799), ((object)(pageCount)), Singletons.ResourceLookup.Text(10738));
                         Singletons.SingletonHolder140.Apply(PageInput, Singletons.ResourceLookup.Text(8995));
                         BuildPageTable();
                     }
@@ -213,7 +215,7 @@ namespace WpfApplication1 {
                         ChannelStates[Singletons.IntConstants.Value(8952)] = Singletons.IntConstants.Value(8956);
                         ChannelStates[Singletons.IntConstants.Value(8960)] = Singletons.IntConstants.Value(8964);
                         ChannelStates[Singletons.IntConstants.Value(8968)] = Singletons.IntConstants.Value(8972);
-                        Singletons.ContentSetter.Apply(hostLabel, Singletons.ResourceLookup.Text(10741));
+                        hostLabel.Content = Singletons.ResourceLookup.Text(10741);
                         Singletons.SingletonHolder140.Apply(PageInput, Singletons.ResourceLookup.Text(8995));
                     }
                     break;

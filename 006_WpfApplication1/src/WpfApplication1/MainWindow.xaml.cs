@@ -102,12 +102,12 @@ namespace WpfApplication1
             if (SingleInstanceMutex.WaitOne(TimeSpan.Zero, IntConstants.GetInt(12768) != 0))
             {
                 // Runs only when this instance acquired the mutex.
-                AmberMarker.Invoke(SingleInstanceMutex);
+                SingleInstanceMutex.ReleaseMutex();
             }
             else
             {
                 // Runs when the mutex could not be taken.
-                StartupFallback.Call(this);
+                this.Close();
                 Environment.Exit(0);
             }
 
