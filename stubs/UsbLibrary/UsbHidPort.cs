@@ -1,6 +1,6 @@
 // Stand-in for UsbLibrary, the USB HID library the joystick code uses (no registry here serves it).
 // A USB device is not rebuilt: no device is ever found, so SpecifiedDevice stays null and no event is raised.
-// Only the members that 005 reaches, directly or through its proxies (MainWindow.39.xaml.cs).
+// Only the members that 005 reaches, directly or through its proxies (MainWindow.Joystick.cs).
 namespace UsbLibrary
 {
     using System;
