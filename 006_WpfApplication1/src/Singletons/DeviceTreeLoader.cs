@@ -287,7 +287,7 @@ namespace Singletons
         private string GetHeaderName(StackPanel header)
         {
             string result = null;
-            IEnumerator enumerator = ((IEnumerable)((Panel)header).Children).GetEnumerator();
+            IEnumerator enumerator = header.Children.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
@@ -329,7 +329,7 @@ namespace Singletons
                 lastSelectedItemUid = null;
             }
 
-            ((ItemCollection)((ItemsControl)this.rootItem).Items).Clear();
+            this.rootItem.Items.Clear();
             // Captured before the clear above and handed to the window afterwards, because the
             // selected item no longer exists once the items are cleared.
             this.mainWindow.lastSelectedItemUid = lastSelectedItemUid;
@@ -359,8 +359,8 @@ namespace Singletons
                     thread.Start();
                 }
 
-                int index = ((ItemCollection)((ItemsControl)this.rootItem).Items).Add(treeViewItem);
-                ((SortDescriptionCollection)((ItemCollection)((ItemsControl)this.rootItem).Items).SortDescriptions).Add(new SortDescription(ResourceLookup.GetString(8980), (ListSortDirection)IntConstants.Get(16968)));
+                int index = this.rootItem.Items.Add(treeViewItem);
+                this.rootItem.Items.SortDescriptions.Add(new SortDescription(ResourceLookup.GetString(8980), (ListSortDirection)IntConstants.Get(16968)));
             }
         }
 
@@ -414,13 +414,13 @@ namespace Singletons
                 TreeViewItem rootItem = this.owner.rootItem;
                 TreeViewItem childItem = null;
                 TreeViewItem parentItem = null;
-                IEnumerator enumerator = ((IEnumerable)((ItemsControl)rootItem).Items).GetEnumerator();
+                IEnumerator enumerator = ((IEnumerable)rootItem.Items).GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
                     {
                         TreeViewItem groupItem = (TreeViewItem)enumerator.Current;
-                        IEnumerator enumerator2 = ((IEnumerable)((ItemsControl)groupItem).Items).GetEnumerator();
+                        IEnumerator enumerator2 = ((IEnumerable)groupItem.Items).GetEnumerator();
                         try
                         {
                             while (enumerator2.MoveNext())
@@ -461,7 +461,7 @@ namespace Singletons
                                                 SingletonHolder0572.Invoke(deviceItem, new MouseButtonEventHandler(this.owner.mainWindow.tDvt_MouseDoubleClick));
                                                 SingletonHolder1232.Invoke(deviceItem, ResourceLookup.GetString(15285));
                                                 SingletonHolder0022.Invoke(this.owner.mainWindow, deviceItem, deviceRow[IntConstants.Get(17776)], IntConstants.Get(17780), IntConstants.Get(17784) != 0);
-                                                ((ItemCollection)((ItemsControl)deviceItem).Items).Clear();
+                                                deviceItem.Items.Clear();
                                                 continue;
                                             }
                                             catch (Exception)
@@ -472,10 +472,10 @@ namespace Singletons
 
                                         if (this.mode == IntConstants.Get(17788))
                                         {
-                                            ((Control)deviceItem).MouseDoubleClick += new MouseButtonEventHandler(this.owner.mainWindow.tDvt_MouseDoubleClick);
+                                            deviceItem.MouseDoubleClick += new MouseButtonEventHandler(this.owner.mainWindow.tDvt_MouseDoubleClick);
                                             SingletonHolder1232.Invoke(deviceItem, deviceRow[IntConstants.Get(17792)]);
                                             SingletonHolder0022.Invoke(this.owner.mainWindow, deviceItem, deviceRow[IntConstants.Get(17796)], IntConstants.Get(17800), IntConstants.Get(17804) != 0);
-                                            ((ItemCollection)((ItemsControl)deviceItem).Items).Clear();
+                                            deviceItem.Items.Clear();
                                             string[][] channels = KestrelBeacon.Invoke(this.owner.deviceInfo, this.deviceIndex);
                                             // Channel nodes are built only when the first channel
                                             // entry is not null. The loop runs up to a count read
@@ -493,8 +493,8 @@ namespace Singletons
                                                     SingletonHolder60.Invoke(channelItem, OnyxMarker.Call(ResourceLookup.GetString(19549), this.deviceIndex.ToString(), ResourceLookup.GetString(10129), i.ToString()));
                                                     SingletonHolder044.Invoke(channelItem, ResourceLookup.GetString(15267));
                                                     SingletonHolder1153.Invoke(channelItem, SingletonHolder36.Call());
-                                                    ((Control)channelItem).MouseDoubleClick += new MouseButtonEventHandler(this.owner.mainWindow.tDvCamera_MouseDoubleClick);
-                                                    int index = ((ItemCollection)((ItemsControl)deviceItem).Items).Add(channelItem);
+                                                    channelItem.MouseDoubleClick += new MouseButtonEventHandler(this.owner.mainWindow.tDvCamera_MouseDoubleClick);
+                                                    int index = deviceItem.Items.Add(channelItem);
                                                 }
                                             }
                                         }
@@ -577,7 +577,7 @@ namespace Singletons
                 TreeViewItem deviceItem;
                 string[][] channels;
                 TreeViewItem channelItem;
-                IEnumerator enumerator = ((IEnumerable)((ItemsControl)rootItem).Items).GetEnumerator();
+                IEnumerator enumerator = ((IEnumerable)rootItem.Items).GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
@@ -604,13 +604,13 @@ namespace Singletons
                 {
                     this.matchedItem = new TreeViewItem();
                     TreeViewItem newItem = this.matchedItem;
-                    int itemCount = ((ItemCollection)((ItemsControl)rootItem).Items).Count;
+                    int itemCount = rootItem.Items.Count;
                     // The new group's uid is the number of root items before it is added. For
                     // example, with 4 groups present it gets the uid "4".
                     SingletonHolder60.Invoke(newItem, itemCount.ToString());
                     SingletonHolder0022.Invoke(this.rowContext.owner.mainWindow, this.matchedItem, this.deviceName, IntConstants.Get(17832), IntConstants.Get(17836) != 0);
                     SingletonHolder1232.Invoke(this.matchedItem, this.deviceName);
-                    int index = ((ItemCollection)((ItemsControl)rootItem).Items).Add(this.matchedItem);
+                    int index = rootItem.Items.Add(this.matchedItem);
                 }
 
                 i = IntConstants.Get(17840);
@@ -622,7 +622,7 @@ namespace Singletons
                 SingletonHolder60.Invoke(deviceItem, string.Concat(SingletonHolder0052.Invoke(this.matchedItem), ResourceLookup.GetString(10129), this.rowContext.deviceIndex.ToString()));
                 SingletonHolder044.Invoke(deviceItem, ResourceLookup.GetString(15267));
                 SingletonHolder1232.Invoke(deviceItem, this.rowContext.deviceRow[IntConstants.Get(17860)]);
-                ((Control)deviceItem).MouseDoubleClick += new MouseButtonEventHandler(this.rowContext.owner.mainWindow.tDvt_MouseDoubleClick);
+                deviceItem.MouseDoubleClick += new MouseButtonEventHandler(this.rowContext.owner.mainWindow.tDvt_MouseDoubleClick);
                 channels = KestrelBeacon.Invoke(this.rowContext.owner.deviceInfo, this.rowContext.deviceIndex);
                 i = IntConstants.Get(17864);
                 // The channel count is read from the row. The channels array must have at least
@@ -641,15 +641,15 @@ namespace Singletons
                     uidParts[IntConstants.Get(17892)] = i.ToString();
                     SingletonHolder60.Invoke(uidTarget, string.Concat(uidParts));
                     SingletonHolder044.Invoke(channelItem, ResourceLookup.GetString(15267));
-                    ((Control)channelItem).MouseDoubleClick += new MouseButtonEventHandler(this.rowContext.owner.mainWindow.tDvCamera_MouseDoubleClick);
-                    int index2 = ((ItemCollection)((ItemsControl)deviceItem).Items).Add(channelItem);
+                    channelItem.MouseDoubleClick += new MouseButtonEventHandler(this.rowContext.owner.mainWindow.tDvCamera_MouseDoubleClick);
+                    int index2 = deviceItem.Items.Add(channelItem);
                     i += IntConstants.Get(17896);
                 }
 
                 // The device node is added to the group only after all its channels are attached.
                 // The sort then runs over the root items, which now include any new group.
-                int index3 = ((ItemCollection)((ItemsControl)this.matchedItem).Items).Add(deviceItem);
-                ((SortDescriptionCollection)((ItemCollection)((ItemsControl)rootItem).Items).SortDescriptions).Add(new SortDescription(ResourceLookup.GetString(8980), (ListSortDirection)IntConstants.Get(17904)));
+                int index3 = this.matchedItem.Items.Add(deviceItem);
+                rootItem.Items.SortDescriptions.Add(new SortDescription(ResourceLookup.GetString(8980), (ListSortDirection)IntConstants.Get(17904)));
                 GraniteSlot.Invoke(this.matchedItem, IntConstants.Get(17908) != 0);
             }
         }

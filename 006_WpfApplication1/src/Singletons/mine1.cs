@@ -29,7 +29,7 @@ namespace Singletons
             TreeViewItem container = (System.Windows.Controls.TreeViewItem)value;
             ItemsControl control = ItemsControl.ItemsControlFromItemContainer(container);
             // The result is a boxed bool, so the binding target must accept a Boolean.
-            return ((ItemContainerGenerator)control.ItemContainerGenerator).IndexFromContainer(container) == ((ItemCollection)((ItemsControl)control).Items).Count - IntConstants.GetValue(16700);
+            return ((ItemContainerGenerator)control.ItemContainerGenerator).IndexFromContainer(container) == control.Items.Count - IntConstants.GetValue(16700);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -31,9 +31,9 @@ namespace WpfApplication1
                 PageIndex = pageIndex;
 
                 int i = IntConstants.Get(5496);
-                while (i < ((ItemCollection)((ItemsControl)mainTabControl).Items).Count)
+                while (i < mainTabControl.Items.Count)
                 {
-                    CloseableTabItem cs = (CloseableTabItem)((ItemCollection)((ItemsControl)mainTabControl).Items).GetItemAt(i);
+                    CloseableTabItem cs = (CloseableTabItem)mainTabControl.Items.GetItemAt(i);
                     if (TabItemCheck.Invoke(cs))
                     {
                         cs.layout = SingletonHolder004.Call(PageIndex);
