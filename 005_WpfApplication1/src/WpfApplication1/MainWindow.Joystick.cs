@@ -134,7 +134,7 @@ namespace WpfApplication1
         private void MainWindow_SourceInitialized(object sender, EventArgs e)
         {
 
-            IntPtr windowHandle = (new System.Windows.Interop.WindowInteropHelper(this)).Handle;
+            IntPtr windowHandle = new System.Windows.Interop.WindowInteropHelper(this).Handle;
             System.Windows.Interop.HwndSource.FromHwnd(windowHandle).AddHook(new HwndSourceHook(WndProcHook));
         }
 
@@ -198,7 +198,7 @@ namespace WpfApplication1
 
              // The port gets the same window handle that WndProcHook is attached to, so its device
              // notices come back through that hook.
-             usbPort.RegisterHandle((new System.Windows.Interop.WindowInteropHelper(this)).Handle);	// get Window Handle
+             usbPort.RegisterHandle(new System.Windows.Interop.WindowInteropHelper(this).Handle);	// get Window Handle
 
 
             if (mConfigOcx == null)

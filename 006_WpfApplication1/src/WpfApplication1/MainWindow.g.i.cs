@@ -39,7 +39,7 @@ namespace WpfApplication1 {
             switch (selection) {
                 case 0:
                     pageValue = Singletons.IntConstants.Value(8688);
-                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(((object)(pageValue)));
+                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(pageValue);
                     fields = new string[Singletons.IntConstants.Value(8692)];
                     string[] yearTarget = fields;
                     int yearIndex = Singletons.IntConstants.Value(8696);
@@ -92,7 +92,7 @@ namespace WpfApplication1 {
                     break;
                 case 1:
                     pageValue = Singletons.IntConstants.Value(8788);
-                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(((object)(pageValue)));
+                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(pageValue);
                     System.Nullable<System.DateTime> startYearDate1 = SearchCalendar.SelectedDate;
                     System.DateTime startYearValue1 = startYearDate1.Value;
                     int startYear1 = startYearValue1.Year;
@@ -154,7 +154,7 @@ namespace WpfApplication1 {
                     break;
                 case 2:
                     pageValue = Singletons.IntConstants.Value(8876);
-                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(((object)(pageValue)));
+                    BoxedPage = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(pageValue);
                     string[] urls = ChannelUrls;
                     int urlIndex = Singletons.IntConstants.Value(8880);
                     int weightedTotal = ComputeWeightedTotal(PageNames);
