@@ -10,8 +10,6 @@ namespace App.Holders
         public static int GetInt32(int key) { throw Missing(key); }
         public static int Value(int key) { throw Missing(key); }
         public static double GetDouble(int key) { throw Missing(key); }
-        public static int c27bcad131ed1a5903a8e922a8edce33e(int key) { throw Missing(key); }
-        public static double cb892446da02d2128b104ff729e9fec66(int key) { throw Missing(key); }
 
         static System.NotSupportedException Missing(int key)
         {

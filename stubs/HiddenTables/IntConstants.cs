@@ -17,7 +17,6 @@ namespace Singletons
         public static int GetInt(int key) { throw Hidden(key); }
         public static int Value(int key) { throw Hidden(key); }
         public static int GetValue(int key) { throw Hidden(key); }
-        public static int c27bcad131ed1a5903a8e922a8edce33e(int key) { throw Hidden(key); }
         public static double GetDouble(int key) { throw Hidden(key); }
         public static double GetState(int key) { throw Hidden(key); }
         public static int GetDelay(int key) { throw Hidden(key); }

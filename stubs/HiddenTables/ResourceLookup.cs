@@ -14,6 +14,5 @@ namespace Singletons
 
         public static string GetString(int key) { throw Hidden(key); }
         public static string Text(int key) { throw Hidden(key); }
-        public static string c463920c61e45c4f995c5e7001b509038(int key) { throw Hidden(key); }
     }
 }

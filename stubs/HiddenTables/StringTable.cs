@@ -7,7 +7,6 @@ namespace App.Holders
     {
         public static string Get(int key) { throw Missing(key); }
         public static string GetString(int key) { throw Missing(key); }
-        public static string c463920c61e45c4f995c5e7001b509038(int key) { throw Missing(key); }
 
         static System.NotSupportedException Missing(int key)
         {

@@ -67,7 +67,7 @@ namespace WpfApplication1
                 channelInfo.SetMapPos(sourceChannel, targetMapped);
                 channelInfo.SetMapPos(targetChannel, sourceMapped);
             }
-            else if (changeType == Singletons.IntConstants.c27bcad131ed1a5903a8e922a8edce33e(6576))
+            else if (changeType == Singletons.IntConstants.Get(6576))
             {
                 var source = Singletons.SingletonHolder144.c84388c5b6a6fa17a9a37c6153b8efcc9(swapInfo);
                 var target = Singletons.TargetSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(swapInfo);
@@ -120,7 +120,7 @@ namespace WpfApplication1
                 Singletons.SingletonHolder0392.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, PageIndex);
                 return;
             }
-            else if (changeType == Singletons.IntConstants.c27bcad131ed1a5903a8e922a8edce33e(6580))
+            else if (changeType == Singletons.IntConstants.Get(6580))
             {
                 // This kind only runs InitializeViewer and has no swap.
                 return;
@@ -131,9 +131,9 @@ namespace WpfApplication1
                 // message between two resource strings.
                 throw Singletons.SingletonHolder1273.c4b4115dd4790e53f534b5dc9b0835ef0(
                     Singletons.SingletonHolder021.c4b4115dd4790e53f534b5dc9b0835ef0(
-                        Singletons.ResourceLookup.c463920c61e45c4f995c5e7001b509038(10071),
+                        Singletons.ResourceLookup.GetString(10071),
                         changeType,
-                        Singletons.ResourceLookup.c463920c61e45c4f995c5e7001b509038(10124)));
+                        Singletons.ResourceLookup.GetString(10124)));
             }
         }
     }

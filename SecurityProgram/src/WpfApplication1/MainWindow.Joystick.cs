@@ -23,53 +23,53 @@ namespace WpfApplication1
             // The row table is filled only when this count reaches the threshold read from
             // ConstantTable; otherwise pageRows and channelNames keep whatever the previous load
             // left in them.
-            int n_TotalDV = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13940)));
-            if (n_TotalDV >= ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13944))
+            int n_TotalDV = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.Get(13940)));
+            if (n_TotalDV >= ConstantTable.Get(13944))
             {
-                String[][] DV_cfgs = (string[][])SingletonHolder15.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13948))));
+                String[][] DV_cfgs = (string[][])SingletonHolder15.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.Get(13948))));
 
 
-                if (DV_cfgs.Length > ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13952))
+                if (DV_cfgs.Length > ConstantTable.Get(13952))
                 {
                     // First pass clears every row and channel name, so a row skipped by the second
                     // pass holds no stale data from an earlier load.
-                    for (int i = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13956); i < pageRows.Length; i += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13960))
+                    for (int i = ConstantTable.Get(13956); i < pageRows.Length; i += ConstantTable.Get(13960))
                     {
                         pageRows[i] = null;
 
-                        channelNames[i] = StringTable.c463920c61e45c4f995c5e7001b509038(7681) ;
+                        channelNames[i] = StringTable.Get(7681) ;
                     }
                     // Each row is rebuilt from the config entry with the same index; rows without
                     // a matching entry stay cleared.
-                    for (int i = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13964); i < pageRows.Length && i < DV_cfgs.Length; i += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14024))
+                    for (int i = ConstantTable.Get(13964); i < pageRows.Length && i < DV_cfgs.Length; i += ConstantTable.Get(14024))
                     {
-                        pageRows[i] = new String[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13968)];
-                        pageRows[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13972)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                        pageRows[i] = new String[ConstantTable.Get(13968)];
+                        pageRows[i][ConstantTable.Get(13972)] = StringTable.Get(7681);
 
                         // If either of the two numeric fields is below its limit, the row keeps
                         // placeholder text instead of the firmware and channel lookups.
-                        if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13976)]) < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13980) || SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13984)]) < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13988))
+                        if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(13976)]) < ConstantTable.Get(13980) || SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(13984)]) < ConstantTable.Get(13988))
                         {
-                            pageRows[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13992)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
-                            pageRows[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(13996)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
-                            channelNames[i] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                            pageRows[i][ConstantTable.Get(13992)] = StringTable.Get(7681);
+                            pageRows[i][ConstantTable.Get(13996)] = StringTable.Get(7681);
+                            channelNames[i] = StringTable.Get(7681);
                         }
                         else
                         {
                             // Both firmware lookups take an index parsed from the same config
                             // entry, so a malformed field fails here before the row is written.
-                            String[][] fw_version_list = (String[][])SingletonHolder03.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14000)]));
-                            String fw_version_rlt = ValueHolder046.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14004)]));
+                            String[][] fw_version_list = (String[][])SingletonHolder03.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(14000)]));
+                            String fw_version_rlt = ValueHolder046.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(14004)]));
 
-                            pageRows[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14008)] = DV_cfgs[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14012)];
+                            pageRows[i][ConstantTable.Get(14008)] = DV_cfgs[i][ConstantTable.Get(14012)];
 
                             String[] row = pageRows[i];
-                            int column = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14016);
-                            int n1p = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14020)]);
+                            int column = ConstantTable.Get(14016);
+                            int n1p = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(14020)]);
                             // The numeric field is passed by ref, so ValueHolder003 may change
                             // n1p; only the returned string is stored in the row.
                             row[column] = n1p.ToString();
-                            channelNames[i] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                            channelNames[i] = StringTable.Get(7681);
                         }
                     }
                 }
@@ -81,7 +81,7 @@ namespace WpfApplication1
 
         private void SelectTreeItem(int nTag,String strParentName,String strName)
         {
-            if (nTag == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14028))
+            if (nTag == ConstantTable.Get(14028))
                 return;
             TreeViewItem foundC_Item, foundP_Item;
                  
@@ -162,7 +162,7 @@ namespace WpfApplication1
             if (!isInitialized && usbPort == null)
             {
                 InitUsbPort();
-                isInitialized  = (ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14032) != 0) ;
+                isInitialized  = (ConstantTable.Get(14032) != 0) ;
             }
             UsbPortOpener.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort);
         }
@@ -243,15 +243,15 @@ namespace WpfApplication1
             if (isJoyStickMode)
             {
                 if (joyStickAdjuster != null)
-                    joyStickAdjuster.is_found_JoyStick = (ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14036) != 0);
+                    joyStickAdjuster.is_found_JoyStick = (ConstantTable.Get(14036) != 0);
             }
 
-            isJoyStickFound = (ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14040) != 0);
+            isJoyStickFound = (ConstantTable.Get(14040) != 0);
         }
 
         private void JS_SpDV_OUT(object sender, EventArgs e)
         {
-            isJoyStickFound = (ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14044) != 0);
+            isJoyStickFound = (ConstantTable.Get(14044) != 0);
         }
 
         private void JS_DV_DataSend(object sender, EventArgs e)
@@ -281,7 +281,7 @@ namespace WpfApplication1
 
                 // LED writes happen only while the page index holds the value from ConstantTable
                 // and a joystick is present.
-                if (pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14048)] == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14052) && isJoyStickFound)
+                if (pageIndexes[ConstantTable.Get(14048)] == ConstantTable.Get(14052) && isJoyStickFound)
                 {
 
                     try
@@ -291,13 +291,13 @@ namespace WpfApplication1
                         DateTime now = InstanceHolder100.c4b4115dd4790e53f534b5dc9b0835ef0();
                         // DateTime ticks are 100 ns each, so one slot lasts divisor / 10,000,000
                         // seconds. Packets in the same slot share one write.
-                        setp = (int)(now.Ticks / ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14056)) ;
+                        setp = (int)(now.Ticks / ConstantTable.Get(14056)) ;
 
 
                         if (lastTimeSlot != setp)
                         {
-                            deviceWriter.c316d59be9ddd14e240ec891a77b06311(pageRows[pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14060)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14064)], pageRows[pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14068)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14072)]);
-                            Boolean is_sent = deviceWriter.c1ae391bb0a42d8947475c38f032439c8(args.data, pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14076)]);
+                            deviceWriter.c316d59be9ddd14e240ec891a77b06311(pageRows[pageIndexes[ConstantTable.Get(14060)]][ConstantTable.Get(14064)], pageRows[pageIndexes[ConstantTable.Get(14068)]][ConstantTable.Get(14072)]);
+                            Boolean is_sent = deviceWriter.c1ae391bb0a42d8947475c38f032439c8(args.data, pageIndexes[ConstantTable.Get(14076)]);
                         }
 
                         // This runs only after the write succeeds. If the write throws, the slot
@@ -343,20 +343,20 @@ namespace WpfApplication1
                return;
             
    
-           Boolean is_OpenJs_adjust = ((byte)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14080) != 0);
+           Boolean is_OpenJs_adjust = ((byte)ConstantTable.Get(14080) != 0);
            EnsureDeviceHelper();
 
 
             // If the helper's check on the selected device passes, the flag is set straight from
             // ConstantTable. Otherwise the user is asked, and the answer decides.
-            if (deviceHelper.c4b46b71eda0d4151e74122ec542bb415(JsSet.JS_selectedDV))      is_OpenJs_adjust = ((byte)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14084) != 0);
+            if (deviceHelper.c4b46b71eda0d4151e74122ec542bb415(JsSet.JS_selectedDV))      is_OpenJs_adjust = ((byte)ConstantTable.Get(14084) != 0);
             else if (
                     (int)ValueHolder115.c4b4115dd4790e53f534b5dc9b0835ef0(
                             ProductNameProvider.c4b4115dd4790e53f534b5dc9b0835ef0(),
                             InstanceHolder54.c4b4115dd4790e53f534b5dc9b0835ef0()
-                            , (MessageBoxButton)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14088)) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14092))
+                            , (MessageBoxButton)ConstantTable.Get(14088)) == ConstantTable.Get(14092))
             {
-                is_OpenJs_adjust = ((byte)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14096) != 0);
+                is_OpenJs_adjust = ((byte)ConstantTable.Get(14096) != 0);
             }
 
             
@@ -381,7 +381,7 @@ namespace WpfApplication1
 
             // The mode flag is set before the port opens, so packets that arrive during
             // calibration go to the adjuster and not to the LED writer.
-            isJoyStickMode = (ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14100) != 0);
+            isJoyStickMode = (ConstantTable.Get(14100) != 0);
 
             ValueHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort,deviceHelper.c360e1f2858946cf6a237c6b03db3e8fe());
             Rapids.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, deviceHelper.c3a007258b761d3cfbeffdde01003f442());
@@ -393,7 +393,7 @@ namespace WpfApplication1
                 joyStickAdjuster.ShowDialog();
                 // The mode flag is set again after the adjuster returns, so later packets go back
                 // to the LED path.
-                isJoyStickMode = (ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14104) != 0);
+                isJoyStickMode = (ConstantTable.Get(14104) != 0);
 
                 if(joyStickAdjuster.is_adj_finish )
                 {
@@ -401,7 +401,7 @@ namespace WpfApplication1
                     // finished; otherwise no message is shown.
                     if(deviceHelper.c56f3a7137621ca3dd0d43572d18cead7(joyStickAdjuster.JS_ADJ_RESULT))
                     {   
-                        String strAdjDone = deviceHelper.c95da42050649279291cfd8a0b20a80da(strJS_DV_Name, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14108) != 0);
+                        String strAdjDone = deviceHelper.c95da42050649279291cfd8a0b20a80da(strJS_DV_Name, ConstantTable.Get(14108) != 0);
                         Granite.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder47.c4b4115dd4790e53f534b5dc9b0835ef0());
                     }
                     else
@@ -424,16 +424,16 @@ namespace WpfApplication1
                 if ((int)ValueHolder115.c4b4115dd4790e53f534b5dc9b0835ef0(
                             ProductNameProvider.c4b4115dd4790e53f534b5dc9b0835ef0(),
                             ResetTitleProvider.c4b4115dd4790e53f534b5dc9b0835ef0()
-                            , (MessageBoxButton)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14112)) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14116))
+                            , (MessageBoxButton)ConstantTable.Get(14112)) == ConstantTable.Get(14116))
                 {
                     // When the user accepts, calibration runs with the name from StringTable
                     // instead of a device picked in the settings dialog.
-                    SelectDevice(StringTable.c463920c61e45c4f995c5e7001b509038(7686));
-                    return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14120) != 0;
+                    SelectDevice(StringTable.Get(7686));
+                    return ConstantTable.Get(14120) != 0;
                 }
-                return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14124) != 0;
+                return ConstantTable.Get(14124) != 0;
             }
-            return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(14128) != 0;
+            return ConstantTable.Get(14128) != 0;
         }
 
         /// <summary>

@@ -22,164 +22,164 @@ namespace WpfApplication1
             // clears them.
             ValueHolder022.c84388c5b6a6fa17a9a37c6153b8efcc9(titleLabel, "");
             ValueHolder022.c84388c5b6a6fa17a9a37c6153b8efcc9(DetailLabel, "");
-            clickStep = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11020);
+            clickStep = ConstantTable.Get(11020);
             int ret;
 
             if (layoutName == null)
             {
                 // Same return code as an unrecognised layoutName below.
-                return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11320);
+                return ConstantTable.Get(11320);
             }
 
-            if (ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(layoutName, StringTable.c463920c61e45c4f995c5e7001b509038(6931)))
+            if (ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(layoutName, StringTable.Get(6931)))
             {
-                string[] info = SharedHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11024), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11028) != 0);
-                int channelCount = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11032)]);
+                string[] info = SharedHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index, ConstantTable.Get(11024), ConstantTable.Get(11028) != 0);
+                int channelCount = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.Get(11032)]);
 
                 // The first threshold the count exceeds picks the pane sizes and visibility.
                 // Reordering these branches changes which layout a given count gets.
-                if (channelCount > ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11036))
+                if (channelCount > ConstantTable.Get(11036))
                 {
-                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11040)), new GridLength(ConstantTable.cb892446da02d2128b104ff729e9fec66(11044)));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11052));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11056));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11060));
+                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.Get(11040)), new GridLength(ConstantTable.GetDouble(11044)));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.Get(11052));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.Get(11056));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.Get(11060));
                 }
-                else if (channelCount > ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11064))
+                else if (channelCount > ConstantTable.Get(11064))
                 {
-                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11068)), new GridLength(ConstantTable.cb892446da02d2128b104ff729e9fec66(11072)));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11080));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11084));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11088));
+                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.Get(11068)), new GridLength(ConstantTable.GetDouble(11072)));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.Get(11080));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.Get(11084));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.Get(11088));
                 }
                 else
                 {
-                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11092)), new GridLength(ConstantTable.cb892446da02d2128b104ff729e9fec66(11096)));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11104));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11108));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11112));
+                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.Get(11092)), new GridLength(ConstantTable.GetDouble(11096)));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.Get(11104));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.Get(11108));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.Get(11112));
                 }
 
                 // This branch stores index in activePage, while the other branch stores it in
                 // currentLayout.
                 activePage = index;
-                currentLayout = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11116);
+                currentLayout = ConstantTable.Get(11116);
 
                 // Returns after the panes, activePage and currentLayout are already updated but
                 // before pageRows is cleared, so rows from the previous load stay in place.
-                if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11120)]) == 0)
+                if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.Get(11120)]) == 0)
                 {
-                    return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11204);
+                    return ConstantTable.Get(11204);
                 }
 
                 // Clears every row before refilling, so no row from an earlier device or layout
                 // survives past the new count.
-                for (int row = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11124); row < pageRows.Length; row += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11128))
+                for (int row = ConstantTable.Get(11124); row < pageRows.Length; row += ConstantTable.Get(11128))
                 {
                     pageRows[row] = null;
-                    channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                    channelNames[row] = StringTable.Get(7681);
                 }
 
                 string[][] pages = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index);
                 // Each pass first checks the fetch from the previous pass, so a ready result exits
                 // at once. Otherwise it logs the try number, waits, and fetches again, for a
                 // bounded number of tries.
-                for (int attempt = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11132); attempt < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11156); attempt += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11152))
+                for (int attempt = ConstantTable.Get(11132); attempt < ConstantTable.Get(11156); attempt += ConstantTable.Get(11152))
                 {
-                    if (pages != null && pages[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11136)] != null && pages[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11140)] != null)
+                    if (pages != null && pages[ConstantTable.Get(11136)] != null && pages[ConstantTable.Get(11140)] != null)
                     {
                         break;
                     }
 
-                    string prefix = StringTable.c463920c61e45c4f995c5e7001b509038(22727);
-                    int step = attempt + ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11144);
-                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(prefix, step.ToString(), StringTable.c463920c61e45c4f995c5e7001b509038(3310)));
-                    Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11148));
+                    string prefix = StringTable.Get(22727);
+                    int step = attempt + ConstantTable.Get(11144);
+                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(prefix, step.ToString(), StringTable.Get(3310)));
+                    Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.Get(11148));
 
                     pages = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, ValueHolder039.c4b4115dd4790e53f534b5dc9b0835ef0(index));
                 }
 
                 // Checked again after the loop because the last pass fetches once more after its
                 // wait without testing the result. Both entries must be non-null, as in the loop.
-                if (pages == null || pages[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11160)] == null || pages[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11164)] == null)
+                if (pages == null || pages[ConstantTable.Get(11160)] == null || pages[ConstantTable.Get(11164)] == null)
                 {
-                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.c463920c61e45c4f995c5e7001b509038(22867));
-                    DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.c463920c61e45c4f995c5e7001b509038(3200), StringTable.c463920c61e45c4f995c5e7001b509038(23069));
-                    return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11168);
+                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(22867));
+                    DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.Get(3200), StringTable.Get(23069));
+                    return ConstantTable.Get(11168);
                 }
 
                 // Bounded both by the count read from info and by a fixed cap, so a larger
                 // reported count fills rows only up to the cap. Rows past the bound stay null from
                 // the clearing loop.
-                for (int slot = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11172);
-                     slot < SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11196)]) && slot < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11200);
-                     slot += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11192))
+                for (int slot = ConstantTable.Get(11172);
+                     slot < SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.Get(11196)]) && slot < ConstantTable.Get(11200);
+                     slot += ConstantTable.Get(11192))
                 {
-                    pageRows[slot] = new string[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11176)];
-                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11180)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
-                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11184)] = index.ToString();
-                    pageRows[slot][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11188)] = slot.ToString();
-                    channelNames[slot] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                    pageRows[slot] = new string[ConstantTable.Get(11176)];
+                    pageRows[slot][ConstantTable.Get(11180)] = StringTable.Get(7681);
+                    pageRows[slot][ConstantTable.Get(11184)] = index.ToString();
+                    pageRows[slot][ConstantTable.Get(11188)] = slot.ToString();
+                    channelNames[slot] = StringTable.Get(7681);
                 }
             }
-            else if (ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(layoutName, StringTable.c463920c61e45c4f995c5e7001b509038(6939)))
+            else if (ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(layoutName, StringTable.Get(6939)))
             {
-                Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11208)), new GridLength(ConstantTable.cb892446da02d2128b104ff729e9fec66(11212)));
-                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11220));
-                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11224));
-                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11228));
+                Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.Get(11208)), new GridLength(ConstantTable.GetDouble(11212)));
+                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.Get(11220));
+                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.Get(11224));
+                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.Get(11228));
 
                 string[][] channels = SingletonHolder15.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index);
-                activePage = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11232);
+                activePage = ConstantTable.Get(11232);
                 currentLayout = index;
 
                 // Like the check in the first branch, this returns after the panes are resized and
                 // currentLayout is set, but before any row is cleared.
-                if (channels.Length <= ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11240))
+                if (channels.Length <= ConstantTable.Get(11240))
                 {
-                    return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11316);
+                    return ConstantTable.Get(11316);
                 }
 
-                for (int row = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11244); row < pageRows.Length; row += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11248))
+                for (int row = ConstantTable.Get(11244); row < pageRows.Length; row += ConstantTable.Get(11248))
                 {
                     pageRows[row] = null;
-                    channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                    channelNames[row] = StringTable.Get(7681);
                 }
 
                 // Every row reads channels[row], so channels needs at least pageRows.Length
                 // entries. The check above only compares the length against a fixed value.
-                for (int row = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11252); row < pageRows.Length; row += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11312))
+                for (int row = ConstantTable.Get(11252); row < pageRows.Length; row += ConstantTable.Get(11312))
                 {
-                    pageRows[row] = new string[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11256)];
-                    pageRows[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11260)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                    pageRows[row] = new string[ConstantTable.Get(11256)];
+                    pageRows[row][ConstantTable.Get(11260)] = StringTable.Get(7681);
 
                     // An entry is filled only when both fields reach their minimum. Otherwise the
                     // row gets blank fields and a blank name instead of being skipped.
-                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11264)]) < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11268)
-                        || SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11272)]) < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11276))
+                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11264)]) < ConstantTable.Get(11268)
+                        || SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11272)]) < ConstantTable.Get(11276))
                     {
-                        pageRows[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11280)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
-                        pageRows[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11284)] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
-                        channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                        pageRows[row][ConstantTable.Get(11280)] = StringTable.Get(7681);
+                        pageRows[row][ConstantTable.Get(11284)] = StringTable.Get(7681);
+                        channelNames[row] = StringTable.Get(7681);
                     }
                     else
                     {
                         // Both calls take deviceInfo for each valid row, and they run before that
                         // row's fields are filled in.
-                        SingletonHolder03.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11288)]));
-                        ValueHolder046.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11292)]));
-                        pageRows[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11296)] = channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11300)];
+                        SingletonHolder03.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11288)]));
+                        ValueHolder046.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11292)]));
+                        pageRows[row][ConstantTable.Get(11296)] = channels[row][ConstantTable.Get(11300)];
                         string[] pageRow = pageRows[row];
-                        int column = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11304);
-                        int channel = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11308)]);
+                        int column = ConstantTable.Get(11304);
+                        int channel = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11308)]);
                         pageRow[column] = channel.ToString();
-                        channelNames[row] = StringTable.c463920c61e45c4f995c5e7001b509038(7681);
+                        channelNames[row] = StringTable.Get(7681);
                     }
                 }
             }
             else
             {
-                return ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11320);
+                return ConstantTable.Get(11320);
             }
 
             // pageIndex is set before the calls that can throw, so it keeps viewMode even when the
@@ -189,11 +189,11 @@ namespace WpfApplication1
                 pageIndex = viewMode;
                 InitializePages();
                 ApplyViewMode(pageIndex);
-                ret = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11324);
+                ret = ConstantTable.Get(11324);
             }
             catch (Exception)
             {
-                ret = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11328);
+                ret = ConstantTable.Get(11328);
             }
             return ret;
         }
@@ -205,8 +205,8 @@ namespace WpfApplication1
         private void ShowLoadedState()
         {
             SingletonHolder33.c4b4115dd4790e53f534b5dc9b0835ef0(this);
-            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(contentGrid, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11332));
-            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(ViewerGrid, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11336));
+            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(contentGrid, (Visibility)ConstantTable.Get(11332));
+            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(ViewerGrid, (Visibility)ConstantTable.Get(11336));
             if (m_view_ocx != null)
             {
                 InstanceHolder025.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
@@ -227,8 +227,8 @@ namespace WpfApplication1
             {
                 SharedHolder096.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
             }
-            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(contentGrid, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11340));
-            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(ViewerGrid, (Visibility)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(11344));
+            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(contentGrid, (Visibility)ConstantTable.Get(11340));
+            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(ViewerGrid, (Visibility)ConstantTable.Get(11344));
             GetDefaultValue();
         }
 

@@ -19,19 +19,19 @@ namespace WpfApplication1
         /// </summary>
         public void m_view_ocx_ViewerStatus(object sender, AxViewOCXLib._DViewOCXEvents_ViewerStatusEvent e)
         {
-            if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9288))
+            if (e.nType == ConstantTable.Get(9288))
             {
-                if (loadState == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9292))
+                if (loadState == ConstantTable.Get(9292))
                 {
-                    UpdateViewState(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9296) != 0);
+                    UpdateViewState(ConstantTable.Get(9296) != 0);
                     System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(this, InstanceHolder36.c4b4115dd4790e53f534b5dc9b0835ef0());
                 }
 
                 // The page index is recorded only outside one mode. In that mode the previous
                 // index is kept.
-                if (CurrentMode != ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9300))
+                if (CurrentMode != ConstantTable.Get(9300))
                 {
-                    pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9304)] = e.nData;
+                    pageIndexes[ConstantTable.Get(9304)] = e.nData;
                 }
 
                 int nLock = SingletonHolder45.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, e.nData);
@@ -47,58 +47,58 @@ namespace WpfApplication1
 
                 return;
             }
-            else if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9308))
+            else if (e.nType == ConstantTable.Get(9308))
             {
                 // With no active tab, only the close item's visibility changes. Execution still
                 // falls through to the context-menu checks below.
                 CloseableTabItem video_grid = FindActiveTab();
                 if ((object)video_grid == null)
                 {
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9312));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9312));
                 }
                 else
                 {
                     // When the tab's tree item matches this string, the close item is set and the
                     // context menu is never opened.
-                    if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.c463920c61e45c4f995c5e7001b509038(6931), video_grid.tvItem) == 0)
+                    if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(6931), video_grid.tvItem) == 0)
                     {
-                        SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9316));
+                        SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9316));
                         return;
                     }
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9320));
+                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9320));
                 }
                 // A grid slot with nothing assigned has a null row. The menu opens only for a
                 // populated row that passes both checks.
                 if (pageRows[e.nData] != null)
                 {
-                    if (!SingletonHolder103.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[e.nData][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9324)]))
+                    if (!SingletonHolder103.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[e.nData][ConstantTable.Get(9324)]))
                     {
-                        if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[e.nData][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9328)], StringTable.c463920c61e45c4f995c5e7001b509038(7681)) != 0)
+                        if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[e.nData][ConstantTable.Get(9328)], StringTable.Get(7681)) != 0)
                         {
-                            ValueHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(tabContextMenu, (System.Windows.Controls.Primitives.PlacementMode)ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9332));
-                            SingletonHolder932.c84388c5b6a6fa17a9a37c6153b8efcc9(tabContextMenu, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9336) != 0);
+                            ValueHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(tabContextMenu, (System.Windows.Controls.Primitives.PlacementMode)ConstantTable.Get(9332));
+                            SingletonHolder932.c84388c5b6a6fa17a9a37c6153b8efcc9(tabContextMenu, ConstantTable.Get(9336) != 0);
                             return;
                         }
                     }
                 }
             }
-            else if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9340))
+            else if (e.nType == ConstantTable.Get(9340))
             {
                 return;
             }
-            else if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9344))
+            else if (e.nType == ConstantTable.Get(9344))
             {
                 return;
             }
-            else if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9348))
+            else if (e.nType == ConstantTable.Get(9348))
             {
                 return;
             }
-            else if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9352))
+            else if (e.nType == ConstantTable.Get(9352))
             {
                 return;
             }
-            else if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9356))
+            else if (e.nType == ConstantTable.Get(9356))
             {
                 // ViewBinder is set for the duration of the mode change and cleared afterwards on
                 // both branches. A return added between the two calls would leave it set.
@@ -106,10 +106,10 @@ namespace WpfApplication1
                 // When this page index is 0, the current command is saved to lastCommand before a
                 // fixed mode is applied. Otherwise the saved command is restored, so repeated
                 // events alternate between the two.
-                if (pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9360)] == 0)
+                if (pageIndexes[ConstantTable.Get(9360)] == 0)
                 {
-                    lastCommand = (int)InstanceHolder084.c4b4115dd4790e53f534b5dc9b0835ef0(pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9364)]);
-                    ApplyViewMode(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9368));
+                    lastCommand = (int)InstanceHolder084.c4b4115dd4790e53f534b5dc9b0835ef0(pageIndexes[ConstantTable.Get(9364)]);
+                    ApplyViewMode(ConstantTable.Get(9368));
                 }
                 else
                 {
@@ -118,22 +118,22 @@ namespace WpfApplication1
                 this.Cursor = null;
                 return;
             }
-            else if (e.nType == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9372))
+            else if (e.nType == ConstantTable.Get(9372))
             {
                 // The page index is stored first, so it is set on every return path below.
-                pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9376)] = e.nData;
+                pageIndexes[ConstantTable.Get(9376)] = e.nData;
                 string[] tabInfo = GetActiveTabInfo();
-                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(tabInfo[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9380)], StringTable.c463920c61e45c4f995c5e7001b509038(6931)) == 0)
+                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(tabInfo[ConstantTable.Get(9380)], StringTable.Get(6931)) == 0)
                 {
                     InstanceHolder1392.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
                     return;
                 }
                 // For this tab kind, the handler runs first. The selection part of basePath then
                 // decides between a plain refresh and configuring the grid given by e.nData.
-                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(tabInfo[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9384)], StringTable.c463920c61e45c4f995c5e7001b509038(6939)) == 0)
+                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(tabInfo[ConstantTable.Get(9384)], StringTable.Get(6939)) == 0)
                 {
                     InstanceHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
-                    if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9388)), StringTable.c463920c61e45c4f995c5e7001b509038(21824)) == 0)
+                    if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.Get(9388)), StringTable.Get(21824)) == 0)
                     {
                         RefreshView();
                         return;
@@ -143,13 +143,13 @@ namespace WpfApplication1
                 }
                 // The tree selection is captured once, so both branches act on the same item.
                 System.Windows.Controls.TreeViewItem treeItem = selectedTreeItem;
-                string selectionPart = GetSelectionPart(dragData[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9392)], ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9396));
-                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(selectionPart, StringTable.c463920c61e45c4f995c5e7001b509038(6936)) == 0)
+                string selectionPart = GetSelectionPart(dragData[ConstantTable.Get(9392)], ConstantTable.Get(9396));
+                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(selectionPart, StringTable.Get(6936)) == 0)
                 {
                     SingletonHolder23.c4b4115dd4790e53f534b5dc9b0835ef0(this, treeItem, null);
                     return;
                 }
-                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(selectionPart, StringTable.c463920c61e45c4f995c5e7001b509038(22166)) == 0)
+                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(selectionPart, StringTable.Get(22166)) == 0)
                 {
                     SingletonHolder23.c4b4115dd4790e53f534b5dc9b0835ef0(this, InstanceHolder89.c84388c5b6a6fa17a9a37c6153b8efcc9(treeItem), null);
                 }
@@ -173,42 +173,42 @@ namespace WpfApplication1
         /// </summary>
         private string BuildDelimitedString(char[] flags, int mode = 0)
         {
-            string prefix = StringTable.c463920c61e45c4f995c5e7001b509038(22169);
+            string prefix = StringTable.Get(22169);
             // The result starts empty, so if no flag matches, an empty string is returned.
             string result = "";
             if (mode == 0)
             {
-                int number = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9400);
+                int number = ConstantTable.Get(9400);
                 // Mode 0 walks the flags from the last element towards the first. number advances
                 // on every step, matched or not, so it follows the position counted from the end
                 // rather than the count of matches.
-                for (int index = flags.Length - ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9404); index >= ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9428); index -= ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9424))
+                for (int index = flags.Length - ConstantTable.Get(9404); index >= ConstantTable.Get(9428); index -= ConstantTable.Get(9424))
                 {
-                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(ValueHolder138.c4b4115dd4790e53f534b5dc9b0835ef0(flags[index])) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9408))
+                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(ValueHolder138.c4b4115dd4790e53f534b5dc9b0835ef0(flags[index])) == ConstantTable.Get(9408))
                     {
-                        result = InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(result, prefix, Kame.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.c463920c61e45c4f995c5e7001b509038(4122), (object)number));
+                        result = InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(result, prefix, Kame.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(4122), (object)number));
                         // Whether a separator follows depends only on the index position, not on
                         // whether a later flag matches.
-                        if (index - ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9412) >= ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9416))
+                        if (index - ConstantTable.Get(9412) >= ConstantTable.Get(9416))
                         {
-                            result = SingletonHolder53.c4b4115dd4790e53f534b5dc9b0835ef0(result, StringTable.c463920c61e45c4f995c5e7001b509038(22174));
+                            result = SingletonHolder53.c4b4115dd4790e53f534b5dc9b0835ef0(result, StringTable.Get(22174));
                         }
                     }
-                    number += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9420);
+                    number += ConstantTable.Get(9420);
                 }
             }
             else
             {
                 // The other modes walk forward, and the number written for a match is the index
                 // plus a fixed offset.
-                for (int index = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9432); index < flags.Length; index += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9448))
+                for (int index = ConstantTable.Get(9432); index < flags.Length; index += ConstantTable.Get(9448))
                 {
-                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(ValueHolder138.c4b4115dd4790e53f534b5dc9b0835ef0(flags[index])) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9436))
+                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(ValueHolder138.c4b4115dd4790e53f534b5dc9b0835ef0(flags[index])) == ConstantTable.Get(9436))
                     {
-                        result = InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(result, prefix, Kame.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.c463920c61e45c4f995c5e7001b509038(4122), (object)(index + ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9440))));
-                        if (index < flags.Length - ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9444))
+                        result = InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(result, prefix, Kame.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(4122), (object)(index + ConstantTable.Get(9440))));
+                        if (index < flags.Length - ConstantTable.Get(9444))
                         {
-                            result = SingletonHolder53.c4b4115dd4790e53f534b5dc9b0835ef0(result, StringTable.c463920c61e45c4f995c5e7001b509038(22174));
+                            result = SingletonHolder53.c4b4115dd4790e53f534b5dc9b0835ef0(result, StringTable.Get(22174));
                         }
                     }
                 }
@@ -222,7 +222,7 @@ namespace WpfApplication1
         /// </summary>
         private void Main_expander_SizeChanged(object sender, System.Windows.SizeChangedEventArgs e)
         {
-            if (pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9452)] == 0)
+            if (pageIndexes[ConstantTable.Get(9452)] == 0)
             {
                 System.Windows.Size newSize = InstanceHolder063.c84388c5b6a6fa17a9a37c6153b8efcc9(e);
                 double newValue = SingletonHolder38.c4b4115dd4790e53f534b5dc9b0835ef0(ref newSize);
@@ -234,7 +234,7 @@ namespace WpfApplication1
                     return;
                 }
             }
-            else if (pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9456)] == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9460))
+            else if (pageIndexes[ConstantTable.Get(9456)] == ConstantTable.Get(9460))
             {
                 System.Windows.Size newSize = InstanceHolder063.c84388c5b6a6fa17a9a37c6153b8efcc9(e);
                 double newValue = SingletonHolder38.c4b4115dd4790e53f534b5dc9b0835ef0(ref newSize);
@@ -256,11 +256,11 @@ namespace WpfApplication1
             CloseableTabItem video_grid = FindActiveTab();
             if ((object)video_grid == null)
             {
-                DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.c463920c61e45c4f995c5e7001b509038(3200), StringTable.c463920c61e45c4f995c5e7001b509038(22179));
+                DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.Get(3200), StringTable.Get(22179));
                 return;
             }
             // For this tab item, the right click is ignored.
-            if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.c463920c61e45c4f995c5e7001b509038(6931), video_grid.tvItem) == 0)
+            if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(6931), video_grid.tvItem) == 0)
             {
                 return;
             }
@@ -273,13 +273,13 @@ namespace WpfApplication1
             // The grid slot's row is replaced with a fresh array and its channel name cleared
             // before the status check. That way the slot is reset even when the check below does
             // not run.
-            pageRows[gridnumber] = new string[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9464)];
+            pageRows[gridnumber] = new string[ConstantTable.Get(9464)];
             channelNames[gridnumber] = null;
 
             string[] checkImageState = Get_Device_Info();
             // The device status is checked only when the image state's field matches the expected
             // value.
-            if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(checkImageState[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9468)]) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9472))
+            if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(checkImageState[ConstantTable.Get(9468)]) == ConstantTable.Get(9472))
             {
                 CheckDeviceStatus(sender, gridnumber);
             }
@@ -300,58 +300,58 @@ namespace WpfApplication1
                 string ID = null;
                 string password = null;
                 string cam_number = null;
-                int cam_type = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9476);
+                int cam_type = ConstantTable.Get(9476);
                 // If the slot has no row, or the field is empty, every connection value stays
                 // empty and a fixed camera type is used. The view call below still runs with these
                 // empty values.
-                if (pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9488)]] == null || ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9480)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9484)], ""))
+                if (pageRows[grids[ConstantTable.Get(9488)]] == null || ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9480)]][ConstantTable.Get(9484)], ""))
                 {
                     string empty = "";
                     cam_number = empty;
                     password = empty;
                     ID = empty;
                     IP = empty;
-                    cam_type = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9492);
+                    cam_type = ConstantTable.Get(9492);
                 }
-                else if (GetChannelState(SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9496)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9500)])) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9504))
+                else if (GetChannelState(SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9496)]][ConstantTable.Get(9500)])) == ConstantTable.Get(9504))
                 {
                     // The device state for the slot's channel is read first. A zero in its flag
                     // field means the device is unavailable, and the values are left empty.
-                    string[] state = SharedHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9508)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9512)]), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9516), ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9520) != 0);
-                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(state[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9524)]) != 0)
+                    string[] state = SharedHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9508)]][ConstantTable.Get(9512)]), ConstantTable.Get(9516), ConstantTable.Get(9520) != 0);
+                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(state[ConstantTable.Get(9524)]) != 0)
                     {
-                        string[][] Chstate = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9528)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9532)]));
+                        string[][] Chstate = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9528)]][ConstantTable.Get(9532)]));
                         // This is a bounded retry. Each pass stops as soon as channel data exists,
                         // otherwise it waits and fetches again. If the data is still missing after
                         // the last pass, the error message below is shown and no view is started.
-                        for (int retry = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9536); retry < ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9556); retry += ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9552))
+                        for (int retry = ConstantTable.Get(9536); retry < ConstantTable.Get(9556); retry += ConstantTable.Get(9552))
                         {
-                            if (Chstate != null && Chstate[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9540)] != null)
+                            if (Chstate != null && Chstate[ConstantTable.Get(9540)] != null)
                             {
                                 break;
                             }
-                            Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9544));
-                            Chstate = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9528)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9548)]));
+                            Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.Get(9544));
+                            Chstate = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9528)]][ConstantTable.Get(9548)]));
                         }
-                        if (Chstate == null || Chstate[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9560)] == null)
+                        if (Chstate == null || Chstate[ConstantTable.Get(9560)] == null)
                         {
-                            DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.c463920c61e45c4f995c5e7001b509038(3200), StringTable.c463920c61e45c4f995c5e7001b509038(22083));
+                            DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.Get(3200), StringTable.Get(22083));
                             return;
                         }
-                        IP = state[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9564)];
-                        cam_type = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(state[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9568)]);
-                        ID = state[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9572)];
-                        password = state[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9576)];
+                        IP = state[ConstantTable.Get(9564)];
+                        cam_type = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(state[ConstantTable.Get(9568)]);
+                        ID = state[ConstantTable.Get(9572)];
+                        password = state[ConstantTable.Get(9576)];
                         // The camera number comes from one of two columns of the same channel row.
                         // Which one depends on the page index and the display mode.
-                        if (pageIndexes[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9580)] == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9584)
-                            && GetDisplayMode(ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9588)) == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9592))
+                        if (pageIndexes[ConstantTable.Get(9580)] == ConstantTable.Get(9584)
+                            && GetDisplayMode(ConstantTable.Get(9588)) == ConstantTable.Get(9592))
                         {
-                            cam_number = Chstate[SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9596)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9600)])][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9604)];
+                            cam_number = Chstate[SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9596)]][ConstantTable.Get(9600)])][ConstantTable.Get(9604)];
                         }
                         else
                         {
-                            cam_number = Chstate[SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9608)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9612)])][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9616)];
+                            cam_number = Chstate[SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9608)]][ConstantTable.Get(9612)])][ConstantTable.Get(9616)];
                         }
                     }
                     else
@@ -360,7 +360,7 @@ namespace WpfApplication1
                         ID = "";
                         password = "";
                         cam_number = "";
-                        cam_type = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9620);
+                        cam_type = ConstantTable.Get(9620);
                     }
                 }
                 else
@@ -369,22 +369,22 @@ namespace WpfApplication1
                     ID = "";
                     password = "";
                     cam_number = "";
-                    cam_type = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9624);
+                    cam_type = ConstantTable.Get(9624);
                 }
 
                 // The layout and active page are set before the viewer call, so any handler it
                 // triggers sees the new values.
-                currentLayout = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9628);
-                activePage = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9632);
-                int nReturn = SharedHolder077.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9636)], pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9640)]] == null ? grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9636)] : SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9640)]][ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9644)]), IP, cam_number, cam_type, ID, password);
-                int nReturn1 = InstanceHolder0242.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9648));
+                currentLayout = ConstantTable.Get(9628);
+                activePage = ConstantTable.Get(9632);
+                int nReturn = SharedHolder077.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, grids[ConstantTable.Get(9636)], pageRows[grids[ConstantTable.Get(9640)]] == null ? grids[ConstantTable.Get(9636)] : SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9640)]][ConstantTable.Get(9644)]), IP, cam_number, cam_type, ID, password);
+                int nReturn1 = InstanceHolder0242.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, ConstantTable.Get(9648));
                 return;
             }
-            if (command == ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9652))
+            if (command == ConstantTable.Get(9652))
             {
-                currentLayout = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9656);
-                activePage = ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9660);
-                int nReturn = SingletonHolder492.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, grids[ConstantTable.c27bcad131ed1a5903a8e922a8edce33e(9664)]);
+                currentLayout = ConstantTable.Get(9656);
+                activePage = ConstantTable.Get(9660);
+                int nReturn = SingletonHolder492.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, grids[ConstantTable.Get(9664)]);
             }
         }
     }
