@@ -60,25 +60,22 @@ namespace Singletons
 
     internal static class CedarSentinel
     {
-        public static int c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelInfoContainer p0, int p1) { throw HiddenTarget.Of("CedarSentinel"); }
+        public static int Call(ChannelInfoContainer p0, int p1) { throw HiddenTarget.Of("CedarSentinel"); }
     }
 
     internal static class ChannelFlagSelector
     {
         public static string Invoke(ChannelInfoContainer p0) { throw HiddenTarget.Of("ChannelFlagSelector"); }
-        public static object c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelInfoContainer p0) { throw HiddenTarget.Of("ChannelFlagSelector"); }
     }
 
     internal static class ChannelIndexSelector
     {
         public static string Invoke(ChannelInfoContainer p0) { throw HiddenTarget.Of("ChannelIndexSelector"); }
-        public static object c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelInfoContainer p0) { throw HiddenTarget.Of("ChannelIndexSelector"); }
     }
 
     internal static class ChannelLabelReader
     {
         public static string Invoke(ChannelInfoContainer p0) { throw HiddenTarget.Of("ChannelLabelReader"); }
-        public static object c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelInfoContainer p0) { throw HiddenTarget.Of("ChannelLabelReader"); }
     }
 
     internal static class ChannelOwnerSetter
@@ -94,7 +91,6 @@ namespace Singletons
     internal static class ChannelStateSelector
     {
         public static object Invoke(ChannelInfoContainer p0) { throw HiddenTarget.Of("ChannelStateSelector"); }
-        public static object c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelInfoContainer p0) { throw HiddenTarget.Of("ChannelStateSelector"); }
     }
 
     internal static class ControlHelper
@@ -293,7 +289,7 @@ namespace Singletons
 
     internal static class RavenToken
     {
-        public static object c84388c5b6a6fa17a9a37c6153b8efcc9(object p0) { throw HiddenTarget.Of("RavenToken"); }
+        public static object Call(object p0) { throw HiddenTarget.Of("RavenToken"); }
     }
 
     internal static class ResetHandler
@@ -352,7 +348,6 @@ namespace Singletons
         public static bool Apply(MainWindow p0) { throw HiddenTarget.Of("SingletonHolder01"); }
         public static bool Call(MainWindow p0) { throw HiddenTarget.Of("SingletonHolder01"); }
         public static bool Invoke(MainWindow p0) { throw HiddenTarget.Of("SingletonHolder01"); }
-        public static void c4b4115dd4790e53f534b5dc9b0835ef0(MainWindow p0) { throw HiddenTarget.Of("SingletonHolder01"); }
     }
 
     internal static class SingletonHolder011
@@ -399,7 +394,7 @@ namespace Singletons
     internal static class SingletonHolder021
     {
         public static object Invoke(object p0, object p1, object p2) { throw HiddenTarget.Of("SingletonHolder021"); }
-        public static object c4b4115dd4790e53f534b5dc9b0835ef0(object p0, int p1, object p2) { throw HiddenTarget.Of("SingletonHolder021"); }
+        public static object Run(object p0, int p1, object p2) { throw HiddenTarget.Of("SingletonHolder021"); }
     }
 
     internal static class SingletonHolder0282
@@ -446,7 +441,6 @@ namespace Singletons
     internal static class SingletonHolder0392
     {
         public static object Invoke(AxViewOCXLib.AxViewOCX p0, int p1) { throw HiddenTarget.Of("SingletonHolder0392"); }
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(AxViewOCXLib.AxViewOCX p0, int p1) { throw HiddenTarget.Of("SingletonHolder0392"); }
     }
 
     internal static class SingletonHolder042
@@ -548,7 +542,7 @@ namespace Singletons
     internal static class SingletonHolder0752
     {
         public static void Invoke(AxViewOCXLib.AxViewOCX p0, int p1, string p2, string p3, int p4, string p5, string p6) { throw HiddenTarget.Of("SingletonHolder0752"); }
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(AxViewOCXLib.AxViewOCX p0, int p1, object p2, object p3, object p4, object p5, object p6) { throw HiddenTarget.Of("SingletonHolder0752"); }
+        public static void Call(AxViewOCXLib.AxViewOCX p0, int p1, object p2, object p3, object p4, object p5, object p6) { throw HiddenTarget.Of("SingletonHolder0752"); }
     }
 
     internal static class SingletonHolder0792
@@ -578,7 +572,7 @@ namespace Singletons
 
     internal static class SingletonHolder0832
     {
-        public static int c84388c5b6a6fa17a9a37c6153b8efcc9(object p0) { throw HiddenTarget.Of("SingletonHolder0832"); }
+        public static int Call(object p0) { throw HiddenTarget.Of("SingletonHolder0832"); }
     }
 
     internal static class SingletonHolder09
@@ -594,7 +588,6 @@ namespace Singletons
     internal static class SingletonHolder093
     {
         public static void Invoke(AxViewOCXLib.AxViewOCX p0, int p1, int p2) { throw HiddenTarget.Of("SingletonHolder093"); }
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(AxViewOCXLib.AxViewOCX p0, int p1, int p2) { throw HiddenTarget.Of("SingletonHolder093"); }
     }
 
     internal static class SingletonHolder0942
@@ -606,7 +599,6 @@ namespace Singletons
     {
         public static int Execute(AxViewOCXLib.AxViewOCX p0, int p1) { throw HiddenTarget.Of("SingletonHolder098"); }
         public static void Invoke(AxViewOCXLib.AxViewOCX p0, int p1) { throw HiddenTarget.Of("SingletonHolder098"); }
-        public static void c84388c5b6a6fa17a9a37c6153b8efcc9(AxViewOCXLib.AxViewOCX p0, int p1) { throw HiddenTarget.Of("SingletonHolder098"); }
     }
 
     internal static class SingletonHolder1003
@@ -723,7 +715,6 @@ namespace Singletons
     internal static class SingletonHolder1273
     {
         public static Exception Call(object p0) { throw HiddenTarget.Of("SingletonHolder1273"); }
-        public static Exception c4b4115dd4790e53f534b5dc9b0835ef0(object p0) { throw HiddenTarget.Of("SingletonHolder1273"); }
     }
 
     internal static class SingletonHolder129
@@ -785,7 +776,7 @@ namespace Singletons
 
     internal static class SingletonHolder144
     {
-        public static object c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelSwapInfo p0) { throw HiddenTarget.Of("SingletonHolder144"); }
+        public static object Call(ChannelSwapInfo p0) { throw HiddenTarget.Of("SingletonHolder144"); }
     }
 
     internal static class SingletonHolder145
@@ -906,7 +897,7 @@ namespace Singletons
 
     internal static class TargetSelector
     {
-        public static object c84388c5b6a6fa17a9a37c6153b8efcc9(ChannelSwapInfo p0) { throw HiddenTarget.Of("TargetSelector"); }
+        public static object Call(ChannelSwapInfo p0) { throw HiddenTarget.Of("TargetSelector"); }
     }
 
     internal static class Thicket

@@ -28,40 +28,40 @@ namespace WpfApplication1
 
             if (changeType == 0)
             {
-                var source = Singletons.SingletonHolder144.c84388c5b6a6fa17a9a37c6153b8efcc9(swapInfo);
-                var target = Singletons.TargetSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(swapInfo);
+                var source = Singletons.SingletonHolder144.Call(swapInfo);
+                var target = Singletons.TargetSelector.Call(swapInfo);
 
-                int sourceChannel = Singletons.SingletonHolder0832.c84388c5b6a6fa17a9a37c6153b8efcc9(source);
-                int targetChannel = Singletons.SingletonHolder0832.c84388c5b6a6fa17a9a37c6153b8efcc9(target);
+                int sourceChannel = Singletons.SingletonHolder0832.Call(source);
+                int targetChannel = Singletons.SingletonHolder0832.Call(target);
 
                 // Both mapped values are read before either is written, so the second write cannot
                 // pick up the first one's result. For example, if channel 2 maps to 5 and channel
                 // 3 maps to 7, afterwards 2 maps to 7 and 3 maps to 5. If source and target are
                 // the same channel, both writes store the same value and nothing changes.
-                int sourceMapped = Singletons.CedarSentinel.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, sourceChannel);
-                int targetMapped = Singletons.CedarSentinel.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, targetChannel);
+                int sourceMapped = Singletons.CedarSentinel.Call(channelInfo, sourceChannel);
+                int targetMapped = Singletons.CedarSentinel.Call(channelInfo, targetChannel);
 
                 // source settings
-                Singletons.SingletonHolder0752.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, sourceChannel,
-                    Singletons.ChannelIndexSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
-                    Singletons.RavenToken.c84388c5b6a6fa17a9a37c6153b8efcc9(source),
-                    Convert.ToInt32(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
-                    Singletons.ChannelLabelReader.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
-                    Singletons.ChannelFlagSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo));
+                Singletons.SingletonHolder0752.Call(m_view_ocx, sourceChannel,
+                    Singletons.ChannelIndexSelector.Invoke(channelInfo),
+                    Singletons.RavenToken.Call(source),
+                    Convert.ToInt32(Singletons.ChannelStateSelector.Invoke(channelInfo)),
+                    Singletons.ChannelLabelReader.Invoke(channelInfo),
+                    Singletons.ChannelFlagSelector.Invoke(channelInfo));
 
                 // target settings
-                Singletons.SingletonHolder0752.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, targetChannel,
-                    Singletons.ChannelIndexSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
-                    Singletons.RavenToken.c84388c5b6a6fa17a9a37c6153b8efcc9(target),
-                    Convert.ToInt32(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
-                    Singletons.ChannelLabelReader.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
-                    Singletons.ChannelFlagSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo));
+                Singletons.SingletonHolder0752.Call(m_view_ocx, targetChannel,
+                    Singletons.ChannelIndexSelector.Invoke(channelInfo),
+                    Singletons.RavenToken.Call(target),
+                    Convert.ToInt32(Singletons.ChannelStateSelector.Invoke(channelInfo)),
+                    Singletons.ChannelLabelReader.Invoke(channelInfo),
+                    Singletons.ChannelFlagSelector.Invoke(channelInfo));
 
                 // swap video sources
-                Singletons.SingletonHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, sourceMapped, targetChannel);
-                Singletons.SingletonHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, targetMapped, sourceChannel);
+                Singletons.SingletonHolder093.Invoke(m_view_ocx, sourceMapped, targetChannel);
+                Singletons.SingletonHolder093.Invoke(m_view_ocx, targetMapped, sourceChannel);
 
-                Singletons.SingletonHolder0392.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, PageIndex);
+                Singletons.SingletonHolder0392.Invoke(m_view_ocx, PageIndex);
 
                 // swap stored mapping
                 channelInfo.SetMapPos(sourceChannel, targetMapped);
@@ -69,24 +69,24 @@ namespace WpfApplication1
             }
             else if (changeType == Singletons.IntConstants.Get(6576))
             {
-                var source = Singletons.SingletonHolder144.c84388c5b6a6fa17a9a37c6153b8efcc9(swapInfo);
-                var target = Singletons.TargetSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(swapInfo);
+                var source = Singletons.SingletonHolder144.Call(swapInfo);
+                var target = Singletons.TargetSelector.Call(swapInfo);
 
-                int sourceChannel = Singletons.SingletonHolder0832.c84388c5b6a6fa17a9a37c6153b8efcc9(source);
-                int targetChannel = Singletons.SingletonHolder0832.c84388c5b6a6fa17a9a37c6153b8efcc9(target);
+                int sourceChannel = Singletons.SingletonHolder0832.Call(source);
+                int targetChannel = Singletons.SingletonHolder0832.Call(target);
 
-                int sourceMapped = Singletons.CedarSentinel.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, sourceChannel);
-                int targetMapped = Singletons.CedarSentinel.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, targetChannel);
+                int sourceMapped = Singletons.CedarSentinel.Call(channelInfo, sourceChannel);
+                int targetMapped = Singletons.CedarSentinel.Call(channelInfo, targetChannel);
                 // This is read before the mapping changes and is the bound used by both checks
                 // below.
                 int statusIconId = GetStatusIconId(PageIndex);
 
-                Singletons.SingletonHolder098.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, sourceChannel);
-                Singletons.SingletonHolder098.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, targetChannel);
+                Singletons.SingletonHolder098.Execute(m_view_ocx, sourceChannel);
+                Singletons.SingletonHolder098.Execute(m_view_ocx, targetChannel);
 
                 // swap video sources
-                Singletons.SingletonHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, sourceMapped, targetChannel);
-                Singletons.SingletonHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, targetMapped, sourceChannel);
+                Singletons.SingletonHolder093.Invoke(m_view_ocx, sourceMapped, targetChannel);
+                Singletons.SingletonHolder093.Invoke(m_view_ocx, targetMapped, sourceChannel);
 
                 // swap stored mapping
                 channelInfo.SetMapPos(sourceChannel, targetMapped);
@@ -95,29 +95,29 @@ namespace WpfApplication1
                 // This reads the mapping after the swap, so it tests the value the source channel
                 // now holds, which is targetMapped. Settings are reapplied only when that value is
                 // below statusIconId.
-                if (Singletons.CedarSentinel.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, sourceChannel) < statusIconId)
+                if (Singletons.CedarSentinel.Call(channelInfo, sourceChannel) < statusIconId)
                 {
-                    Singletons.SingletonHolder0752.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, sourceChannel,
-                        Singletons.ChannelIndexSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
-                        Singletons.RavenToken.c84388c5b6a6fa17a9a37c6153b8efcc9(source),
-                        Convert.ToInt32(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
-                        Singletons.ChannelLabelReader.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
-                        Singletons.ChannelFlagSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo));
+                    Singletons.SingletonHolder0752.Call(m_view_ocx, sourceChannel,
+                        Singletons.ChannelIndexSelector.Invoke(channelInfo),
+                        Singletons.RavenToken.Call(source),
+                        Convert.ToInt32(Singletons.ChannelStateSelector.Invoke(channelInfo)),
+                        Singletons.ChannelLabelReader.Invoke(channelInfo),
+                        Singletons.ChannelFlagSelector.Invoke(channelInfo));
                 }
 
                 // After the swap the target channel holds sourceMapped, so that is the value
                 // compared here.
-                if (Singletons.CedarSentinel.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo, targetChannel) < statusIconId)
+                if (Singletons.CedarSentinel.Call(channelInfo, targetChannel) < statusIconId)
                 {
-                    Singletons.SingletonHolder0752.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, targetChannel,
-                        Singletons.ChannelIndexSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
-                        Singletons.RavenToken.c84388c5b6a6fa17a9a37c6153b8efcc9(target),
-                        Convert.ToInt32(Singletons.ChannelStateSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo)),
-                        Singletons.ChannelLabelReader.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo),
-                        Singletons.ChannelFlagSelector.c84388c5b6a6fa17a9a37c6153b8efcc9(channelInfo));
+                    Singletons.SingletonHolder0752.Call(m_view_ocx, targetChannel,
+                        Singletons.ChannelIndexSelector.Invoke(channelInfo),
+                        Singletons.RavenToken.Call(target),
+                        Convert.ToInt32(Singletons.ChannelStateSelector.Invoke(channelInfo)),
+                        Singletons.ChannelLabelReader.Invoke(channelInfo),
+                        Singletons.ChannelFlagSelector.Invoke(channelInfo));
                 }
 
-                Singletons.SingletonHolder0392.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, PageIndex);
+                Singletons.SingletonHolder0392.Invoke(m_view_ocx, PageIndex);
                 return;
             }
             else if (changeType == Singletons.IntConstants.Get(6580))
@@ -129,8 +129,8 @@ namespace WpfApplication1
             {
                 // Any other changeType ends up here. The rejected value is placed in the exception
                 // message between two resource strings.
-                throw Singletons.SingletonHolder1273.c4b4115dd4790e53f534b5dc9b0835ef0(
-                    Singletons.SingletonHolder021.c4b4115dd4790e53f534b5dc9b0835ef0(
+                throw Singletons.SingletonHolder1273.Call(
+                    Singletons.SingletonHolder021.Run(
                         Singletons.ResourceLookup.GetString(10071),
                         changeType,
                         Singletons.ResourceLookup.GetString(10124)));

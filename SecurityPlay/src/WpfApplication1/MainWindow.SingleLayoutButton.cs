@@ -51,7 +51,7 @@ namespace WpfApplication1
             // The third argument is an int constant turned into a bool by comparing it with zero.
             ReorderTabs(IntConstants.Get(4712), IntConstants.Get(4716), IntConstants.Get(4720) != 0);
             this.Cursor = (Cursor)null;
-            SingletonHolder01.c4b4115dd4790e53f534b5dc9b0835ef0(this);
+            SingletonHolder01.Apply(this);
         }
 
         private void img1ch_MouseUp(object sender, MouseButtonEventArgs e)

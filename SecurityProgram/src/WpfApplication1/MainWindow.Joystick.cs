@@ -23,10 +23,10 @@ namespace WpfApplication1
             // The row table is filled only when this count reaches the threshold read from
             // ConstantTable; otherwise pageRows and channelNames keep whatever the previous load
             // left in them.
-            int n_TotalDV = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.Get(13940)));
+            int n_TotalDV = SingletonHolder40.Invoke(GetSelectionPart(basePath, ConstantTable.Get(13940)));
             if (n_TotalDV >= ConstantTable.Get(13944))
             {
-                String[][] DV_cfgs = (string[][])SingletonHolder15.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.Get(13948))));
+                String[][] DV_cfgs = (string[][])SingletonHolder15.Apply(deviceInfo, SingletonHolder40.Invoke(GetSelectionPart(basePath, ConstantTable.Get(13948))));
 
 
                 if (DV_cfgs.Length > ConstantTable.Get(13952))
@@ -48,7 +48,7 @@ namespace WpfApplication1
 
                         // If either of the two numeric fields is below its limit, the row keeps
                         // placeholder text instead of the firmware and channel lookups.
-                        if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(13976)]) < ConstantTable.Get(13980) || SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(13984)]) < ConstantTable.Get(13988))
+                        if (SingletonHolder40.Invoke(DV_cfgs[i][ConstantTable.Get(13976)]) < ConstantTable.Get(13980) || SingletonHolder40.Invoke(DV_cfgs[i][ConstantTable.Get(13984)]) < ConstantTable.Get(13988))
                         {
                             pageRows[i][ConstantTable.Get(13992)] = StringTable.Get(7681);
                             pageRows[i][ConstantTable.Get(13996)] = StringTable.Get(7681);
@@ -58,14 +58,14 @@ namespace WpfApplication1
                         {
                             // Both firmware lookups take an index parsed from the same config
                             // entry, so a malformed field fails here before the row is written.
-                            String[][] fw_version_list = (String[][])SingletonHolder03.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(14000)]));
-                            String fw_version_rlt = ValueHolder046.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(14004)]));
+                            String[][] fw_version_list = (String[][])SingletonHolder03.Apply(deviceInfo, SingletonHolder40.Invoke(DV_cfgs[i][ConstantTable.Get(14000)]));
+                            String fw_version_rlt = ValueHolder046.Apply(deviceInfo, SingletonHolder40.Invoke(DV_cfgs[i][ConstantTable.Get(14004)]));
 
                             pageRows[i][ConstantTable.Get(14008)] = DV_cfgs[i][ConstantTable.Get(14012)];
 
                             String[] row = pageRows[i];
                             int column = ConstantTable.Get(14016);
-                            int n1p = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(DV_cfgs[i][ConstantTable.Get(14020)]);
+                            int n1p = SingletonHolder40.Invoke(DV_cfgs[i][ConstantTable.Get(14020)]);
                             // The numeric field is passed by ref, so ValueHolder003 may change
                             // n1p; only the returned string is stored in the row.
                             row[column] = n1p.ToString();
@@ -88,21 +88,21 @@ namespace WpfApplication1
 
             // Walks the top-level items, then the children of each item whose header text equals
             // strParentName.
-            IEnumerator enu1 = SingletonHolder792.c84388c5b6a6fa17a9a37c6153b8efcc9(Tansy.c84388c5b6a6fa17a9a37c6153b8efcc9(rootItem));
+            IEnumerator enu1 = SingletonHolder792.Invoke(Tansy.Invoke(rootItem));
             try
             {
-                while (SingletonHolder372.c84388c5b6a6fa17a9a37c6153b8efcc9(enu1))
+                while (SingletonHolder372.Invoke(enu1))
                 {
-                    foundP_Item = (TreeViewItem)InstanceHolder071.c84388c5b6a6fa17a9a37c6153b8efcc9(enu1);
-                    if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9(InstanceHolder26.c84388c5b6a6fa17a9a37c6153b8efcc9(foundP_Item)), strParentName) == 0)
+                    foundP_Item = (TreeViewItem)InstanceHolder071.Invoke(enu1);
+                    if (ValueHolder054.Invoke(InstanceHolder093.Invoke(InstanceHolder26.Call(foundP_Item)), strParentName) == 0)
                     {
-                        IEnumerator enu2 = SingletonHolder792.c84388c5b6a6fa17a9a37c6153b8efcc9(Tansy.c84388c5b6a6fa17a9a37c6153b8efcc9(foundP_Item));
+                        IEnumerator enu2 = SingletonHolder792.Invoke(Tansy.Invoke(foundP_Item));
                         try
                         {
-                            while (SingletonHolder372.c84388c5b6a6fa17a9a37c6153b8efcc9(enu2))
+                            while (SingletonHolder372.Invoke(enu2))
                             {
-                                foundC_Item = (TreeViewItem)InstanceHolder071.c84388c5b6a6fa17a9a37c6153b8efcc9(enu2);
-                                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9(InstanceHolder26.c84388c5b6a6fa17a9a37c6153b8efcc9(foundC_Item)), strName) == 0)
+                                foundC_Item = (TreeViewItem)InstanceHolder071.Invoke(enu2);
+                                if (ValueHolder054.Invoke(InstanceHolder093.Invoke(InstanceHolder26.Call(foundC_Item)), strName) == 0)
                                 {
                                 }
                             }
@@ -113,7 +113,7 @@ namespace WpfApplication1
                             // foreach loop would do, even when a comparison throws.
                             IDisposable disp2 = enu2 as IDisposable;
                             if (disp2 != null)
-                                InstanceHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9(disp2);
+                                InstanceHolder102.Invoke(disp2);
                         }
                     }
                 }
@@ -122,7 +122,7 @@ namespace WpfApplication1
             {
                 IDisposable disp1 = enu1 as IDisposable;
                 if (disp1 != null)
-                    InstanceHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9(disp1);
+                    InstanceHolder102.Invoke(disp1);
             }
             return ;
         }
@@ -164,7 +164,7 @@ namespace WpfApplication1
                 InitUsbPort();
                 isInitialized  = (ConstantTable.Get(14032) != 0) ;
             }
-            UsbPortOpener.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort);
+            UsbPortOpener.Call(usbPort);
         }
 
         
@@ -185,9 +185,9 @@ namespace WpfApplication1
              /*定义USB连接配置 */
 
 
-             ValueHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, deviceHelper.c360e1f2858946cf6a237c6b03db3e8fe());
+             ValueHolder102.Call(usbPort, deviceHelper.c360e1f2858946cf6a237c6b03db3e8fe());
 
-             Rapids.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, deviceHelper.c3a007258b761d3cfbeffdde01003f442());
+             Rapids.Call(usbPort, deviceHelper.c3a007258b761d3cfbeffdde01003f442());
              usbPort.OnSpecifiedDeviceArrived += new EventHandler(JS_SpDV_IN);
 
              usbPort.OnSpecifiedDeviceRemoved += new EventHandler(JS_SpDV_OUT);
@@ -220,9 +220,9 @@ namespace WpfApplication1
         private void ReopenUsbPortIfClosed()
         {
             // A null state from PortStateReader means the port is closed; it is then opened again.
-            if (PortStateReader.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort) == null)
+            if (PortStateReader.Call(usbPort) == null)
             {
-                UsbPortOpener.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort);
+                UsbPortOpener.Call(usbPort);
 
             }
         }
@@ -270,7 +270,7 @@ namespace WpfApplication1
                 if (joyStickAdjuster != null)
                 {
                     EnsureDeviceHelper();
-                    InstanceHolder1113.c84388c5b6a6fa17a9a37c6153b8efcc9(joyStickAdjuster, deviceHelper.cd9f291835847822bf1540d8304fccced(args.data, deviceHelper.c101ea687d92909d344097eb6da5a475a(joyStickAdjuster.nJS_DvID)));
+                    InstanceHolder1113.Call(joyStickAdjuster, deviceHelper.cd9f291835847822bf1540d8304fccced(args.data, deviceHelper.c101ea687d92909d344097eb6da5a475a(joyStickAdjuster.nJS_DvID)));
                 }
                 return;
             }
@@ -288,7 +288,7 @@ namespace WpfApplication1
                     {
                         int setp;
 
-                        DateTime now = InstanceHolder100.c4b4115dd4790e53f534b5dc9b0835ef0();
+                        DateTime now = InstanceHolder100.Invoke();
                         // DateTime ticks are 100 ns each, so one slot lasts divisor / 10,000,000
                         // seconds. Packets in the same slot share one write.
                         setp = (int)(now.Ticks / ConstantTable.Get(14056)) ;
@@ -323,15 +323,15 @@ namespace WpfApplication1
             
             // The two port settings are applied again on every click, including when the port
             // already existed.
-            ValueHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, deviceHelper.c360e1f2858946cf6a237c6b03db3e8fe());
-            Rapids.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, deviceHelper.c3a007258b761d3cfbeffdde01003f442());
+            ValueHolder102.Call(usbPort, deviceHelper.c360e1f2858946cf6a237c6b03db3e8fe());
+            Rapids.Call(usbPort, deviceHelper.c3a007258b761d3cfbeffdde01003f442());
 
-            UsbPortOpener.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort);
+            UsbPortOpener.Call(usbPort);
 
             // Without a joystick, a message is shown and the settings dialog never opens.
             if (!isJoyStickFound)
             {
-                Granite.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder143.c4b4115dd4790e53f534b5dc9b0835ef0());
+                Granite.Invoke(InstanceHolder143.Invoke());
                 return;
             }
           
@@ -351,9 +351,9 @@ namespace WpfApplication1
             // ConstantTable. Otherwise the user is asked, and the answer decides.
             if (deviceHelper.c4b46b71eda0d4151e74122ec542bb415(JsSet.JS_selectedDV))      is_OpenJs_adjust = ((byte)ConstantTable.Get(14084) != 0);
             else if (
-                    (int)ValueHolder115.c4b4115dd4790e53f534b5dc9b0835ef0(
-                            ProductNameProvider.c4b4115dd4790e53f534b5dc9b0835ef0(),
-                            InstanceHolder54.c4b4115dd4790e53f534b5dc9b0835ef0()
+                    (int)ValueHolder115.Invoke(
+                            ProductNameProvider.Invoke(),
+                            InstanceHolder54.Invoke()
                             , (MessageBoxButton)ConstantTable.Get(14088)) == ConstantTable.Get(14092))
             {
                 is_OpenJs_adjust = ((byte)ConstantTable.Get(14096) != 0);
@@ -383,10 +383,10 @@ namespace WpfApplication1
             // calibration go to the adjuster and not to the LED writer.
             isJoyStickMode = (ConstantTable.Get(14100) != 0);
 
-            ValueHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort,deviceHelper.c360e1f2858946cf6a237c6b03db3e8fe());
-            Rapids.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort, deviceHelper.c3a007258b761d3cfbeffdde01003f442());
+            ValueHolder102.Call(usbPort,deviceHelper.c360e1f2858946cf6a237c6b03db3e8fe());
+            Rapids.Call(usbPort, deviceHelper.c3a007258b761d3cfbeffdde01003f442());
             
-            UsbPortOpener.c84388c5b6a6fa17a9a37c6153b8efcc9(usbPort);
+            UsbPortOpener.Call(usbPort);
 
             if (isJoyStickFound)
             {
@@ -402,14 +402,14 @@ namespace WpfApplication1
                     if(deviceHelper.c56f3a7137621ca3dd0d43572d18cead7(joyStickAdjuster.JS_ADJ_RESULT))
                     {   
                         String strAdjDone = deviceHelper.c95da42050649279291cfd8a0b20a80da(strJS_DV_Name, ConstantTable.Get(14108) != 0);
-                        Granite.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder47.c4b4115dd4790e53f534b5dc9b0835ef0());
+                        Granite.Invoke(InstanceHolder47.Invoke());
                     }
                     else
-                        Granite.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder58.c4b4115dd4790e53f534b5dc9b0835ef0());
+                        Granite.Invoke(InstanceHolder58.Call());
                 }
             }
             else
-              Granite.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder143.c4b4115dd4790e53f534b5dc9b0835ef0());
+              Granite.Invoke(InstanceHolder143.Invoke());
             
         }
 
@@ -421,9 +421,9 @@ namespace WpfApplication1
 
             if (deviceHelper.ca52c52345580429dd6613a489856d11c())
             {
-                if ((int)ValueHolder115.c4b4115dd4790e53f534b5dc9b0835ef0(
-                            ProductNameProvider.c4b4115dd4790e53f534b5dc9b0835ef0(),
-                            ResetTitleProvider.c4b4115dd4790e53f534b5dc9b0835ef0()
+                if ((int)ValueHolder115.Invoke(
+                            ProductNameProvider.Invoke(),
+                            ResetTitleProvider.Invoke()
                             , (MessageBoxButton)ConstantTable.Get(14112)) == ConstantTable.Get(14116))
                 {
                     // When the user accepts, calibration runs with the name from StringTable

@@ -20,8 +20,8 @@ namespace WpfApplication1
         {
             // Labels and clickStep are reset before any argument check, so a rejected call still
             // clears them.
-            ValueHolder022.c84388c5b6a6fa17a9a37c6153b8efcc9(titleLabel, "");
-            ValueHolder022.c84388c5b6a6fa17a9a37c6153b8efcc9(DetailLabel, "");
+            ValueHolder022.Call(titleLabel, "");
+            ValueHolder022.Call(DetailLabel, "");
             clickStep = ConstantTable.Get(11020);
             int ret;
 
@@ -31,33 +31,33 @@ namespace WpfApplication1
                 return ConstantTable.Get(11320);
             }
 
-            if (ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(layoutName, StringTable.Get(6931)))
+            if (ValueHolder144.Invoke(layoutName, StringTable.Get(6931)))
             {
-                string[] info = SharedHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index, ConstantTable.Get(11024), ConstantTable.Get(11028) != 0);
-                int channelCount = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.Get(11032)]);
+                string[] info = SharedHolder052.Call(deviceInfo, index, ConstantTable.Get(11024), ConstantTable.Get(11028) != 0);
+                int channelCount = SingletonHolder40.Invoke(info[ConstantTable.Get(11032)]);
 
                 // The first threshold the count exceeds picks the pane sizes and visibility.
                 // Reordering these branches changes which layout a given count gets.
                 if (channelCount > ConstantTable.Get(11036))
                 {
-                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.Get(11040)), new GridLength(ConstantTable.GetDouble(11044)));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.Get(11052));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.Get(11056));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.Get(11060));
+                    Karst.Invoke(SingletonHolder86.Invoke(SingletonHolder862.Invoke(leftPane), ConstantTable.Get(11040)), new GridLength(ConstantTable.GetDouble(11044)));
+                    SingletonHolder121.Call(CenterPane, (Visibility)ConstantTable.Get(11052));
+                    SingletonHolder121.Call(RightPane, (Visibility)ConstantTable.Get(11056));
+                    SingletonHolder121.Call(bottomPane, (Visibility)ConstantTable.Get(11060));
                 }
                 else if (channelCount > ConstantTable.Get(11064))
                 {
-                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.Get(11068)), new GridLength(ConstantTable.GetDouble(11072)));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.Get(11080));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.Get(11084));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.Get(11088));
+                    Karst.Invoke(SingletonHolder86.Invoke(SingletonHolder862.Invoke(leftPane), ConstantTable.Get(11068)), new GridLength(ConstantTable.GetDouble(11072)));
+                    SingletonHolder121.Call(CenterPane, (Visibility)ConstantTable.Get(11080));
+                    SingletonHolder121.Call(RightPane, (Visibility)ConstantTable.Get(11084));
+                    SingletonHolder121.Call(bottomPane, (Visibility)ConstantTable.Get(11088));
                 }
                 else
                 {
-                    Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.Get(11092)), new GridLength(ConstantTable.GetDouble(11096)));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.Get(11104));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.Get(11108));
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.Get(11112));
+                    Karst.Invoke(SingletonHolder86.Invoke(SingletonHolder862.Invoke(leftPane), ConstantTable.Get(11092)), new GridLength(ConstantTable.GetDouble(11096)));
+                    SingletonHolder121.Call(CenterPane, (Visibility)ConstantTable.Get(11104));
+                    SingletonHolder121.Call(RightPane, (Visibility)ConstantTable.Get(11108));
+                    SingletonHolder121.Call(bottomPane, (Visibility)ConstantTable.Get(11112));
                 }
 
                 // This branch stores index in activePage, while the other branch stores it in
@@ -67,7 +67,7 @@ namespace WpfApplication1
 
                 // Returns after the panes, activePage and currentLayout are already updated but
                 // before pageRows is cleared, so rows from the previous load stay in place.
-                if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.Get(11120)]) == 0)
+                if (SingletonHolder40.Invoke(info[ConstantTable.Get(11120)]) == 0)
                 {
                     return ConstantTable.Get(11204);
                 }
@@ -80,7 +80,7 @@ namespace WpfApplication1
                     channelNames[row] = StringTable.Get(7681);
                 }
 
-                string[][] pages = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index);
+                string[][] pages = Vortex.Call(deviceInfo, index);
                 // Each pass first checks the fetch from the previous pass, so a ready result exits
                 // at once. Otherwise it logs the try number, waits, and fetches again, for a
                 // bounded number of tries.
@@ -93,18 +93,18 @@ namespace WpfApplication1
 
                     string prefix = StringTable.Get(22727);
                     int step = attempt + ConstantTable.Get(11144);
-                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(prefix, step.ToString(), StringTable.Get(3310)));
-                    Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.Get(11148));
+                    InstanceHolder067.Invoke(InstanceHolder036.Invoke(prefix, step.ToString(), StringTable.Get(3310)));
+                    Wren.Invoke(ConstantTable.Get(11148));
 
-                    pages = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, ValueHolder039.c4b4115dd4790e53f534b5dc9b0835ef0(index));
+                    pages = Vortex.Call(deviceInfo, ValueHolder039.Invoke(index));
                 }
 
                 // Checked again after the loop because the last pass fetches once more after its
                 // wait without testing the result. Both entries must be non-null, as in the loop.
                 if (pages == null || pages[ConstantTable.Get(11160)] == null || pages[ConstantTable.Get(11164)] == null)
                 {
-                    InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(22867));
-                    DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.Get(3200), StringTable.Get(23069));
+                    InstanceHolder067.Invoke(StringTable.Get(22867));
+                    DualHolder062.Invoke(this, StringTable.Get(3200), StringTable.Get(23069));
                     return ConstantTable.Get(11168);
                 }
 
@@ -112,7 +112,7 @@ namespace WpfApplication1
                 // reported count fills rows only up to the cap. Rows past the bound stay null from
                 // the clearing loop.
                 for (int slot = ConstantTable.Get(11172);
-                     slot < SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(info[ConstantTable.Get(11196)]) && slot < ConstantTable.Get(11200);
+                     slot < SingletonHolder40.Invoke(info[ConstantTable.Get(11196)]) && slot < ConstantTable.Get(11200);
                      slot += ConstantTable.Get(11192))
                 {
                     pageRows[slot] = new string[ConstantTable.Get(11176)];
@@ -122,14 +122,14 @@ namespace WpfApplication1
                     channelNames[slot] = StringTable.Get(7681);
                 }
             }
-            else if (ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(layoutName, StringTable.Get(6939)))
+            else if (ValueHolder144.Invoke(layoutName, StringTable.Get(6939)))
             {
-                Karst.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9(leftPane), ConstantTable.Get(11208)), new GridLength(ConstantTable.GetDouble(11212)));
-                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(CenterPane, (Visibility)ConstantTable.Get(11220));
-                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(RightPane, (Visibility)ConstantTable.Get(11224));
-                SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(bottomPane, (Visibility)ConstantTable.Get(11228));
+                Karst.Invoke(SingletonHolder86.Invoke(SingletonHolder862.Invoke(leftPane), ConstantTable.Get(11208)), new GridLength(ConstantTable.GetDouble(11212)));
+                SingletonHolder121.Call(CenterPane, (Visibility)ConstantTable.Get(11220));
+                SingletonHolder121.Call(RightPane, (Visibility)ConstantTable.Get(11224));
+                SingletonHolder121.Call(bottomPane, (Visibility)ConstantTable.Get(11228));
 
-                string[][] channels = SingletonHolder15.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, index);
+                string[][] channels = SingletonHolder15.Apply(deviceInfo, index);
                 activePage = ConstantTable.Get(11232);
                 currentLayout = index;
 
@@ -155,8 +155,8 @@ namespace WpfApplication1
 
                     // An entry is filled only when both fields reach their minimum. Otherwise the
                     // row gets blank fields and a blank name instead of being skipped.
-                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11264)]) < ConstantTable.Get(11268)
-                        || SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11272)]) < ConstantTable.Get(11276))
+                    if (SingletonHolder40.Invoke(channels[row][ConstantTable.Get(11264)]) < ConstantTable.Get(11268)
+                        || SingletonHolder40.Invoke(channels[row][ConstantTable.Get(11272)]) < ConstantTable.Get(11276))
                     {
                         pageRows[row][ConstantTable.Get(11280)] = StringTable.Get(7681);
                         pageRows[row][ConstantTable.Get(11284)] = StringTable.Get(7681);
@@ -166,12 +166,12 @@ namespace WpfApplication1
                     {
                         // Both calls take deviceInfo for each valid row, and they run before that
                         // row's fields are filled in.
-                        SingletonHolder03.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11288)]));
-                        ValueHolder046.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11292)]));
+                        SingletonHolder03.Apply(deviceInfo, SingletonHolder40.Invoke(channels[row][ConstantTable.Get(11288)]));
+                        ValueHolder046.Apply(deviceInfo, SingletonHolder40.Invoke(channels[row][ConstantTable.Get(11292)]));
                         pageRows[row][ConstantTable.Get(11296)] = channels[row][ConstantTable.Get(11300)];
                         string[] pageRow = pageRows[row];
                         int column = ConstantTable.Get(11304);
-                        int channel = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(channels[row][ConstantTable.Get(11308)]);
+                        int channel = SingletonHolder40.Invoke(channels[row][ConstantTable.Get(11308)]);
                         pageRow[column] = channel.ToString();
                         channelNames[row] = StringTable.Get(7681);
                     }
@@ -204,12 +204,12 @@ namespace WpfApplication1
         /// </summary>
         private void ShowLoadedState()
         {
-            SingletonHolder33.c4b4115dd4790e53f534b5dc9b0835ef0(this);
-            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(contentGrid, (Visibility)ConstantTable.Get(11332));
-            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(ViewerGrid, (Visibility)ConstantTable.Get(11336));
+            SingletonHolder33.Invoke(this);
+            SingletonHolder121.Call(contentGrid, (Visibility)ConstantTable.Get(11332));
+            SingletonHolder121.Call(ViewerGrid, (Visibility)ConstantTable.Get(11336));
             if (m_view_ocx != null)
             {
-                InstanceHolder025.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
+                InstanceHolder025.Call(m_view_ocx);
             }
         }
 
@@ -225,10 +225,10 @@ namespace WpfApplication1
             }
             if (m_view_ocx != null)
             {
-                SharedHolder096.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
+                SharedHolder096.Call(m_view_ocx);
             }
-            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(contentGrid, (Visibility)ConstantTable.Get(11340));
-            SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(ViewerGrid, (Visibility)ConstantTable.Get(11344));
+            SingletonHolder121.Call(contentGrid, (Visibility)ConstantTable.Get(11340));
+            SingletonHolder121.Call(ViewerGrid, (Visibility)ConstantTable.Get(11344));
             GetDefaultValue();
         }
 
@@ -240,13 +240,13 @@ namespace WpfApplication1
         {
             if (m_view_ocx != null)
             {
-                Talus.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
+                Talus.Call(m_view_ocx);
                 if (release)
                 {
-                    Thicket.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, new _DViewOCXEvents_ViewerStatusEventHandler(m_view_ocx_ViewerStatus));
-                    InstanceHolder064.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, new _DViewOCXEvents_PlayTimeEventHandler(OnPlayTime));
-                    InstanceHolder84.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, new _DViewOCXEvents_ViewerStringStatusEventHandler(OnViewerStringStatus));
-                    ValueHolder143.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx);
+                    Thicket.Call(m_view_ocx, new _DViewOCXEvents_ViewerStatusEventHandler(m_view_ocx_ViewerStatus));
+                    InstanceHolder064.Call(m_view_ocx, new _DViewOCXEvents_PlayTimeEventHandler(OnPlayTime));
+                    InstanceHolder84.Call(m_view_ocx, new _DViewOCXEvents_ViewerStringStatusEventHandler(OnViewerStringStatus));
+                    ValueHolder143.Call(m_view_ocx);
                     // Clearing the field makes later calls skip the whole block.
                     m_view_ocx = null;
                 }
@@ -257,7 +257,7 @@ namespace WpfApplication1
         {
             if (mConfigOcx != null)
             {
-                ValueHolder143.c84388c5b6a6fa17a9a37c6153b8efcc9(mConfigOcx);
+                ValueHolder143.Call(mConfigOcx);
                 // Cleared after the call so a second call does nothing.
                 mConfigOcx = null;
             }
@@ -267,7 +267,7 @@ namespace WpfApplication1
         {
             if (viewControl != null)
             {
-                ValueHolder143.c84388c5b6a6fa17a9a37c6153b8efcc9(viewControl);
+                ValueHolder143.Call(viewControl);
                 // Cleared after the call so a second call does nothing.
                 viewControl = null;
             }
@@ -287,8 +287,8 @@ namespace WpfApplication1
             // next line throws.
             var d1 = sender as CloseableTabItem;
             var d2 = d1.tvItem;
-            int d3 = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(d1.DVid);
-            int d4 = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(d1.layout);
+            int d3 = SingletonHolder40.Invoke(d1.DVid);
+            int d4 = SingletonHolder40.Invoke(d1.layout);
 
             this.newTabData = new string[3] {d2,d3.ToString(),d4.ToString()};
         }

@@ -24,7 +24,7 @@ namespace WpfApplication1
                 if (loadState == ConstantTable.Get(9292))
                 {
                     UpdateViewState(ConstantTable.Get(9296) != 0);
-                    System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(this, InstanceHolder36.c4b4115dd4790e53f534b5dc9b0835ef0());
+                    System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(this, InstanceHolder36.Invoke());
                 }
 
                 // The page index is recorded only outside one mode. In that mode the previous
@@ -34,13 +34,13 @@ namespace WpfApplication1
                     pageIndexes[ConstantTable.Get(9304)] = e.nData;
                 }
 
-                int nLock = SingletonHolder45.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, e.nData);
+                int nLock = SingletonHolder45.Call(m_view_ocx, e.nData);
 
                 // One snapshot feeds both the zoom display and lastResult, so the two always
                 // agree.
                 DeviceSnapshot snapshot = FindOrCreatePage();
-                ShowZoomState(InstanceHolder002.c84388c5b6a6fa17a9a37c6153b8efcc9(snapshot));
-                lastResult = InstanceHolder002.c84388c5b6a6fa17a9a37c6153b8efcc9(snapshot);
+                ShowZoomState(InstanceHolder002.Call(snapshot));
+                lastResult = InstanceHolder002.Call(snapshot);
                 // Device settings are applied last, after the page index and the snapshot have
                 // been updated.
                 ApplyDeviceSettings(e.nData);
@@ -54,29 +54,29 @@ namespace WpfApplication1
                 CloseableTabItem video_grid = FindActiveTab();
                 if ((object)video_grid == null)
                 {
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9312));
+                    SingletonHolder121.Call(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9312));
                 }
                 else
                 {
                     // When the tab's tree item matches this string, the close item is set and the
                     // context menu is never opened.
-                    if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(6931), video_grid.tvItem) == 0)
+                    if (ValueHolder054.Invoke(StringTable.Get(6931), video_grid.tvItem) == 0)
                     {
-                        SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9316));
+                        SingletonHolder121.Call(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9316));
                         return;
                     }
-                    SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9320));
+                    SingletonHolder121.Call(closeMenuItem, (System.Windows.Visibility)(byte)ConstantTable.Get(9320));
                 }
                 // A grid slot with nothing assigned has a null row. The menu opens only for a
                 // populated row that passes both checks.
                 if (pageRows[e.nData] != null)
                 {
-                    if (!SingletonHolder103.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[e.nData][ConstantTable.Get(9324)]))
+                    if (!SingletonHolder103.Invoke(pageRows[e.nData][ConstantTable.Get(9324)]))
                     {
-                        if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[e.nData][ConstantTable.Get(9328)], StringTable.Get(7681)) != 0)
+                        if (ValueHolder054.Invoke(pageRows[e.nData][ConstantTable.Get(9328)], StringTable.Get(7681)) != 0)
                         {
-                            ValueHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(tabContextMenu, (System.Windows.Controls.Primitives.PlacementMode)ConstantTable.Get(9332));
-                            SingletonHolder932.c84388c5b6a6fa17a9a37c6153b8efcc9(tabContextMenu, ConstantTable.Get(9336) != 0);
+                            ValueHolder052.Call(tabContextMenu, (System.Windows.Controls.Primitives.PlacementMode)ConstantTable.Get(9332));
+                            SingletonHolder932.Invoke(tabContextMenu, ConstantTable.Get(9336) != 0);
                             return;
                         }
                     }
@@ -108,7 +108,7 @@ namespace WpfApplication1
                 // events alternate between the two.
                 if (pageIndexes[ConstantTable.Get(9360)] == 0)
                 {
-                    lastCommand = (int)InstanceHolder084.c4b4115dd4790e53f534b5dc9b0835ef0(pageIndexes[ConstantTable.Get(9364)]);
+                    lastCommand = (int)InstanceHolder084.Get(pageIndexes[ConstantTable.Get(9364)]);
                     ApplyViewMode(ConstantTable.Get(9368));
                 }
                 else
@@ -123,17 +123,17 @@ namespace WpfApplication1
                 // The page index is stored first, so it is set on every return path below.
                 pageIndexes[ConstantTable.Get(9376)] = e.nData;
                 string[] tabInfo = GetActiveTabInfo();
-                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(tabInfo[ConstantTable.Get(9380)], StringTable.Get(6931)) == 0)
+                if (ValueHolder054.Invoke(tabInfo[ConstantTable.Get(9380)], StringTable.Get(6931)) == 0)
                 {
-                    InstanceHolder1392.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
+                    InstanceHolder1392.Invoke(this, null, null);
                     return;
                 }
                 // For this tab kind, the handler runs first. The selection part of basePath then
                 // decides between a plain refresh and configuring the grid given by e.nData.
-                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(tabInfo[ConstantTable.Get(9384)], StringTable.Get(6939)) == 0)
+                if (ValueHolder054.Invoke(tabInfo[ConstantTable.Get(9384)], StringTable.Get(6939)) == 0)
                 {
-                    InstanceHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
-                    if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(GetSelectionPart(basePath, ConstantTable.Get(9388)), StringTable.Get(21824)) == 0)
+                    InstanceHolder144.Invoke(this, null, null);
+                    if (ValueHolder054.Invoke(GetSelectionPart(basePath, ConstantTable.Get(9388)), StringTable.Get(21824)) == 0)
                     {
                         RefreshView();
                         return;
@@ -144,14 +144,14 @@ namespace WpfApplication1
                 // The tree selection is captured once, so both branches act on the same item.
                 System.Windows.Controls.TreeViewItem treeItem = selectedTreeItem;
                 string selectionPart = GetSelectionPart(dragData[ConstantTable.Get(9392)], ConstantTable.Get(9396));
-                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(selectionPart, StringTable.Get(6936)) == 0)
+                if (ValueHolder054.Invoke(selectionPart, StringTable.Get(6936)) == 0)
                 {
-                    SingletonHolder23.c4b4115dd4790e53f534b5dc9b0835ef0(this, treeItem, null);
+                    SingletonHolder23.Invoke(this, treeItem, null);
                     return;
                 }
-                if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(selectionPart, StringTable.Get(22166)) == 0)
+                if (ValueHolder054.Invoke(selectionPart, StringTable.Get(22166)) == 0)
                 {
-                    SingletonHolder23.c4b4115dd4790e53f534b5dc9b0835ef0(this, InstanceHolder89.c84388c5b6a6fa17a9a37c6153b8efcc9(treeItem), null);
+                    SingletonHolder23.Invoke(this, InstanceHolder89.Invoke(treeItem), null);
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace WpfApplication1
         {
             InitializeViewer2();
             RefreshView();
-            InstanceHolder1272.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
+            InstanceHolder1272.Invoke(this, null, null);
         }
 
         /// <summary>
@@ -184,14 +184,14 @@ namespace WpfApplication1
                 // rather than the count of matches.
                 for (int index = flags.Length - ConstantTable.Get(9404); index >= ConstantTable.Get(9428); index -= ConstantTable.Get(9424))
                 {
-                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(ValueHolder138.c4b4115dd4790e53f534b5dc9b0835ef0(flags[index])) == ConstantTable.Get(9408))
+                    if (SingletonHolder40.Invoke(ValueHolder138.Invoke(flags[index])) == ConstantTable.Get(9408))
                     {
-                        result = InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(result, prefix, Kame.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(4122), (object)number));
+                        result = InstanceHolder036.Invoke(result, prefix, Kame.Invoke(StringTable.Get(4122), (object)number));
                         // Whether a separator follows depends only on the index position, not on
                         // whether a later flag matches.
                         if (index - ConstantTable.Get(9412) >= ConstantTable.Get(9416))
                         {
-                            result = SingletonHolder53.c4b4115dd4790e53f534b5dc9b0835ef0(result, StringTable.Get(22174));
+                            result = SingletonHolder53.Invoke(result, StringTable.Get(22174));
                         }
                     }
                     number += ConstantTable.Get(9420);
@@ -203,12 +203,12 @@ namespace WpfApplication1
                 // plus a fixed offset.
                 for (int index = ConstantTable.Get(9432); index < flags.Length; index += ConstantTable.Get(9448))
                 {
-                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(ValueHolder138.c4b4115dd4790e53f534b5dc9b0835ef0(flags[index])) == ConstantTable.Get(9436))
+                    if (SingletonHolder40.Invoke(ValueHolder138.Invoke(flags[index])) == ConstantTable.Get(9436))
                     {
-                        result = InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0(result, prefix, Kame.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(4122), (object)(index + ConstantTable.Get(9440))));
+                        result = InstanceHolder036.Invoke(result, prefix, Kame.Invoke(StringTable.Get(4122), (object)(index + ConstantTable.Get(9440))));
                         if (index < flags.Length - ConstantTable.Get(9444))
                         {
-                            result = SingletonHolder53.c4b4115dd4790e53f534b5dc9b0835ef0(result, StringTable.Get(22174));
+                            result = SingletonHolder53.Invoke(result, StringTable.Get(22174));
                         }
                     }
                 }
@@ -224,25 +224,25 @@ namespace WpfApplication1
         {
             if (pageIndexes[ConstantTable.Get(9452)] == 0)
             {
-                System.Windows.Size newSize = InstanceHolder063.c84388c5b6a6fa17a9a37c6153b8efcc9(e);
-                double newValue = SingletonHolder38.c4b4115dd4790e53f534b5dc9b0835ef0(ref newSize);
-                System.Windows.Size previousSize = SingletonHolder91.c84388c5b6a6fa17a9a37c6153b8efcc9(e);
-                if (newValue != SingletonHolder38.c4b4115dd4790e53f534b5dc9b0835ef0(ref previousSize))
+                System.Windows.Size newSize = InstanceHolder063.Call(e);
+                double newValue = SingletonHolder38.Invoke(ref newSize);
+                System.Windows.Size previousSize = SingletonHolder91.Call(e);
+                if (newValue != SingletonHolder38.Invoke(ref previousSize))
                 {
-                    SingletonHolder1010.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
-                    SingletonHolder04.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
+                    SingletonHolder1010.Invoke(this, null, null);
+                    SingletonHolder04.Invoke(this, null, null);
                     return;
                 }
             }
             else if (pageIndexes[ConstantTable.Get(9456)] == ConstantTable.Get(9460))
             {
-                System.Windows.Size newSize = InstanceHolder063.c84388c5b6a6fa17a9a37c6153b8efcc9(e);
-                double newValue = SingletonHolder38.c4b4115dd4790e53f534b5dc9b0835ef0(ref newSize);
-                System.Windows.Size previousSize = SingletonHolder91.c84388c5b6a6fa17a9a37c6153b8efcc9(e);
-                if (newValue != SingletonHolder38.c4b4115dd4790e53f534b5dc9b0835ef0(ref previousSize))
+                System.Windows.Size newSize = InstanceHolder063.Call(e);
+                double newValue = SingletonHolder38.Invoke(ref newSize);
+                System.Windows.Size previousSize = SingletonHolder91.Call(e);
+                if (newValue != SingletonHolder38.Invoke(ref previousSize))
                 {
-                    SingletonHolder1010.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
-                    SingletonHolder04.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
+                    SingletonHolder1010.Invoke(this, null, null);
+                    SingletonHolder04.Invoke(this, null, null);
                 }
             }
         }
@@ -256,11 +256,11 @@ namespace WpfApplication1
             CloseableTabItem video_grid = FindActiveTab();
             if ((object)video_grid == null)
             {
-                DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.Get(3200), StringTable.Get(22179));
+                DualHolder062.Invoke(this, StringTable.Get(3200), StringTable.Get(22179));
                 return;
             }
             // For this tab item, the right click is ignored.
-            if (ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0(StringTable.Get(6931), video_grid.tvItem) == 0)
+            if (ValueHolder054.Invoke(StringTable.Get(6931), video_grid.tvItem) == 0)
             {
                 return;
             }
@@ -268,7 +268,7 @@ namespace WpfApplication1
             // The sender must be a Window. Any other sender makes this cast throw before the slot
             // is touched.
             System.Windows.Window window = ((System.Windows.Window)(sender));
-            int gridnumber = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(InstanceHolder0262.c84388c5b6a6fa17a9a37c6153b8efcc9(window));
+            int gridnumber = SingletonHolder40.Invoke(InstanceHolder0262.Call(window));
 
             // The grid slot's row is replaced with a fresh array and its channel name cleared
             // before the status check. That way the slot is reset even when the check below does
@@ -279,7 +279,7 @@ namespace WpfApplication1
             string[] checkImageState = Get_Device_Info();
             // The device status is checked only when the image state's field matches the expected
             // value.
-            if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(checkImageState[ConstantTable.Get(9468)]) == ConstantTable.Get(9472))
+            if (SingletonHolder40.Invoke(checkImageState[ConstantTable.Get(9468)]) == ConstantTable.Get(9472))
             {
                 CheckDeviceStatus(sender, gridnumber);
             }
@@ -304,7 +304,7 @@ namespace WpfApplication1
                 // If the slot has no row, or the field is empty, every connection value stays
                 // empty and a fixed camera type is used. The view call below still runs with these
                 // empty values.
-                if (pageRows[grids[ConstantTable.Get(9488)]] == null || ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9480)]][ConstantTable.Get(9484)], ""))
+                if (pageRows[grids[ConstantTable.Get(9488)]] == null || ValueHolder144.Invoke(pageRows[grids[ConstantTable.Get(9480)]][ConstantTable.Get(9484)], ""))
                 {
                     string empty = "";
                     cam_number = empty;
@@ -313,14 +313,14 @@ namespace WpfApplication1
                     IP = empty;
                     cam_type = ConstantTable.Get(9492);
                 }
-                else if (GetChannelState(SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9496)]][ConstantTable.Get(9500)])) == ConstantTable.Get(9504))
+                else if (GetChannelState(SingletonHolder40.Invoke(pageRows[grids[ConstantTable.Get(9496)]][ConstantTable.Get(9500)])) == ConstantTable.Get(9504))
                 {
                     // The device state for the slot's channel is read first. A zero in its flag
                     // field means the device is unavailable, and the values are left empty.
-                    string[] state = SharedHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9508)]][ConstantTable.Get(9512)]), ConstantTable.Get(9516), ConstantTable.Get(9520) != 0);
-                    if (SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(state[ConstantTable.Get(9524)]) != 0)
+                    string[] state = SharedHolder052.Call(deviceInfo, SingletonHolder40.Invoke(pageRows[grids[ConstantTable.Get(9508)]][ConstantTable.Get(9512)]), ConstantTable.Get(9516), ConstantTable.Get(9520) != 0);
+                    if (SingletonHolder40.Invoke(state[ConstantTable.Get(9524)]) != 0)
                     {
-                        string[][] Chstate = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9528)]][ConstantTable.Get(9532)]));
+                        string[][] Chstate = Vortex.Call(deviceInfo, SingletonHolder40.Invoke(pageRows[grids[ConstantTable.Get(9528)]][ConstantTable.Get(9532)]));
                         // This is a bounded retry. Each pass stops as soon as channel data exists,
                         // otherwise it waits and fetches again. If the data is still missing after
                         // the last pass, the error message below is shown and no view is started.
@@ -330,16 +330,16 @@ namespace WpfApplication1
                             {
                                 break;
                             }
-                            Wren.c4b4115dd4790e53f534b5dc9b0835ef0(ConstantTable.Get(9544));
-                            Chstate = Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9528)]][ConstantTable.Get(9548)]));
+                            Wren.Invoke(ConstantTable.Get(9544));
+                            Chstate = Vortex.Call(deviceInfo, SingletonHolder40.Invoke(pageRows[grids[ConstantTable.Get(9528)]][ConstantTable.Get(9548)]));
                         }
                         if (Chstate == null || Chstate[ConstantTable.Get(9560)] == null)
                         {
-                            DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0(this, StringTable.Get(3200), StringTable.Get(22083));
+                            DualHolder062.Invoke(this, StringTable.Get(3200), StringTable.Get(22083));
                             return;
                         }
                         IP = state[ConstantTable.Get(9564)];
-                        cam_type = SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(state[ConstantTable.Get(9568)]);
+                        cam_type = SingletonHolder40.Invoke(state[ConstantTable.Get(9568)]);
                         ID = state[ConstantTable.Get(9572)];
                         password = state[ConstantTable.Get(9576)];
                         // The camera number comes from one of two columns of the same channel row.
@@ -347,11 +347,11 @@ namespace WpfApplication1
                         if (pageIndexes[ConstantTable.Get(9580)] == ConstantTable.Get(9584)
                             && GetDisplayMode(ConstantTable.Get(9588)) == ConstantTable.Get(9592))
                         {
-                            cam_number = Chstate[SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9596)]][ConstantTable.Get(9600)])][ConstantTable.Get(9604)];
+                            cam_number = Chstate[SingletonHolder40.Invoke(pageRows[grids[ConstantTable.Get(9596)]][ConstantTable.Get(9600)])][ConstantTable.Get(9604)];
                         }
                         else
                         {
-                            cam_number = Chstate[SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9608)]][ConstantTable.Get(9612)])][ConstantTable.Get(9616)];
+                            cam_number = Chstate[SingletonHolder40.Invoke(pageRows[grids[ConstantTable.Get(9608)]][ConstantTable.Get(9612)])][ConstantTable.Get(9616)];
                         }
                     }
                     else
@@ -376,15 +376,15 @@ namespace WpfApplication1
                 // triggers sees the new values.
                 currentLayout = ConstantTable.Get(9628);
                 activePage = ConstantTable.Get(9632);
-                int nReturn = SharedHolder077.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, grids[ConstantTable.Get(9636)], pageRows[grids[ConstantTable.Get(9640)]] == null ? grids[ConstantTable.Get(9636)] : SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0(pageRows[grids[ConstantTable.Get(9640)]][ConstantTable.Get(9644)]), IP, cam_number, cam_type, ID, password);
-                int nReturn1 = InstanceHolder0242.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, ConstantTable.Get(9648));
+                int nReturn = SharedHolder077.Call(m_view_ocx, grids[ConstantTable.Get(9636)], pageRows[grids[ConstantTable.Get(9640)]] == null ? grids[ConstantTable.Get(9636)] : SingletonHolder40.Invoke(pageRows[grids[ConstantTable.Get(9640)]][ConstantTable.Get(9644)]), IP, cam_number, cam_type, ID, password);
+                int nReturn1 = InstanceHolder0242.Call(m_view_ocx, ConstantTable.Get(9648));
                 return;
             }
             if (command == ConstantTable.Get(9652))
             {
                 currentLayout = ConstantTable.Get(9656);
                 activePage = ConstantTable.Get(9660);
-                int nReturn = SingletonHolder492.c84388c5b6a6fa17a9a37c6153b8efcc9(m_view_ocx, grids[ConstantTable.Get(9664)]);
+                int nReturn = SingletonHolder492.Call(m_view_ocx, grids[ConstantTable.Get(9664)]);
             }
         }
     }

@@ -9,7 +9,7 @@ namespace App.Holders
     // and throws NotSupportedException naming it.
     internal static class InstanceHolder002
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder002.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("InstanceHolder002.Call"); }
     }
 
     internal static class InstanceHolder7
@@ -29,12 +29,12 @@ namespace App.Holders
 
     internal static class InstanceHolder025
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder025.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("InstanceHolder025.Call"); }
     }
 
     internal static class InstanceHolder26
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder26.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("InstanceHolder26.Call"); }
     }
 
     internal static class InstanceHolder35
@@ -46,13 +46,12 @@ namespace App.Holders
     {
         public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder036.Invoke"); }
         public static dynamic Call(object a0, object a1, object a2) { throw Hidden("InstanceHolder036.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder036.c4b4115dd4790e53f534b5dc9b0835ef0"); }
         public static dynamic Run(object a0, object a1, object a2) { throw Hidden("InstanceHolder036.Run"); }
     }
 
     internal static class InstanceHolder36
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder36.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke() { throw Hidden("InstanceHolder36.Invoke"); }
     }
 
     internal static class InstanceHolder038
@@ -77,7 +76,7 @@ namespace App.Holders
 
     internal static class InstanceHolder47
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder47.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke() { throw Hidden("InstanceHolder47.Invoke"); }
     }
 
     internal static class InstanceHolder048
@@ -97,7 +96,7 @@ namespace App.Holders
 
     internal static class InstanceHolder54
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder54.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke() { throw Hidden("InstanceHolder54.Invoke"); }
     }
 
     internal static class InstanceHolder056
@@ -113,7 +112,6 @@ namespace App.Holders
     internal static class InstanceHolder58
     {
         public static dynamic Call() { throw Hidden("InstanceHolder58.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder58.c4b4115dd4790e53f534b5dc9b0835ef0"); }
         public static dynamic Invoke() { throw Hidden("InstanceHolder58.Invoke"); }
     }
 
@@ -124,12 +122,12 @@ namespace App.Holders
 
     internal static class InstanceHolder063
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder063.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("InstanceHolder063.Call"); }
     }
 
     internal static class InstanceHolder064
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder064.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder064.Call"); }
     }
 
     internal static class InstanceHolder065
@@ -139,12 +137,11 @@ namespace App.Holders
 
     internal static class InstanceHolder067
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("InstanceHolder067.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder067.Invoke"); }
     }
 
     internal static class InstanceHolder071
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder071.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder071.Invoke"); }
     }
 
@@ -166,18 +163,16 @@ namespace App.Holders
     internal static class InstanceHolder084
     {
         public static dynamic Get(object a0) { throw Hidden("InstanceHolder084.Get"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("InstanceHolder084.c4b4115dd4790e53f534b5dc9b0835ef0"); }
     }
 
     internal static class InstanceHolder84
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder84.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder84.Call"); }
     }
 
     internal static class InstanceHolder89
     {
         public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder89.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder89.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class InstanceHolder090
@@ -198,7 +193,6 @@ namespace App.Holders
 
     internal static class InstanceHolder093
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder093.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder093.Invoke"); }
     }
 
@@ -220,7 +214,7 @@ namespace App.Holders
 
     internal static class InstanceHolder100
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder100.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke() { throw Hidden("InstanceHolder100.Invoke"); }
     }
 
     internal static class InstanceHolder101
@@ -230,7 +224,6 @@ namespace App.Holders
 
     internal static class InstanceHolder102
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Invoke(object a0) { throw Hidden("InstanceHolder102.Invoke"); }
     }
 
@@ -276,23 +269,22 @@ namespace App.Holders
 
     internal static class InstanceHolder143
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("InstanceHolder143.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke() { throw Hidden("InstanceHolder143.Invoke"); }
     }
 
     internal static class InstanceHolder144
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder144.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder144.Invoke"); }
     }
 
     internal static class InstanceHolder0242
     {
         public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder0242.Call"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder0242.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class InstanceHolder0262
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("InstanceHolder0262.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("InstanceHolder0262.Call"); }
     }
 
     internal static class InstanceHolder0272
@@ -327,7 +319,7 @@ namespace App.Holders
 
     internal static class InstanceHolder1113
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("InstanceHolder1113.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("InstanceHolder1113.Call"); }
     }
 
     internal static class InstanceHolder1122
@@ -348,7 +340,7 @@ namespace App.Holders
 
     internal static class InstanceHolder1272
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder1272.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder1272.Invoke"); }
     }
 
     internal static class InstanceHolder1282
@@ -391,7 +383,7 @@ namespace App.Holders
 
     internal static class InstanceHolder1392
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("InstanceHolder1392.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("InstanceHolder1392.Invoke"); }
     }
 
     internal static class InstanceHolder1423

@@ -62,7 +62,6 @@ namespace App.Holders
     internal static class Granite
     {
         public static dynamic Invoke(object a0) { throw Hidden("Granite.Invoke"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("Granite.c4b4115dd4790e53f534b5dc9b0835ef0"); }
     }
 
     internal static class Haze
@@ -107,13 +106,12 @@ namespace App.Holders
 
     internal static class Kame
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("Kame.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("Kame.Invoke"); }
     }
 
     internal static class Karst
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("Karst.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("Karst.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class Kelp
@@ -160,12 +158,12 @@ namespace App.Holders
 
     internal static class PortStateReader
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("PortStateReader.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("PortStateReader.Call"); }
     }
 
     internal static class ProductNameProvider
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("ProductNameProvider.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke() { throw Hidden("ProductNameProvider.Invoke"); }
     }
 
     internal static class PtzCommandFive
@@ -190,7 +188,7 @@ namespace App.Holders
 
     internal static class Rapids
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("Rapids.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("Rapids.Call"); }
     }
 
     internal static class Ravine
@@ -201,7 +199,7 @@ namespace App.Holders
 
     internal static class ResetTitleProvider
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0() { throw Hidden("ResetTitleProvider.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke() { throw Hidden("ResetTitleProvider.Invoke"); }
     }
 
     internal static class Robin
@@ -241,19 +239,18 @@ namespace App.Holders
 
     internal static class Talus
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("Talus.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("Talus.Call"); }
     }
 
     internal static class Tansy
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("Tansy.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Invoke(object a0) { throw Hidden("Tansy.Invoke"); }
         public static dynamic Apply(object a0) { throw Hidden("Tansy.Apply"); }
     }
 
     internal static class Thicket
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("Thicket.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("Thicket.Call"); }
     }
 
     internal static class TimePartFormatter
@@ -284,14 +281,13 @@ namespace App.Holders
 
     internal static class UsbPortOpener
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("UsbPortOpener.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("UsbPortOpener.Call"); }
     }
 
     internal static class Vortex
     {
         public static dynamic Call(object a0, object a1) { throw Hidden("Vortex.Call"); }
         public static dynamic Invoke(object a0, object a1) { throw Hidden("Vortex.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("Vortex.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class Wadi
@@ -303,7 +299,6 @@ namespace App.Holders
     {
         public static dynamic Invoke(object a0) { throw Hidden("Wren.Invoke"); }
         public static dynamic Call(object a0) { throw Hidden("Wren.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("Wren.c4b4115dd4790e53f534b5dc9b0835ef0"); }
     }
 
     internal static class Yarrow

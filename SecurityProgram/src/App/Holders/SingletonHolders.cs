@@ -17,14 +17,13 @@ namespace App.Holders
     // and throws NotSupportedException naming it.
     internal static class SingletonHolder03
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder03.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Apply(object a0, object a1) { throw Hidden("SingletonHolder03.Apply"); }
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder03.Invoke"); }
     }
 
     internal static class SingletonHolder04
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("SingletonHolder04.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("SingletonHolder04.Invoke"); }
     }
 
     internal static class SingletonHolder08
@@ -34,7 +33,6 @@ namespace App.Holders
 
     internal static class SingletonHolder15
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder15.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Apply(object a0, object a1) { throw Hidden("SingletonHolder15.Apply"); }
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder15.Invoke"); }
     }
@@ -42,7 +40,6 @@ namespace App.Holders
     internal static class SingletonHolder23
     {
         public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("SingletonHolder23.Invoke"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("SingletonHolder23.c4b4115dd4790e53f534b5dc9b0835ef0"); }
     }
 
     internal static class SingletonHolder27
@@ -58,25 +55,23 @@ namespace App.Holders
     internal static class SingletonHolder33
     {
         public static dynamic Invoke(object a0) { throw Hidden("SingletonHolder33.Invoke"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("SingletonHolder33.c4b4115dd4790e53f534b5dc9b0835ef0"); }
         public static dynamic Run(object a0) { throw Hidden("SingletonHolder33.Run"); }
     }
 
     internal static class SingletonHolder38
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(ref System.Windows.Size a0) { throw Hidden("SingletonHolder38.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(ref System.Windows.Size a0) { throw Hidden("SingletonHolder38.Invoke"); }
     }
 
     internal static class SingletonHolder40
     {
         public static dynamic Invoke(object a0) { throw Hidden("SingletonHolder40.Invoke"); }
         public static dynamic Call(object a0) { throw Hidden("SingletonHolder40.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("SingletonHolder40.c4b4115dd4790e53f534b5dc9b0835ef0"); }
     }
 
     internal static class SingletonHolder45
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder45.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("SingletonHolder45.Call"); }
     }
 
     internal static class SingletonHolder50
@@ -92,7 +87,6 @@ namespace App.Holders
     internal static class SingletonHolder53
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder53.Invoke"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("SingletonHolder53.c4b4115dd4790e53f534b5dc9b0835ef0"); }
     }
 
     internal static class SingletonHolder58
@@ -149,12 +143,11 @@ namespace App.Holders
     internal static class SingletonHolder86
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder86.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder86.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class SingletonHolder91
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("SingletonHolder91.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("SingletonHolder91.Call"); }
     }
 
     internal static class SingletonHolder98
@@ -171,7 +164,6 @@ namespace App.Holders
     {
         public static dynamic Invoke(object a0) { throw Hidden("SingletonHolder103.Invoke"); }
         public static dynamic Call(object a0) { throw Hidden("SingletonHolder103.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("SingletonHolder103.c4b4115dd4790e53f534b5dc9b0835ef0"); }
     }
 
     internal static class SingletonHolder110
@@ -181,7 +173,7 @@ namespace App.Holders
 
     internal static class SingletonHolder121
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder121.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("SingletonHolder121.Call"); }
     }
 
     internal static class SingletonHolder123
@@ -223,7 +215,6 @@ namespace App.Holders
 
     internal static class SingletonHolder372
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("SingletonHolder372.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Invoke(object a0) { throw Hidden("SingletonHolder372.Invoke"); }
     }
 
@@ -246,7 +237,6 @@ namespace App.Holders
     {
         public static dynamic Call(object a0, object a1) { throw Hidden("SingletonHolder492.Call"); }
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder492.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder492.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class SingletonHolder512
@@ -278,14 +268,12 @@ namespace App.Holders
 
     internal static class SingletonHolder792
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("SingletonHolder792.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Invoke(object a0) { throw Hidden("SingletonHolder792.Invoke"); }
     }
 
     internal static class SingletonHolder862
     {
         public static dynamic Invoke(object a0) { throw Hidden("SingletonHolder862.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("SingletonHolder862.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class SingletonHolder902
@@ -296,12 +284,11 @@ namespace App.Holders
     internal static class SingletonHolder932
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("SingletonHolder932.Invoke"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("SingletonHolder932.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class SingletonHolder1010
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("SingletonHolder1010.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("SingletonHolder1010.Invoke"); }
     }
 
     internal static class SingletonHolder1210

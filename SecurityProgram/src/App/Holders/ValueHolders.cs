@@ -11,7 +11,6 @@ namespace App.Holders
     {
         public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("DualHolder062.Invoke"); }
         public static dynamic Call(object a0, object a1, object a2) { throw Hidden("DualHolder062.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("DualHolder062.c4b4115dd4790e53f534b5dc9b0835ef0"); }
     }
 
     internal static class SharedHolder002
@@ -61,7 +60,6 @@ namespace App.Holders
         public static dynamic Call(object a0, object a1, object a2, object a3) { throw Hidden("SharedHolder052.Call"); }
         public static dynamic Invoke(object a0, object a1, object a2, object a3) { throw Hidden("SharedHolder052.Invoke"); }
         public static dynamic Apply(object a0, object a1, object a2, object a3) { throw Hidden("SharedHolder052.Apply"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1, object a2, object a3) { throw Hidden("SharedHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class SharedHolder055
@@ -78,7 +76,6 @@ namespace App.Holders
     internal static class SharedHolder077
     {
         public static dynamic Call(object a0, object a1, object a2, object a3, object a4, object a5, object a6, object a7) { throw Hidden("SharedHolder077.Call"); }
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1, object a2, object a3, object a4, object a5, object a6, object a7) { throw Hidden("SharedHolder077.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
     }
 
     internal static class SharedHolder079
@@ -93,7 +90,7 @@ namespace App.Holders
 
     internal static class SharedHolder096
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("SharedHolder096.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("SharedHolder096.Call"); }
     }
 
     internal static class SharedHolder102
@@ -129,7 +126,7 @@ namespace App.Holders
 
     internal static class ValueHolder022
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("ValueHolder022.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("ValueHolder022.Call"); }
     }
 
     internal static class ValueHolder026
@@ -154,7 +151,7 @@ namespace App.Holders
 
     internal static class ValueHolder039
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("ValueHolder039.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0) { throw Hidden("ValueHolder039.Invoke"); }
     }
 
     internal static class ValueHolder041
@@ -164,7 +161,6 @@ namespace App.Holders
 
     internal static class ValueHolder046
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("ValueHolder046.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
         public static dynamic Apply(object a0, object a1) { throw Hidden("ValueHolder046.Apply"); }
         public static dynamic Invoke(object a0, object a1) { throw Hidden("ValueHolder046.Invoke"); }
     }
@@ -176,14 +172,13 @@ namespace App.Holders
 
     internal static class ValueHolder052
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("ValueHolder052.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("ValueHolder052.Call"); }
     }
 
     internal static class ValueHolder054
     {
         public static dynamic Invoke(object a0, object a1) { throw Hidden("ValueHolder054.Invoke"); }
         public static dynamic Call(object a0, object a1) { throw Hidden("ValueHolder054.Call"); }
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("ValueHolder054.c4b4115dd4790e53f534b5dc9b0835ef0"); }
         public static dynamic InvokeStatic(object a0, object a1) { throw Hidden("ValueHolder054.InvokeStatic"); }
     }
 
@@ -224,7 +219,7 @@ namespace App.Holders
 
     internal static class ValueHolder102
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0, object a1) { throw Hidden("ValueHolder102.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0, object a1) { throw Hidden("ValueHolder102.Call"); }
     }
 
     internal static class ValueHolder108
@@ -234,7 +229,7 @@ namespace App.Holders
 
     internal static class ValueHolder115
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1, object a2) { throw Hidden("ValueHolder115.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0, object a1, object a2) { throw Hidden("ValueHolder115.Invoke"); }
     }
 
     internal static class ValueHolder125
@@ -259,7 +254,7 @@ namespace App.Holders
 
     internal static class ValueHolder138
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0) { throw Hidden("ValueHolder138.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0) { throw Hidden("ValueHolder138.Invoke"); }
     }
 
     internal static class ValueHolder141
@@ -269,12 +264,12 @@ namespace App.Holders
 
     internal static class ValueHolder143
     {
-        public static dynamic c84388c5b6a6fa17a9a37c6153b8efcc9(object a0) { throw Hidden("ValueHolder143.c84388c5b6a6fa17a9a37c6153b8efcc9"); }
+        public static dynamic Call(object a0) { throw Hidden("ValueHolder143.Call"); }
     }
 
     internal static class ValueHolder144
     {
-        public static dynamic c4b4115dd4790e53f534b5dc9b0835ef0(object a0, object a1) { throw Hidden("ValueHolder144.c4b4115dd4790e53f534b5dc9b0835ef0"); }
+        public static dynamic Invoke(object a0, object a1) { throw Hidden("ValueHolder144.Invoke"); }
     }
 
     internal static class ValueHolder146
