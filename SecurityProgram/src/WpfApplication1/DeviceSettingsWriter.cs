@@ -6,8 +6,9 @@ namespace WpfApplication1
 {
     /// <summary>
     /// Writes the USB joystick's PTZ moves to the selected device through the configuration
-    /// control. Both members are called only under hashed names whose targets can't be read from
-    /// the code, so each is a stand-in that throws NotSupportedException naming the member.
+    /// control. The members' targets can't be read from the code (Send is named by its use; the
+    /// other keeps its hashed name), so each is a stand-in that throws NotSupportedException naming
+    /// the member.
     /// </summary>
     public class DeviceSettingsWriter
     {
@@ -27,9 +28,9 @@ namespace WpfApplication1
         }
 
         // Called with the joystick's report and a view index; tells whether it was sent.
-        public bool c1ae391bb0a42d8947475c38f032439c8(byte[] data, int index)
+        public bool Send(byte[] data, int index)
         {
-            throw new NotSupportedException("DeviceSettingsWriter.c1ae391bb0a42d8947475c38f032439c8: target not readable");
+            throw new NotSupportedException("DeviceSettingsWriter.Send: target not readable");
         }
     }
 }

@@ -270,7 +270,7 @@ namespace WpfApplication1
                 if (joyStickAdjuster != null)
                 {
                     EnsureDeviceHelper();
-                    InstanceHolder1113.Call(joyStickAdjuster, deviceHelper.cd9f291835847822bf1540d8304fccced(args.data, deviceHelper.c101ea687d92909d344097eb6da5a475a(joyStickAdjuster.nJS_DvID)));
+                    InstanceHolder1113.Call(joyStickAdjuster, deviceHelper.cd9f291835847822bf1540d8304fccced(args.data, deviceHelper.GetDeviceId(joyStickAdjuster.nJS_DvID)));
                 }
                 return;
             }
@@ -297,7 +297,7 @@ namespace WpfApplication1
                         if (lastTimeSlot != setp)
                         {
                             deviceWriter.c316d59be9ddd14e240ec891a77b06311(pageRows[pageIndexes[ConstantTable.Get(14060)]][ConstantTable.Get(14064)], pageRows[pageIndexes[ConstantTable.Get(14068)]][ConstantTable.Get(14072)]);
-                            Boolean is_sent = deviceWriter.c1ae391bb0a42d8947475c38f032439c8(args.data, pageIndexes[ConstantTable.Get(14076)]);
+                            Boolean is_sent = deviceWriter.Send(args.data, pageIndexes[ConstantTable.Get(14076)]);
                         }
 
                         // This runs only after the write succeeds. If the write throws, the slot
