@@ -1,8 +1,5 @@
 using System;
 using System.Globalization;
-using System.Resources;
-using System.Windows;
-using Microsoft.Win32;
 using MimeMex;
 
 namespace Singletons

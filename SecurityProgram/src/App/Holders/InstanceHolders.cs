@@ -1,5 +1,3 @@
-using System;
-using WpfApplication1;
 using static App.Holders.HolderErrors;
 
 namespace App.Holders
