@@ -23,10 +23,12 @@ namespace WpfApplication1 {
 
             string hd_YDID = GetSelectionPart(basePath, 0);
             string hd_BHSBID = GetSelectionPart(basePath, 1);
-            string[][] src = String.Compare(hd_YDID, "N/A") != 0 ? Tc9603Add.GetChannelTable(deviceInfo, Convert.ToInt32(hd_YDID)) : null;
+            // "N/A" marks a selection without a device: no channel table is fetched for it.
+            bool hasDevice = String.Compare(hd_YDID, "N/A") != 0;
+            string[][] src = hasDevice ? Tc9603Add.GetChannelTable(deviceInfo, Convert.ToInt32(hd_YDID)) : null;
             // Up to four more fetches, 5 s apart, so the drop can wait at most 20 s before giving
             // up.
-            for (int i = 0; i < 20 && String.Compare(hd_YDID, "N/A") != 0; i += 5)
+            for (int i = 0; i < 20 && hasDevice; i += 5)
             {
                 // The table counts as loaded only when rows 1 and 6 are both present.
                 if (src != null && src[1] != null && src[6] != null)
@@ -36,7 +38,7 @@ namespace WpfApplication1 {
             }
 
             // Still incomplete after the retries: log it and leave every slot untouched.
-            if (String.Compare(hd_YDID, "N/A") != 0 && (src == null || src[1] == null || src[6] == null))
+            if (hasDevice && (src == null || src[1] == null || src[6] == null))
             {
                 nLog.Write(this, "Login", "登录失败或者服务未正常启动。");
                 return;
