@@ -89,6 +89,7 @@ namespace WpfApplication1 {
         // When nothing matches, the calendar keeps no new record marks.
         if (ConfirmLogin(CountMatches(first, number, second, third)) == 0)
         {
+            isBusy = false;
             return;
         }
 
