@@ -88,11 +88,11 @@ namespace WpfApplication1
         {
             if (dragState == 0)//off
             {
-                audioImage.Source = (ImageSource)imageConverter.ConvertFromString("pack://application:,,,/Resources/Mute.png");
+                audioImage.Source = (ImageSource)imageConverter.ConvertFromString("pack://application:,,,/Resources/Mute_mark.png");
             }
             else
             {
-                audioImage.Source = (ImageSource)imageConverter.ConvertFromString("pack://application:,,,/Resources/Mute_mark.png");
+                audioImage.Source = (ImageSource)imageConverter.ConvertFromString("pack://application:,,,/Resources/Mute.png");
             }
         }
 
