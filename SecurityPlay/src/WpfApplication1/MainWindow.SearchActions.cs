@@ -163,6 +163,11 @@ namespace WpfApplication1 {
 
     private void dg_MouseDoubleClick(object sender, RoutedEventArgs e)
     {
+        // SelectedIndex is -1 when no row is selected: there is nothing to open.
+        if ((sender as DataGrid).SelectedIndex < 0)
+        {
+            return;
+        }
         SyncItemStates();
         StopPlayback();
         LoadPageRows();
@@ -178,8 +183,6 @@ namespace WpfApplication1 {
 
         int source_index = source.SelectedIndex;
 
-        // Needs a selected row: SelectedIndex is -1 when nothing is selected, so indexing gridRows
-        // would fail.
         ChannelTitles[1] = gridRows[source_index][1];
 
         ChannelFlags[0] = 0;
