@@ -371,12 +371,17 @@ namespace WpfApplication1
             // below 1 therefore counts as silent.
             int _value = (int)(audioSlider.Value);
 
-            // A click while audio is on, or while the slider is at zero, always switches to off.
-            // SetAudioVolume is only called when switching on.
+            // A click while audio is on, or while the slider is at zero, always switches to off
+            // and sets the volume to 0; switching on sets the slider's volume.
             if (audioState == 1 || _value == 0)
             {
                 audioImage2.Source = (ImageSource)imageConverter.ConvertFromString(@"pack://application:,,,/eMap3;component/Resource/audio_off.png");
                 audioState = 0;
+
+                if (viewControl != null)
+                {
+                    int value = viewControl.SetAudioVolume(0);
+                }
             }
             else if (audioState == 0 || _value > 0)
             {
