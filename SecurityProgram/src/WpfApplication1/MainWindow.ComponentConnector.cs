@@ -566,6 +566,7 @@ namespace WpfApplication1
                 case 68:
                     InputTextBox = (System.Windows.Controls.TextBox)target;
                     InputTextBox.TextChanged += Preset_textbox_change;
+                    InputTextBox.LostFocus += Preset_textbox_change;
                     return;
                 case 69:
                     presetGoPanel = (System.Windows.Controls.DockPanel)target;

@@ -13,16 +13,20 @@ namespace WpfApplication1
     /// </summary>
     public partial class MainWindow : MetroWindow
     {
-        private void Preset_textbox_change(object sender, TextChangedEventArgs e)
+        private void Preset_textbox_change(object sender, RoutedEventArgs e)
         {
             TextBox t = (TextBox)sender;
             try
             {
-                // Any value below 257 is raised to 257 and any above 262143 lowered to it, so a
-                // single typed digit such as "5" becomes "257" at once.
+                // Any value above 262143 is lowered to it at once. One below 257 may still be the
+                // start of a larger value ("3" of "300"), so it is raised to 257 only when the box
+                // loses focus or the preset is used, not while it is typed.
                 if (Convert.ToInt32(t.Text) < 257)
                 {
-                    t.Text = "257";
+                    if (!(e is TextChangedEventArgs))
+                    {
+                        t.Text = "257";
+                    }
                 }
                 else if (Convert.ToInt32(t.Text) > 262143)
                 {

@@ -437,6 +437,8 @@ namespace WpfApplication1
         private void PTZ_PST(object sender, MouseButtonEventArgs e)
         {
             if (!fifthOptionEnabled) return;
+            // A preset below 257 still in the focused box is raised to 257 before it is sent.
+            Preset_textbox_change(InputTextBox, e);
             int preset;
             if (!int.TryParse(InputTextBox.Text, out preset)) return;
             if (sender == presetGoPanel)
